@@ -134,7 +134,6 @@ namespace IxroTra
                                                         {"Array[0..{0}] of Real",               dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM | dataTypeNum_t.DATA_TYPE_REAL_NUM},
                                                         {"Array[0..{0}] of LReal",              dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM | dataTypeNum_t.DATA_TYPE_DBL_NUM},
                                                     };
-		private string name;
         private string programPathAndName;
         private string licenseInfo;
         private string runtimeModeCur;
@@ -165,8 +164,12 @@ namespace IxroTra
         /// </summary>
 
         /* DRIVER - Configuration */
+        /// <summary>
+        /// Keeps the driver's name in the base field, so code that holds the driver as a
+        /// CHFBObjectBase reads the same name through CHFBObjectBase.Name.
+        /// </summary>
         [System.ComponentModel.Category("Configuration")]
-        public string Name { get => name; set => name = value; }
+        public string Name { get => n; set => n = value; }
 
         [System.ComponentModel.Category("Configuration")]
         public string ProgramPathAndName { get => programPathAndName; set => programPathAndName = value; }

@@ -443,10 +443,12 @@ namespace IxroTra
             {
                 if (!String.IsNullOrEmpty(value))
                 {
-                    // The single-type lookup below runs second. Its out value replaces any
+                    // The single-type lookup below runs second. Only a name it finds replaces the
                     // dataTypeNum the array branch of DataTypeString set.
                     DataTypeString = value;
-                    CHFBDrv.SingleDataType_Name2NumDictionary.TryGetValue(value, out dataTypeNum);
+                    CHFBDrv.dataTypeNum_t singleTypeNum;
+                    if (CHFBDrv.SingleDataType_Name2NumDictionary.TryGetValue(value, out singleTypeNum))
+                        dataTypeNum = singleTypeNum;
                 }
             }
         }

@@ -98,7 +98,9 @@ namespace IxroTra
             try
             {
                 // Get the object type and create an instance:
-                comObjectType = Type.GetTypeFromProgID("GalvaVan.VelriRo");
+                try { comObjectType = Type.GetTypeFromProgID("GalvaVan.VelriRo"); }
+                // Without COM (Mono) the ProgID names the class and the assembly that holds it.
+                catch (NotImplementedException) { comObjectType = Type.GetType("GalvaVan.VelriRo, GalvaVan.VelriRo"); }
                 if (comObjectType == null)
                 {
                     lastErrorString = "Type.GetTypeFromProgID(\"GalvaVan.VelriRo\") returns <null>. Maybe the driver ist not installed correctly. ";
@@ -353,7 +355,7 @@ namespace IxroTra
             {
                 retObj = HFBOLEWrapper.comObjectType.InvokeMember(MemberName, bindingFlags, null, theSOLNENIAObject, oleCallArgs, oleCallPms, null, null);
 
-                return (int)COM_HResult.S_OK;
+                return last_COM_HResult = (int)COM_HResult.S_OK;
             }
 
             catch (Exception ex)
@@ -1090,14 +1092,13 @@ namespace IxroTra
             int callResult;
             object retObj = null;
 
-            // This array has sixteen entries while the modifiers below list seventeen, and
-            // 'reserve' is never passed. Index 14 carries memBlockNumber and index 15 carries
-            // isLicensed. Keep the array and the modifiers the same length when this call changes.
+            // Sixteen arguments as in the signature above; isLicensed is the return value. Keep the
+            // array and the modifiers the same length when this call changes.
             object[] oleCallArgs = CreateOLECallArgs(ioAddress, deviceHandle, dbHandle, memArea, obNo, byteIndex, bitNo, dataType, sigCondId, eguMin, eguMax, hwoId, arraySize,
-                                                     stringLen, memBlockNumber, isLicensed);
+                                                     stringLen, reserve, memBlockNumber);
             // One flag per argument; true marks the slot as by-reference, so the driver can write
             // back into oleCallArgs.
-            ParameterModifier[] oleCallPms = CreateOLECallParameterModifiers(false, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true);
+            ParameterModifier[] oleCallPms = CreateOLECallParameterModifiers(false, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true);
 
             callResult = InvokeMember_1RetObject_oleCallArgs("ParseAddressString", ref retObj, oleCallArgs, oleCallPms);
 
@@ -1119,9 +1120,7 @@ namespace IxroTra
                 hwoId = (UInt32)oleCallArgs[11];
                 arraySize = (UInt32)oleCallArgs[12];
                 stringLen = (UInt32)oleCallArgs[13];
-                // Index 16 lies past the end of the sixteen-element array, so on a successful call
-                // this line throws IndexOutOfRangeException. That exception is not caught here.
-                memBlockNumber = (UInt32)oleCallArgs[16];
+                memBlockNumber = (UInt32)oleCallArgs[15];
 
                 isLicensed = (bool)retObj;
             }

@@ -6,11 +6,12 @@ namespace VelriRo
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Interface GUID must match the COM type exactly, since TypeIdentifier makes it a
-    /// type-equivalent local copy.
+    /// Interface GUID must match the COM type exactly: the driver object is cast to it through
+    /// QueryInterface. It is a plain ComImport type, not a TypeIdentifier copy, because the
+    /// compiler hides TypeIdentifier types from the assemblies that reference IxroTra.
     /// </summary>
     [Guid("5F42AB98-3329-4DB4-A461-D2B1399D12C4")]
-    [ComImport, TypeIdentifier]
+    [ComImport]
     public interface ILogViewerConnect
     {
         [DispId(1610743808)]

@@ -10,7 +10,7 @@ namespace VelriRo
     /// the wrong slots.
     /// </summary>
     [Guid("2BFF1023-E8D2-4907-AB86-237A11F3B6CE")]
-    [ComImport, TypeIdentifier]
+    [ComImport]
     public interface ILogViewerSink
     {
         [DispId(1610743808)]

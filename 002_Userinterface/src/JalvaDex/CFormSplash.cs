@@ -1,4 +1,3 @@
-using ICSForms;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
@@ -16,7 +15,7 @@ namespace JalvaDex
 
             PictureBox pictureBox = new System.Windows.Forms.PictureBox();
 
-            pictureBox.Image = IconsFormSplash.SplashPicture_SOLNENIA;
+            pictureBox.Image = Userinterface.Properties.Resources.SplashPicture_SOLNENIA;
             pictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             pictureBox.Dock = DockStyle.Fill;
             Controls.Add(pictureBox);

@@ -12,7 +12,7 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.Data;
 using IxroTra;
-using OnlineThreadRequestQueue;
+using static Userinterface.OnlineThreadRequestQueue;
 
 namespace Userinterface
 {
@@ -900,7 +900,7 @@ namespace Userinterface
             GridViewRowInfo objectRow;
             switch (e.ListOperation)
             {
-                case ObjectListChangedEventArgs.Action.OnRemove:
+                case ObjectListChangedEventArgs.Action.Remove:
                     // Rows are matched by the DrvObjectID of the object in their Tag; an ID with
                     // no row is ignored.
                     objectRow = null;
@@ -917,7 +917,7 @@ namespace Userinterface
                         ChildObjectListGridView.Rows.Remove(objectRow);
                     }
                     break;
-                case ObjectListChangedEventArgs.Action.OnInsert:
+                case ObjectListChangedEventArgs.Action.Add:
                     {
                         // An ID that parent cannot resolve leaves the grid unchanged.
                         CHFBObjectBase driverObject = parent.GetObjectByID(e.ObjectID);
@@ -984,7 +984,7 @@ namespace Userinterface
                     break;
 
                 // the GridView gets cleared and filled with all subsequent objects, first of all the parent's object itself
-                case ObjectListChangedEventArgs.Action.OnMsState:
+                case ObjectListChangedEventArgs.Action.Resort:
                     // After Clear, the rows are rebuilt from ChildObjectList in its order, and
                     // each row's Tag is set to its object after the row is added.
                     ChildObjectListGridView.Rows.Clear();                        

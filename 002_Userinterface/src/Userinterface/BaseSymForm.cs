@@ -340,7 +340,7 @@ namespace Userinterface
 
             switch (e.ListOperation)
             {
-                case ObjectListChangedEventArgs.Action.Added:
+                case ObjectListChangedEventArgs.Action.Add:
                     exist = parent.GetObjectByID(e.ObjectID);
                     if (exist != null)
                     {
@@ -397,7 +397,7 @@ namespace Userinterface
                     }
                     break;
 
-                case ObjectListChangedEventArgs.Action.Deleted:
+                case ObjectListChangedEventArgs.Action.Remove:
                     row = null;
                     foreach (GridViewRowInfo gridViewRow in SymbolGridView.Rows)
                     {
@@ -415,7 +415,7 @@ namespace Userinterface
                     }
                     break;
 
-                case ObjectListChangedEventArgs.Action.CListCleared:
+                case ObjectListChangedEventArgs.Action.Clear:
                     SymbolGridView.Rows.Clear();
                     break;
             }

@@ -1,4 +1,4 @@
-using IxroTra.HFBOLEWrapper;
+using static IxroTra.HFBOLEWrapper;
 using System;
 
 namespace Userinterface

@@ -11,6 +11,8 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using IxroTra;
+using PropertyValueChangedEventArgs = IxroTra.PropertyValueChangedEventArgs;
+using PropertyValueChangedEventHandler = IxroTra.PropertyValueChangedEventHandler;
 
 namespace Userinterface
 {
@@ -167,7 +169,7 @@ namespace Userinterface
             InitializeComponent();
         }
 
-        public FormChanCfg_Common(Userinterface.RadFormMain parent, IxroTra.CErrorLogger logger)
+        public FormChanCfg_Common(Userinterface.RadFormMain parent, CErrorLogger logger)
         {
             InitializeComponent();
 
@@ -1740,12 +1742,12 @@ namespace Userinterface
         {
             if (this.radGridViewDevices.SelectedRows != null && this.radGridViewDevices.SelectedRows.Count > 0)
             {
-                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.AddAbove, this.channelID, (this.radGridViewDevices.SelectedRows[0].Tag as CHFBObjectBase).DrvObjectID);
+                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.above, this.channelID, (this.radGridViewDevices.SelectedRows[0].Tag as CHFBObjectBase).DrvObjectID);
             }
             else
             {
                 // With no selection, 0 is passed as the reference device ID.
-                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.AddAbove, this.channelID, 0);
+                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.above, this.channelID, 0);
             }
         }
 
@@ -1753,11 +1755,11 @@ namespace Userinterface
         {
             if (this.radGridViewDevices.SelectedRows != null && this.radGridViewDevices.SelectedRows.Count > 0)
             {
-                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.AddBelow, this.channelID, (this.radGridViewDevices.SelectedRows[0].Tag as CHFBObjectBase).DrvObjectID);
+                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.below, this.channelID, (this.radGridViewDevices.SelectedRows[0].Tag as CHFBObjectBase).DrvObjectID);
             }
             else
             {
-                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.AddBelow, this.channelID, 0);
+                this.parent.InsertDevice(CHFBObjectBase.Add_Positions.below, this.channelID, 0);
             }
         }
 

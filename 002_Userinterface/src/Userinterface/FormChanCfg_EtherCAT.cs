@@ -9,7 +9,6 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 
 using IxroTra;
-using IxroTra.Utility;
 
 namespace Userinterface
 {

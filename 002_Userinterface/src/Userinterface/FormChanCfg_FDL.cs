@@ -9,6 +9,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
 using IxroTra;
+using PropertyValueChangedEventArgs = IxroTra.PropertyValueChangedEventArgs;
 
 namespace Userinterface
 {

@@ -1,7 +1,9 @@
 using IxroTra;
+using PropertyValueChangedEventArgs = IxroTra.PropertyValueChangedEventArgs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,4 +1,5 @@
 using IxroTra;
+using PropertyValueChangedEventArgs = IxroTra.PropertyValueChangedEventArgs;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

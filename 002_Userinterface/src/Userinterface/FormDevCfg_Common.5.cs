@@ -1,9 +1,7 @@
 using IxroTra;
-using Common = IxroTra.Common;
 using Telerik.WinControls.UI;
 using System;
 using System.Windows.Forms;
-using TelerikCommon;
 using System.Collections.Generic;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls;
@@ -146,17 +144,17 @@ namespace Userinterface
         protected override void InsertObjectAbove( UInt32 objectID )
         {
             if( radGridViewDataBlocks.SelectedRows != null && radGridViewDataBlocks.SelectedRows.Count > 0 )
-                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.Above, deviceID, ( radGridViewDataBlocks.SelectedRows[0].Tag as CHFBObjectBase ).DrvObjectID );
+                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.above, deviceID, ( radGridViewDataBlocks.SelectedRows[0].Tag as CHFBObjectBase ).DrvObjectID );
             else
-                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.Above, deviceID, 0 );
+                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.above, deviceID, 0 );
         }
 
         protected override void InsertObjectBelow( UInt32 objectID )
         {
             if( radGridViewDataBlocks.SelectedRows != null && radGridViewDataBlocks.SelectedRows.Count > 0 )
-                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.Below, deviceID, ( radGridViewDataBlocks.SelectedRows[0].Tag as CHFBObjectBase ).DrvObjectID );
+                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.below, deviceID, ( radGridViewDataBlocks.SelectedRows[0].Tag as CHFBObjectBase ).DrvObjectID );
             else
-                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.Below, deviceID, 0 );
+                parent.InsertDataBlock( CHFBObjectBase.Add_Positions.below, deviceID, 0 );
         }
 
         /// <summary>

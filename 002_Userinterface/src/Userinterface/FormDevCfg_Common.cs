@@ -8,7 +8,7 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.Data;
 using IxroTra;
-using Utilities;
+using PropertyValueChangedEventHandler = IxroTra.PropertyValueChangedEventHandler;
 
 
 namespace Userinterface

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Linq.Expressions;
 
 using IxroTra;
-using IxroTra.DeviceSettings;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;

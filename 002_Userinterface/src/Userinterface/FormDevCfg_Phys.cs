@@ -1,12 +1,13 @@
 using System;
 using IxroTra;
+using PropertyValueChangedEventArgs = IxroTra.PropertyValueChangedEventArgs;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static IxroTra.CErrorLogger;
+using static Userinterface.CErrorLogger;
 
 namespace Userinterface
 {
@@ -393,7 +394,7 @@ namespace Userinterface
 
                 // Each path pops exactly once, in this block or in the catch block, which keeps
                 // ourStack balanced with the push above.
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -405,7 +406,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
         }
 
@@ -439,7 +440,7 @@ namespace Userinterface
                     cell.Value = memAreaName;
                 }
 
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -451,7 +452,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
         }
 
@@ -491,7 +492,7 @@ namespace Userinterface
                     cell.ReadOnly = true;
                 }
 
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -503,7 +504,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
         }
 
@@ -547,7 +548,7 @@ namespace Userinterface
                     cell.ReadOnly = true;
                 }
 
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -559,7 +560,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = ourStack.Pop();
+                cd = (bool)ourStack.Pop();
             }
         }
 

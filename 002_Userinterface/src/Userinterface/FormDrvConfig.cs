@@ -9,6 +9,8 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Docking;
 using IxroTra;
+using PropertyValueChangedEventArgs = IxroTra.PropertyValueChangedEventArgs;
+using PropertyValueChangedEventHandler = IxroTra.PropertyValueChangedEventHandler;
 
 namespace Userinterface
 {
@@ -616,7 +618,7 @@ namespace Userinterface
                     radGridViewChannels.Rows.Clear();
                     break;
 
-                case ObjectListChangedEventArgs.Action.Delete:
+                case ObjectListChangedEventArgs.Action.Remove:
                     GridViewRowInfo delRow = null;
 
                     foreach (GridViewRowInfo row in radGridViewChannels.Rows)
@@ -637,7 +639,7 @@ namespace Userinterface
                     }
                     break;
 
-                case ObjectListChangedEventArgs.Action.Insert: // Insert
+                case ObjectListChangedEventArgs.Action.Add: // Insert
                     
                      CHFBChannel channel
                         = (CHFBChannel)parent.GetObjectByID(e.ObjectID);
@@ -742,7 +744,7 @@ namespace Userinterface
                 // Reorder rebuilds every row from the driver's current list order instead of
                 // moving single rows. No property refresh is requested here, so the values shown
                 // are whatever the list objects hold.
-                case ObjectListChangedEventArgs.Action.Reorder:
+                case ObjectListChangedEventArgs.Action.Resort:
                     radGridViewChannels.Rows.Clear();
 
                     // Requery channel list from driver object in tree...
@@ -1715,13 +1717,13 @@ namespace Userinterface
             if (radGridViewChannels.SelectedRows != null && radGridViewChannels.SelectedRows.Count > 0)
             {
                 parent.InsertChannel(
-                        CHFBChannel.Add_Positions.Above
+                        CHFBChannel.Add_Positions.above
                     , (radGridViewChannels.SelectedRows[0].Tag as CHFBObjectBase).DrvObjectID);
             }
             else
             {
                 // Take no relative reference...
-                parent.InsertChannel(CHFBChannel.Add_Positions.Above, 0);
+                parent.InsertChannel(CHFBChannel.Add_Positions.above, 0);
             }
         }
 
@@ -1730,13 +1732,13 @@ namespace Userinterface
             if (radGridViewChannels.SelectedRows != null && radGridViewChannels.SelectedRows.Count > 0)
             {
                 parent.InsertChannel(
-                            CHFBChannel.Add_Positions.Below
+                            CHFBChannel.Add_Positions.below
                         , (radGridViewChannels.SelectedRows[0].Tag as CHFBObjectBase).DrvObjectID);
             }
             else
             {
                 // Take no relative reference...
-                parent.InsertChannel(CHFBChannel.Add_Positions.Below, 0);
+                parent.InsertChannel(CHFBChannel.Add_Positions.below, 0);
             }
         }
 

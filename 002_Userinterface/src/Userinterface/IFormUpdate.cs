@@ -1,5 +1,5 @@
 using IxroTra;
-using OnlineThreadRequestQueue;
+using static Userinterface.OnlineThreadRequestQueue;
 
 namespace Userinterface
 {

@@ -45,18 +45,6 @@ namespace Userinterface
         }
 
         /// <summary>
-        /// The type field is an int rather than LOG_ENTRY_TYPES, so it can hold values outside the
-        /// enum.
-        /// </summary>
-        private struct LOG_LINE_ENTRY_TYPE
-        {
-            public int type;
-            public int imageIndex;
-            public string timeStamp;
-            public string text;
-        }
-
-        /// <summary>
         /// These delegates match the signatures of helpers that are invoked across threads, and
         /// each must keep the exact parameter list of its helper.
         /// </summary>

@@ -22,24 +22,6 @@ namespace Userinterface
         //........................................................
         #region logview message types definition
 
-        /// <summary>
-        ///   This enum defines the available log file types
-        /// </summary>
-        public enum LOG_ENTRY_TYPES
-        {
-            /// <summary>
-            /// The numeric values are written as integers into the first column of the log grid and
-            /// the pause buffer. Changing them changes stored rows and any filtering on that
-            /// column.
-            /// </summary>
-            error = 0,			// exception which indicates that not desired acttion could be performed
-            warning = 1,		// a warning is an abnormal condition, but expected and handled behavior
-            information = 2,	// informatikon is neither an error condition nor a warning
-            debug1 = 3,		    // reserved for future use
-            debug2 = 4,		    // reserved for future use
-            debug3 = 5		    // reserved for future use
-        }
-
         #endregion logview message tyoes definitions
         #endregion
 
@@ -81,6 +63,9 @@ namespace Userinterface
             //..............................................................
             // Windowsform automatic initialization
             //
+            // The theme package is loaded before InitializeComponent, so the theme resources are
+            // registered by the time the controls are created.
+            Telerik.WinControls.ThemeResolutionService.LoadPackageResource("Userinterface.SOLNENIAAppTheme.tssp");
             this.InitializeComponent();
 
             //
@@ -120,6 +105,7 @@ namespace Userinterface
             //
 
             // ROOT contextMenu
+            this.ctMenuRoot = new Telerik.WinControls.UI.RadContextMenu();
 
             RadMenuItem menuitem = new RadMenuItem("Add Channel");
             // The Root, Channel and Device menus share one handler per action, such as Add, Edit

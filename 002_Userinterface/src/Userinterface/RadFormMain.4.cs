@@ -384,10 +384,6 @@ namespace Userinterface
             backstageButtonItemNewOnline_Click(sender, e);
         }
 
-        /// <summary>
-        /// Delegate used to re-enter InitializeTreeViewAndStartDialog on the UI thread.
-        /// </summary>
-        private delegate void InitializeTreeViewAndStartDialogHelper();
         private void InitializeTreeViewAndStartDialog()
         {
             // Can be called from worker threads; the work is posted to the UI thread without

@@ -14,7 +14,6 @@ using Telerik.WinControls.UI.Docking;
 
 using Telerik.WinControls.Data;
 
-using GalvaVan.GridViewHelpers;
 using Telerik.WinControls.ChartView;
 
 

@@ -712,16 +712,16 @@ namespace Userinterface
                         newDeviceCfgForm = new FormDevCfg_PB_DP(this, errorLogger);
                         break;
                     case CHFBChannel.CommWay_t.ePN_IO_State:
-                        newDeviceCfgForm = new FormDevCfg_PROFINET(this, errorLogger);
+                        newDeviceCfgForm = new FormDevCfg_Fieldbus(this, errorLogger);
                         break;
                     case CHFBChannel.CommWay_t.eEC_MS_State:
-                        newDeviceCfgForm = new FormDevCfg_EtherCAT(this, errorLogger);
+                        newDeviceCfgForm = new FormDevCfg_Fieldbus(this, errorLogger);
                         break;
                     case CHFBChannel.CommWay_t.eCL_MS_State:
-                        newDeviceCfgForm = new FormDevCfg_CC(this, errorLogger);
+                        newDeviceCfgForm = new FormDevCfg_Fieldbus(this, errorLogger);
                         break;
                     case CHFBChannel.CommWay_t.eDN_MS_State:
-                        newDeviceCfgForm = new FormDevCfg_DN(this, errorLogger);
+                        newDeviceCfgForm = new FormDevCfg_Fieldbus(this, errorLogger);
                         break;
                     default:
                         // no form for failed communication way 

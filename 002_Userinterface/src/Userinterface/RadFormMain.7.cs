@@ -295,7 +295,7 @@ namespace Userinterface
                         switch (objectEntry.ownType)
                         {
                             // Channel.
-                            case CHFBDrv.ObjectTypes_t.CHANNEL:
+                            case CHFBDrv.ObjectTypes_t.channel:
                                 {
                                     // The name dictionary only holds the type; the object itself
                                     // is looked up by name in the owning list.
@@ -309,7 +309,7 @@ namespace Userinterface
                                 }
 
                             // Device.
-                            case CHFBDrv.ObjectTypes_t.DEVICE:
+                            case CHFBDrv.ObjectTypes_t.device:
                                 {
                                     // parentName of a device entry is its channel's name.
                                     channel = this.velriRo.ChannelList.Find(x => x.Name == objectEntry.parentName);
@@ -326,7 +326,7 @@ namespace Userinterface
                                 }
 
                             // Data block.
-                            case CHFBDrv.ObjectTypes_t.DATA_BLOCK:
+                            case CHFBDrv.ObjectTypes_t.datablock:
                                 {
                                     // Get channel & device to improve performance.
                                     // Get device object name entry according to parent name from device object.
@@ -403,7 +403,7 @@ namespace Userinterface
                         switch (objectEntry.ownType)
                         {
                             // Channel.
-                            case CHFBDrv.ObjectTypes_t.CHANNEL:
+                            case CHFBDrv.ObjectTypes_t.channel:
                                 {
                                     channel = this.velriRo.ChannelList.Find(x => x.DrvObjectID == objectId);
                                     if (channel != null)
@@ -415,7 +415,7 @@ namespace Userinterface
                                 }
                                 
                             // Device.
-                            case CHFBDrv.ObjectTypes_t.DEVICE:
+                            case CHFBDrv.ObjectTypes_t.device:
                                 {
                                     // Channel IDs are whole multiples of 1,000,000, so truncating
                                     // the device ID to that step yields its channel's ID. Example:
@@ -435,7 +435,7 @@ namespace Userinterface
                                 }
                                 
                             // Data block.
-                            case CHFBDrv.ObjectTypes_t.DATA_BLOCK:
+                            case CHFBDrv.ObjectTypes_t.datablock:
                                 {
                                     // Data block IDs carry both parents in their digits. Example:
                                     // 3020005 gives channel 3000000 and, truncated to a 10,000
@@ -527,7 +527,7 @@ namespace Userinterface
         // Called from child dialog, Object = Channel
         public void UpdateChannelNameInDictionary(string nameOld, string nameNew)
         {
-            this.velriRo.UpdateObjectNameInDictionary(CHFBDrv.ObjectTypes_t.CHANNEL, nameOld, nameNew);
+            this.velriRo.UpdateObjectNameInDictionary(CHFBDrv.ObjectTypes_t.channel, nameOld, nameNew);
         }
         #endregion
 
@@ -621,7 +621,7 @@ namespace Userinterface
         // Called from child dialog, Object = Device
         public void UpdateDeviceNameInDictionary(string nameOld, string nameNew)
         {
-            this.velriRo.UpdateObjectNameInDictionary(CHFBDrv.ObjectTypes_t.DEVICE, nameOld, nameNew);
+            this.velriRo.UpdateObjectNameInDictionary(CHFBDrv.ObjectTypes_t.device, nameOld, nameNew);
         }
         #endregion
 
@@ -665,7 +665,7 @@ namespace Userinterface
         // Called from child dialog
         public void UpdateDataBlockNameInDictionary(string nameOld, string nameNew)
         {
-            this.velriRo.UpdateObjectNameInDictionary(CHFBDrv.ObjectTypes_t.DATA_BLOCK, nameOld, nameNew);
+            this.velriRo.UpdateObjectNameInDictionary(CHFBDrv.ObjectTypes_t.datablock, nameOld, nameNew);
         }
 
         //---------------------------------------------------------------------------

@@ -13,12 +13,6 @@ namespace Userinterface
 {
     public partial class RadFormMain : Telerik.WinControls.UI.RadForm, IFormUpdate
     {
-        private Telerik.WinControls.UI.RadContextMenu ctMenuChannel;
-        private Telerik.WinControls.UI.RadContextMenu ctMenuDevice;
-        private CErrorLogger errorLogger;
-        private Telerik.WinControls.UI.Docking.RadDock dock;
-        private Telerik.WinControls.UI.RadTreeView treeViewObjects;
-
         /// <summary>
         /// Deletes a channel from the driver first and, only if that succeeds, tears down its
         /// devices, data blocks, open windows, dictionary entries and tree node. Returns true only
@@ -59,7 +53,7 @@ namespace Userinterface
                                     win.Close();
                                 }
                                 this.velriRo.ObjectNameDictionary.Remove(dataBlockObject.Name);
-                                this.velriRo.RemoveObjectFromIdDictionary(dataBlockObject.DrvObjectID, CHFBDrv.ObjectTypes_t.DATABLOCK);
+                                this.velriRo.RemoveObjectFromIdDictionary(dataBlockObject.DrvObjectID, CHFBDrv.ObjectTypes_t.datablock);
                             }
                             // Cleared only after the loop over it has finished; clearing it inside
                             // the foreach would invalidate the enumerator.
@@ -73,7 +67,7 @@ namespace Userinterface
                             }
 
                             this.velriRo.ObjectNameDictionary.Remove(deviceObject.Name);
-                            this.velriRo.RemoveObjectFromIdDictionary(deviceObject.DrvObjectID, CHFBDrv.ObjectTypes_t.DEVICE);
+                            this.velriRo.RemoveObjectFromIdDictionary(deviceObject.DrvObjectID, CHFBDrv.ObjectTypes_t.device);
 
 
                         }
@@ -100,7 +94,7 @@ namespace Userinterface
                         }
 
                         this.velriRo.ObjectNameDictionary.Remove(channelObject.Name);
-                        this.velriRo.RemoveObjectFromIdDictionary(channelObject.DrvObjectID, CHFBDrv.ObjectTypes_t.CHANNEL);
+                        this.velriRo.RemoveObjectFromIdDictionary(channelObject.DrvObjectID, CHFBDrv.ObjectTypes_t.channel);
 
                         // The channel leaves ChannelList last. Until this point GetObjectByID and
                         // the name lookups still resolve it for the steps above.
@@ -165,18 +159,18 @@ namespace Userinterface
                     if (selected_object is CHFBChannel)
                     {
                         // First way
-                        retVal = this.velriRo.AddChannel(((CHFBChannel)selected_object).CommWay, IxroTra.CHFBObjectBase.Add_Positions.AfterObject, 0);
+                        retVal = this.velriRo.AddChannel(((CHFBChannel)selected_object).CommWay, IxroTra.CHFBObjectBase.Add_Positions.end, 0);
                     }
                     else
                     {
                         // Other way
-                        retVal = this.velriRo.AddChannel(CHFBChannel.CommWay_t.none, IxroTra.CHFBObjectBase.Add_Positions.AfterObject, 0);
+                        retVal = this.velriRo.AddChannel(CHFBChannel.CommWay_t.none, IxroTra.CHFBObjectBase.Add_Positions.end, 0);
                     }
                 }
                 else
                 {
                     // First way
-                    retVal = this.velriRo.AddChannel(CHFBChannel.CommWay_t.none, IxroTra.CHFBObjectBase.Add_Positions.AfterObject, 0);
+                    retVal = this.velriRo.AddChannel(CHFBChannel.CommWay_t.none, IxroTra.CHFBObjectBase.Add_Positions.end, 0);
                 }
 
                 // Has it been successfull?
@@ -507,7 +501,7 @@ namespace Userinterface
                                 }
 
                                 this.velriRo.ObjectNameDictionary.Remove(dataBlockObject.Name);
-                                this.velriRo.RemoveObjectFromIdDictionary(dataBlockObject.DrvObjectID, CHFBDrv.ObjectTypes_t.DATABLOCK);
+                                this.velriRo.RemoveObjectFromIdDictionary(dataBlockObject.DrvObjectID, CHFBDrv.ObjectTypes_t.datablock);
                             }
 
                             // Cleared only after the foreach over the same list has finished.
@@ -531,7 +525,7 @@ namespace Userinterface
                             channelObject.OnObjectListChanged(IxroTra.ObjectListChangedEventArgs.Action.Remove, deviceObject.DrvObjectID, 0, 0);
 
                             this.velriRo.ObjectNameDictionary.Remove(deviceObject.Name);
-                            this.velriRo.RemoveObjectFromIdDictionary(deviceObject.DrvObjectID, CHFBDrv.ObjectTypes_t.DEVICE);
+                            this.velriRo.RemoveObjectFromIdDictionary(deviceObject.DrvObjectID, CHFBDrv.ObjectTypes_t.device);
 
                             // The device leaves DeviceList last, after the notification and the
                             // dictionary cleanup that still refer to it.
@@ -586,7 +580,7 @@ namespace Userinterface
                 IxroTra.CHFBChannel channelObject = (IxroTra.CHFBChannel)GetObjectByID(channelID);
                 if (channelObject != null)
                 {
-                    if (channelObject.AddDevice(IxroTra.CHFBObjectBase.Add_Positions.AfterObject, 0))
+                    if (channelObject.AddDevice(IxroTra.CHFBObjectBase.Add_Positions.end, 0))
                     {
                         // Find channels node
                         if (this.treeViewObjects.SelectedNode == null)

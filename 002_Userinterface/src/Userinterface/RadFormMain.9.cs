@@ -359,8 +359,8 @@ namespace Userinterface
                     if (device is CHFBDevice)
                     {
                         // The driver always appends the new block at the end of the device. The
-                        // position argument 0 does not matter for ADD_END.
-                        if ((device as CHFBDevice).AddDataBlock(CHFBObjectBase.Add_Positions.ADD_END, 0))
+                        // position argument 0 does not matter for end.
+                        if ((device as CHFBDevice).AddDataBlock(CHFBObjectBase.Add_Positions.end, 0))
                         {
                             // get new data block node collection
                             if (this.treeViewObjects.SelectedNode == null)
@@ -758,17 +758,17 @@ namespace Userinterface
 
                         case 1:
                             // insert a channel above
-                            this.InsertChannel(CHFBObjectBase.Add_Positions.ADD_ABOVE, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
+                            this.InsertChannel(CHFBObjectBase.Add_Positions.above, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
                             break;
 
                         case 2:
                             // add device to channel
-                            this.InsertDevice(CHFBObjectBase.Add_Positions.ADD_ABOVE, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
+                            this.InsertDevice(CHFBObjectBase.Add_Positions.above, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
                             break;
 
                         case 3:
                             // add data block to device
-                            this.InsertDataBlock(CHFBObjectBase.Add_Positions.ADD_ABOVE, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
+                            this.InsertDataBlock(CHFBObjectBase.Add_Positions.above, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
                             break;
                     }
                 }
@@ -796,17 +796,17 @@ namespace Userinterface
 
                         case 1:
                             // add a channel below
-                            this.InsertChannel(CHFBObjectBase.Add_Positions.ADD_BELOW, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
+                            this.InsertChannel(CHFBObjectBase.Add_Positions.below, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
                             break;
 
                         case 2:
                             // add device to channel
-                            this.InsertDevice(CHFBObjectBase.Add_Positions.ADD_BELOW, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
+                            this.InsertDevice(CHFBObjectBase.Add_Positions.below, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
                             break;
 
                         case 3:
                             // add data block to device
-                            this.InsertDataBlock(CHFBObjectBase.Add_Positions.ADD_BELOW, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
+                            this.InsertDataBlock(CHFBObjectBase.Add_Positions.below, Convert.ToUInt32(this.treeViewObjects.SelectedNode.Parent.Tag), Convert.ToUInt32(this.treeViewObjects.SelectedNode.Tag));
                             break;
                     }
                 }

@@ -107,6 +107,7 @@ using System.Linq;
         private Stack<object> ourStack;
         private CErrorLogger errorLogger;
         private List<WaitMessageListEntry> waitMessageList;
+        private CHFBDrv velriRo;
         private CHFBDrv_Errors velriRoErrors;
         private CLogViewerServer velriRoMessageServer;
         private uint velriRoMessageServerCookie;
@@ -266,14 +267,6 @@ using System.Linq;
         private Telerik.WinControls.UI.RadButtonElement ribbonBtnHelpAbout;
         private Telerik.WinControls.UI.RadToggleButton logViewerButtonDebug1;
         private System.Windows.Forms.Timer doubleClickTimer;
-
-        public RadFormMain()
-        {
-            // The theme package is loaded before InitializeComponent, so the theme resources are
-            // registered by the time the controls are created.
-            Telerik.WinControls.ThemeResolutionService.LoadPackageResource("Userinterface.SOLNENIAAppTheme.tssp");
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Remember the tree view context and update the ribbon with its delegates.

@@ -32,6 +32,7 @@ namespace Userinterface
         /// </summary>
         private bool initialization = true;
 
+        private CHFBDrv driver;
         private CHFBObjectBase driverOrChannelOrDevice;
         private RadFormMain parent;
 
@@ -372,7 +373,7 @@ namespace Userinterface
                 {
                     // The data type is treated as an array whenever the array bit is set, whatever
                     // the other bits are.
-                    if ((((int)(e.Row.DataBoundItem as CSymTableEntry).DataTypeNum) & (int)CHFBDrv.dataTypeNum_t.arry) == (int)CHFBDrv.dataTypeNum_t.arry)
+                    if ((((int)(e.Row.DataBoundItem as CSymTableEntry).DataTypeNum) & (int)CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM) == (int)CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM)
                     {
                         // Word_Array is selected in grid view cell
                         // Open editor array size editor
@@ -686,6 +687,16 @@ namespace Userinterface
             }
         }
 
+        /// <summary>
+        /// Wired by the designer like the ViewCellFormatting handlers of the other grids. Those
+        /// fill a row number column at display time; the symbol grid has no such column (every
+        /// cell shows its bound value, the data type column its value set by
+        /// UpdateDataTypeColumn), so there is nothing to format here.
+        /// </summary>
+        private void radGridViewSymbols_ViewCellFormatting(object sender, CellFormattingEventArgs e)
+        {
+        }
+
         private void radGridViewSymbols_DataBindingComplete(object sender, GridViewBindingCompleteEventArgs e)
         {
             // Create dummy object instance to be used for column name determination.
@@ -953,17 +964,17 @@ namespace Userinterface
                         currentDataType = (CHFBDrv.dataTypeNum_t)((sender as RadDropDownListEditorElement).SelectedItem.Tag);
                     }
 
-                    if ((currentDataType & CHFBDrv.dataTypeNum_t.str) == CHFBDrv.dataTypeNum_t.str)
+                    if ((currentDataType & CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM)
                     {
                         // Single (charcter) string assigned to the symbol entry in the grid view
                         // Check if the new data type is an array
-                        if ((newDataType & CHFBDrv.dataTypeNum_t.arry) == CHFBDrv.dataTypeNum_t.arry)
+                        if ((newDataType & CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM)
                         {
                             // Arrays of text are not supported, switch to array of words ...
                             Trace.WriteLine("S > A");
 
                             // Remove string attribute and set array attribute
-                            newDataType = (newDataType | (currentDataType & ~CHFBDrv.dataTypeNum_t.str));
+                            newDataType = (newDataType | (currentDataType & ~CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM));
 
                             // Force new selection of item in the drop down in OnDataBindingComplete (attention - it is called recursively)
                             (GridViewSymbols.CurrentRow.DataBoundItem as CSymTableEntry).DataTypeNum = newDataType;
@@ -1001,16 +1012,16 @@ namespace Userinterface
                     else
                     {
                         // Array data type assigned to symbol entry in grid view
-                        if ((currentDataType & CHFBDrv.dataTypeNum_t.arry) == CHFBDrv.dataTypeNum_t.arry)
+                        if ((currentDataType & CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM)
                         {
                             // Check if new data type is a string
-                            if ((newDataType & CHFBDrv.dataTypeNum_t.str) == CHFBDrv.dataTypeNum_t.str)
+                            if ((newDataType & CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM)
                             {
                                 // Convert from array to single data type ...
                                 Trace.WriteLine("A > S");
 
                                 // Remove array attribute of the current data type and combine it with the new one
-                                newDataType = (newDataType | (currentDataType & ~CHFBDrv.dataTypeNum_t.arry));
+                                newDataType = (newDataType | (currentDataType & ~CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM));
 
                                 // Force new selection of item in the drop down in OnDataBindingComplete (attention - it is called recursively)
                                 (GridViewSymbols.CurrentRow.DataBoundItem as CSymTableEntry).DataTypeNum = newDataType;
@@ -1225,7 +1236,7 @@ namespace Userinterface
                     }
                     symbolEntry.DataTypeNum = (CHFBDrv.dataTypeNum_t)dataTypeEx;
                     // Update array column size
-                    if (((symbolEntry.DataTypeNum & CHFBDrv.dataTypeNum_t.arry) == CHFBDrv.dataTypeNum_t.arry))
+                    if (((symbolEntry.DataTypeNum & CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM))
                     {
                         // ArraySize is updated only for array types. A non-array entry keeps
                         // whatever size it held before.
@@ -1529,7 +1540,7 @@ namespace Userinterface
                 string message;
                 // The array message also names the array size, because the size affects whether
                 // the data block covers the address.
-                if ((newDataType & CHFBDrv.dataTypeNum_t.arry) == CHFBDrv.dataTypeNum_t.arry)
+                if ((newDataType & CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM)
                 {
                     message = string.Format("The I/O address with byte index {0}, array size {1} and data type '{2}' is not covered by a data block!",
                         symbolEntry.ByteIndex, symbolEntry.ArraySize, newDataTypeName);
@@ -1604,10 +1615,10 @@ namespace Userinterface
                             CSymTableEntry symEntry = row.DataBoundItem as CSymTableEntry;
 
                             CHFBDrv.dataTypeNum_t dataTypeNum = symEntry.DataTypeNum;
-                            if ((dataTypeNum & CHFBDrv.dataTypeNum_t.str) == CHFBDrv.dataTypeNum_t.str)
+                            if ((dataTypeNum & CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM)
                             {
                                 // Check if we have single string (aka label etc)
-                                if ((dataTypeNum & ~CHFBDrv.dataTypeNum_t.str) == 0)
+                                if ((dataTypeNum & ~CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM) == 0)
                                 {
                                     row.Cells[DATA_TYPE_COLUMN_NAME].Value = string.Format(CHFBDrv.SingleDataType_Name2NumDictionary[dataTypeNum], symEntry.StringLen);
                                 }
@@ -1616,14 +1627,14 @@ namespace Userinterface
                                     row.Cells[DATA_TYPE_COLUMN_NAME].Value = CHFBDrv.SingleDataType_Name2NumDictionary[dataTypeNum];
                                 }
                             }
-                            else if ((dataTypeNum != CHFBDrv.dataTypeNum_t.arry) && ((dataTypeNum & CHFBDrv.dataTypeNum_t.arry) == CHFBDrv.dataTypeNum_t.arry))
+                            else if ((dataTypeNum != CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM) && ((dataTypeNum & CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM) == CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM))
                             {
                                 // Pick out array base type and search for it in array type list
                                 row.Cells[DATA_TYPE_COLUMN_NAME].Value = string.Format(CHFBDrv.ArrayDataType_Name2NumDictionary[dataTypeNum], symEntry.ArraySize);
                             }
-                            else if (dataTypeNum == CHFBDrv.dataTypeNum_t.arry)
+                            else if (dataTypeNum == CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM)
                             {
-                                row.Cells[DATA_TYPE_COLUMN_NAME].Value = string.Format(CHFBDrv.ArrayDataType_Name2NumDictionary[CHFBDrv.dataTypeNum_t.arry_w], symEntry.ArraySize);
+                                row.Cells[DATA_TYPE_COLUMN_NAME].Value = string.Format(CHFBDrv.ArrayDataType_Name2NumDictionary[CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM | CHFBDrv.dataTypeNum_t.DATA_TYPE_WORD_NUM], symEntry.ArraySize);
                             }
                         }
                     }
@@ -1693,8 +1704,8 @@ namespace Userinterface
                         CHFBDrv.dataTypeNum_t newDataType = (CHFBDrv.dataTypeNum_t)dropDownListArrayPopupDataType.Items[e.Position].Tag;
                         string newDataTypeName = dropDownListArrayPopupDataType.Items[e.Position].Text;
                         // Remove string attribute and set array attribute
-                        newDataType = newDataType & ~CHFBDrv.dataTypeNum_t.str;
-                        newDataType = newDataType | CHFBDrv.dataTypeNum_t.arry;
+                        newDataType = newDataType & ~CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM;
+                        newDataType = newDataType | CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM;
 
                         if (ValidateDataType(symEntry, newDataType, newDataTypeName, out newPhysAddressString))
                         {
@@ -1817,8 +1828,8 @@ namespace Userinterface
                     // Bare array and bare string entries are left out. This list offers only the
                     // element type, and the array bit is added in
                     // dropDownListArrayPopupDataType_SelectedIndexChanging.
-                    if ((tmpEntry.Value != CHFBDrv.dataTypeNum_t.arry)
-                        && (tmpEntry.Value != CHFBDrv.dataTypeNum_t.str))
+                    if ((tmpEntry.Value != CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM)
+                        && (tmpEntry.Value != CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM))
                     {
                         RadListDataItem listDataIten = new RadListDataItem();
 

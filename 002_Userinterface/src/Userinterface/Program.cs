@@ -2,16 +2,16 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace JalvaDex
+namespace Userinterface
 {
 	/// <summary>
 	/// Startup entry point: enforces a single running copy, shows the splash form on its own UI
 	/// thread, then runs the main form.
 	/// </summary>
-	static class CProgram
+	static class Program
 	{
-		public static CFormSplash      splashForm;
-		public static CHFBFormMain     g_mainForm;
+		public static JalvaDex.CFormSplash splashForm;
+		public static RadFormMain      g_mainForm;
 
 		/// <summary>
 		///  The main entry point for the application.
@@ -19,6 +19,7 @@ namespace JalvaDex
 		[STAThread]
 		static void Main(string[] args)
 		{
+			ManualResetEvent splashShown = new ManualResetEvent(false);
 			Application.EnableVisualStyles ();
 			Application.SetCompatibleTextRenderingDefault(false);
 
@@ -33,8 +34,8 @@ namespace JalvaDex
 				//Exit current if the mutex exist and was signalled
 				if (!mutex.WaitOne (0, false))
 				{
-					MessageBox.Show(Properties.Strings.ErrorMsgSecondInstanceDeniedLauch,
-		                            Properties.Strings.CaptionProgrmStart,
+					MessageBox.Show(JalvaDex.Properties.Strings.ErrorMsgSecondInstanceDeniedLauch,
+		                            JalvaDex.Properties.Strings.CaptionProgrmStart,
 		                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return;
 				}
@@ -42,13 +43,16 @@ namespace JalvaDex
 				// while the main form is built on this one.
 				Thread splashThread = new Thread(new ThreadStart(() =>
 				    {
-				        splashForm = new CFormSplash();
+				        splashForm = new JalvaDex.CFormSplash();
+				        splashForm.Shown += delegate { splashShown.Set(); };
 				        Application.Run(splashForm);
 				    }));
 				splashThread.SetApartmentState(ApartmentState.STA);
 				splashThread.Start();
+				// RadFormMain_Load closes the splash through splashForm, so it must be shown first.
+				splashShown.WaitOne();
 
-				g_mainForm = new CHFBFormMain();
+				g_mainForm = new RadFormMain();
 				// The main form's constructor may dispose it to abort startup; running a disposed
 				// form would throw.
 				if (!g_mainForm.IsDisposed)

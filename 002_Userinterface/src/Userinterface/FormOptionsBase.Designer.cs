@@ -1,6 +1,6 @@
-namespace JalvaDex
+namespace Userinterface
 {
-    partial class CHFBFormHelpAbout
+    partial class FormOptionsBase
     {
         /// <summary>
         /// Required designer variable.
@@ -28,37 +28,43 @@ namespace JalvaDex
         /// </summary>
         private void InitializeComponent()
         {
-            ((System.ComponentModel.ISupportInitialize)(this.pnlBase)).BeginInit();
-            this.pnlBase.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pbLogo)).BeginInit();
+            this.btnSave = new Telerik.WinControls.UI.RadButton();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSave)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
             // 
-            // pnlBase
+            // btnSave
             // 
-            this.pnlBase.Size = new System.Drawing.Size(572, 574);
+            this.btnSave.Enabled = false;
+            this.btnSave.Font = new System.Drawing.Font("Arial", 9F);
+            this.btnSave.Location = new System.Drawing.Point(204, 540);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(59, 24);
+            this.btnSave.TabIndex = 100;
+            this.btnSave.Text = "Save";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // pbLogo
-            // 
-            this.pbLogo.Image = global::JalvaDex.IconsFormHelpAbout.HelpPicture_SOLNENIA;
-            this.pbLogo.Size = new System.Drawing.Size(572, 574);
-            // 
-            // CHFBFormHelpAbout
+            // FormOptionsBase
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(572, 579);
-            this.Name = "CHFBFormHelpAbout";
+            this.ClientSize = new System.Drawing.Size(467, 575);
+            this.Controls.Add(this.btnSave);
+            this.Font = new System.Drawing.Font("Arial", 9F);
+            this.Name = "FormOptionsBase";
+            // 
+            // 
+            // 
             this.RootElement.ApplyShapeToControl = true;
-            this.Text = "FormHelpAbout";
-            ((System.ComponentModel.ISupportInitialize)(this.pnlBase)).EndInit();
-            this.pnlBase.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pbLogo)).EndInit();
+            this.Text = "FormOptionsBase";
+            ((System.ComponentModel.ISupportInitialize)(this.btnSave)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
 
         }
 
         #endregion
+
+        protected Telerik.WinControls.UI.RadButton btnSave;
     }
 }

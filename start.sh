@@ -1,0 +1,9 @@
+#!/bin/bash
+# Starts the program: builds it if needed, then runs it under Mono (inside xvfb-run when there is no display).
+set -e
+cd "$(dirname "$0")"
+dotnet build 002_Userinterface/Userinterface.csproj -c Release -nologo -v q
+exe=002_Userinterface/bin/Release/net48/Userinterface.exe; [ -n "$BUILDROOT" ] && exe="$BUILDROOT/bin/Userinterface/Release/net48/Userinterface.exe"
+xvfb=""; [ -z "$DISPLAY" ] && xvfb="xvfb-run -a"
+export MONO_IOMAP=all
+exec $xvfb mono "$exe" "$@"

@@ -1,0 +1,181 @@
+// Stand-in for Telerik UI for WinForms – part 1: the forms (RadForm, RadFormControlBase, ShapedForm) and the message box (RadMessageBox).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    /// <summary>A Form with an element tree root and a theme name.</summary>
+    public partial class RadFormControlBase : Form, ISupportInitialize
+    {
+        public RadFormControlBase()
+        {
+            ElementTree = new ComponentThemableElementTree(this, new RootRadElement());
+        }
+
+        public ComponentThemableElementTree ElementTree { get; }
+        public RootRadElement RootElement => ElementTree.RootElement;
+        public string ThemeName { get; set; }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+    }
+
+    public partial class RadForm : RadFormControlBase
+    {
+    }
+
+    /// <summary>A borderless form, as the splash screen uses.</summary>
+    public partial class ShapedForm : Form
+    {
+        public ShapedForm()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+        }
+    }
+}
+
+namespace Telerik.WinControls
+{
+    public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
+
+    /// <summary>
+    /// The message box window: Controls[0] the icon, Controls[1] the message text, Controls[2] the
+    /// button row. Its buttons close it with their DialogResult.
+    /// </summary>
+    public partial class RadMessageBoxForm : Form
+    {
+        readonly PictureBox iconBox = new PictureBox { Size = new Size(32, 32), Location = new Point(12, 12), SizeMode = PictureBoxSizeMode.CenterImage };
+        readonly Label messageLabel = new Label { AutoSize = true, Location = new Point(56, 12), MaximumSize = new Size(480, 0) };
+        readonly FlowLayoutPanel buttonPanel = new FlowLayoutPanel
+        {
+            Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true,
+            AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(6),
+        };
+
+        public RadMessageBoxForm()
+        {
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            MinimumSize = new Size(240, 120);
+            Controls.Add(iconBox);
+            Controls.Add(messageLabel);
+            Controls.Add(buttonPanel);
+        }
+
+        public string MessageText { get => messageLabel.Text; set => messageLabel.Text = value; }
+        public MessageBoxButtons ButtonsConfiguration { get; private set; }
+        public RadMessageIcon MessageIcon { get; private set; }
+
+        internal void Prepare(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            Text = caption ?? "";
+            MessageText = text ?? "";
+            ButtonsConfiguration = buttons;
+            MessageIcon = icon;
+            iconBox.Image = IconFor(icon)?.ToBitmap();
+            iconBox.Visible = iconBox.Image != null;
+
+            foreach (Control c in buttonPanel.Controls) c.Dispose();
+            buttonPanel.Controls.Clear();
+            DialogResult[] results = ResultsFor(buttons);
+            Button[] created = new Button[results.Length];
+            // The panel lays out right to left, so the buttons go in last-first.
+            for (int i = results.Length - 1; i >= 0; i--)
+            {
+                created[i] = new Button { Text = results[i].ToString(), DialogResult = results[i], AutoSize = true };
+                buttonPanel.Controls.Add(created[i]);
+            }
+            int def = defaultButton == MessageBoxDefaultButton.Button3 ? 2 : defaultButton == MessageBoxDefaultButton.Button2 ? 1 : 0;
+            if (def >= created.Length) def = 0;
+            AcceptButton = created[def];
+            created[def].TabIndex = 0;
+            ActiveControl = created[def];
+            Button cancel = Array.Find(created, b => b.DialogResult == DialogResult.Cancel)
+                            ?? (results.Length == 1 ? created[0] : null);
+            CancelButton = cancel;
+            ControlBox = cancel != null;
+        }
+
+        static DialogResult[] ResultsFor(MessageBoxButtons buttons)
+        {
+            switch (buttons)
+            {
+                case MessageBoxButtons.OKCancel: return new[] { DialogResult.OK, DialogResult.Cancel };
+                case MessageBoxButtons.AbortRetryIgnore: return new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore };
+                case MessageBoxButtons.YesNoCancel: return new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
+                case MessageBoxButtons.YesNo: return new[] { DialogResult.Yes, DialogResult.No };
+                case MessageBoxButtons.RetryCancel: return new[] { DialogResult.Retry, DialogResult.Cancel };
+                default: return new[] { DialogResult.OK };
+            }
+        }
+
+        static Icon IconFor(RadMessageIcon icon)
+        {
+            switch (icon)
+            {
+                case RadMessageIcon.Info: return SystemIcons.Information;
+                case RadMessageIcon.Question: return SystemIcons.Question;
+                case RadMessageIcon.Exclamation: return SystemIcons.Exclamation;
+                case RadMessageIcon.Error: return SystemIcons.Error;
+                default: return null;
+            }
+        }
+    }
+
+    /// <summary>Shows a modal message box (one shared window, Instance) and returns the DialogResult of the button clicked.</summary>
+    public static partial class RadMessageBox
+    {
+        static RadMessageBoxForm instance;
+        static readonly object sync = new object();
+
+        public static RadMessageBoxForm Instance
+        {
+            get
+            {
+                lock (sync)
+                {
+                    if (instance == null || instance.IsDisposed) instance = new RadMessageBoxForm();
+                    return instance;
+                }
+            }
+        }
+
+        public static DialogResult Show(string text)
+            => Show(null, text, "", MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption)
+            => Show(null, text, caption, MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+            => Show(null, text, caption, buttons, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
+            => Show(null, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
+            => Show(null, text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window parent, string text)
+            => Show(parent, text, "", MessageBoxButtons.OK, RadMessageIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
+            => Show(parent, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
+
+        public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            RadMessageBoxForm form = Instance;
+            if (form.InvokeRequired)
+                return (DialogResult)form.Invoke(new Func<DialogResult>(() => ShowCore(form, parent, text, caption, buttons, icon, defaultButton)));
+            return ShowCore(form, parent, text, caption, buttons, icon, defaultButton);
+        }
+
+        static DialogResult ShowCore(RadMessageBoxForm form, IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            form.Prepare(text, caption, buttons, icon, defaultButton);
+            Control owner = parent as Control;
+            if (owner != null && (owner.IsDisposed || !owner.Visible || owner.InvokeRequired)) parent = null;
+            form.StartPosition = parent == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
+            return parent == null ? form.ShowDialog() : form.ShowDialog(parent);
+        }
+    }
+}
