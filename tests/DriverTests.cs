@@ -303,11 +303,10 @@ namespace Tests
             Assert.Equal("10.15", b1.EndAddress);
 
             Assert.False(b2.ValidatePropertyValue(true, () => b2.StartAddress, "10.14"));
-            CHFBObjectBase.CHFBPropertyError e = OnlyError(b2);
-            Assert.Equal(("StartAddress", AddressOverlap, "10.14..10.29;" + b1.Name), (e.PropertyName, e.Error, e.ParameterString));
+            Assert.Equal(AddressOverlap, b2.Last_COM_HResult);
             Assert.True(b2.ValidatePropertyValue(true, () => b2.StartAddress, "10.16"));
             Assert.False(b1.ValidatePropertyValue(true, () => b1.Length, 9));
-            Assert.Equal(AddressOverlap, OnlyError(b1).Error);
+            Assert.Equal(AddressOverlap, b1.Last_COM_HResult);
             // A Byte block keeps its 16 bytes as 16 elements.
             Assert.True(b1.ValidatePropertyValue(true, () => b1.DataTypeNum, CHFBDataBlockPhys.dataTypeNum_t.DATA_TYPE_BYTE_NUM));
             Assert.True(b1.GetPropertyValues("Configuration"));

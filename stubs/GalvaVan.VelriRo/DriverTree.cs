@@ -405,9 +405,9 @@ namespace GalvaVan
                 DrvObj other = Overlapping(o, area, objNo, start, Span(area, type, len));
                 if (other != null)
                 {
-                    param = string.Format(Inv, "{0}..{1};{2}", BlockAddress(new DrvObj { ObjNo = objNo }, start),
-                                          BlockAddress(new DrvObj { ObjNo = objNo }, start + Span(area, type, len) - 1), other.Name);
-                    return DrvErr.AddressOverlap;
+                    // An overlap refuses the whole call: the caller finds the code in Last_COM_HResult.
+                    throw DrvErr.Fail(DrvErr.AddressOverlap, BlockAddress(new DrvObj { ObjNo = objNo }, start) + ".."
+                                      + BlockAddress(new DrvObj { ObjNo = objNo }, start + Span(area, type, len) - 1), other.Name);
                 }
                 PutAddress(o, area, objNo, start, len, type);
                 Changed();

@@ -556,10 +556,7 @@ namespace IxroTra
                     {
                         // Error value for setPropertyValue returned by MarshalByValue primitive type object
                         propertiesWithError.Add(new CHFBPropertyError((int)enumerator.Current, properties[index].ToString(), (PropertyErrorParameter == null || PropertyErrorParameter.Count () <= index) ? "" : (PropertyErrorParameter[index] != null) ? PropertyErrorParameter[index].ToString() : ""));
-                        // The DataValues are not reliable; the user has to check the error. The
-                        // code is kept in Last_COM_HResult too, where callers look for a refusal
-                        // such as an address overlap (0xC103030E).
-                        lastHResult = (int)enumerator.Current;
+                        // The DataValues are not reliable; the user has to check the error
                         retVal = false;
                     }
                 }
