@@ -5,5 +5,7 @@ cd "$(dirname "$0")"
 dotnet build 002_Userinterface/Userinterface.csproj -c Release -nologo -v q
 exe=002_Userinterface/bin/Release/net48/Userinterface.exe; [ -n "$BUILDROOT" ] && exe="$BUILDROOT/bin/Userinterface/Release/net48/Userinterface.exe"
 xvfb=""; [ -z "$DISPLAY" ] && xvfb="xvfb-run -a"
+# Run from the program's folder, as on Windows: its log file is written to the working directory.
+cd "$(dirname "$exe")"
 export MONO_IOMAP=all
-exec $xvfb mono "$exe" "$@"
+exec $xvfb mono Userinterface.exe "$@"

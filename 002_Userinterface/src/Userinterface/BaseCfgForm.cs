@@ -1852,13 +1852,13 @@ namespace Userinterface
             this.Text = "BaseCfgForm";
             this.Load += new System.EventHandler(this.BaseCfgForm_Load);
             this.Shown += new System.EventHandler(this.BaseCfgForm_Shown);
-            this.SizeChanged += new System.EventHandler(this.BaseCfgForm_SizeChanged);
 
             ((System.ComponentModel.ISupportInitialize)(this.BasePanel)).EndInit();
             this.BasePanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.radVScrollBar1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
+            this.SizeChanged += new System.EventHandler(this.BaseCfgForm_SizeChanged);
 
         }   // InitializeComponent
 

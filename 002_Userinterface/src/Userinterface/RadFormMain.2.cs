@@ -672,7 +672,7 @@ namespace Userinterface
                     //
                     //  update counters if visible
                     //
-                    if (type != LOG_ENTRY_TYPES.error)
+                    if (type != LOG_ENTRY_TYPES.dummy)
                     {
                         logViewerButtonInformation.Text = string.Format("{0} {1}", logInfoLines, SC_INFOS_TEXT);
                         logViewerButtonWarning.Text = string.Format("{0} {1}", logWarningLines, SC_WARNINGS_TEXT);
@@ -722,7 +722,7 @@ namespace Userinterface
 
                         // post new one
 
-                        if (type != LOG_ENTRY_TYPES.error)
+                        if (type != LOG_ENTRY_TYPES.dummy)
                         {
                             radGridViewMessageList.Rows.Add((int)type, this.imageListLogViewer.Images[imageIndex], logLineCount.ToString(), logTimeStamp, logText);
                             logLineCount++;
