@@ -38,18 +38,21 @@ namespace Tests
             public override void SendWaitMessage(string message) { Waits.Add(message); }
         }
 
+        readonly string previousOptions;
+
         public DriverTests()
         {
             dir = Path.Combine(Path.GetTempPath(), "drvtests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             // The driver keeps its options here instead of under the user's home.
+            previousOptions = Environment.GetEnvironmentVariable("GALVAVAN_VELRIRO_OPTIONS");
             Environment.SetEnvironmentVariable("GALVAVAN_VELRIRO_OPTIONS", Path.Combine(dir, "options.txt"));
             drv = NewDriver();
         }
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("GALVAVAN_VELRIRO_OPTIONS", null);
+            Environment.SetEnvironmentVariable("GALVAVAN_VELRIRO_OPTIONS", previousOptions);
             Directory.Delete(dir, true);
         }
 
@@ -452,13 +455,13 @@ namespace Tests
             var cases = new[]
             {
                 new { Mem = CHFBDataBlockPhys.MemArea_t.DB, Ob = 10u, Byte = 12u, Bit = 0u, Type = 513u, Sc = 1u, Min = -10, Max = 100, Hwo = 0u, Arr = 0u, Str = 0u,
-                      Text = dev.Name + ":DB#10:12.0:Int:SC=Lin:EGU=-10..100", Block = db },
+                      Text = dev.Name + ":DB#10,12.0,Int,SC=Lin,EGU=-10..100", Block = db },
                 new { Mem = CHFBDataBlockPhys.MemArea_t.eByte, Ob = 0u, Byte = 2u, Bit = 5u, Type = 516u, Sc = 0u, Min = 0, Max = 0, Hwo = 3u, Arr = 0u, Str = 0u,
-                      Text = dev.Name + ":eByte:2.5:Bool:HWO=3", Block = eb },
+                      Text = dev.Name + ":eByte,2.5,Bool,HWO=3", Block = eb },
                 new { Mem = CHFBDataBlockPhys.MemArea_t.eByte, Ob = 0u, Byte = 1u, Bit = 0u, Type = 266u, Sc = 0u, Min = 0, Max = 0, Hwo = 0u, Arr = 4u, Str = 0u,
-                      Text = dev.Name + ":eByte:1.0:Array[0..3] of Byte", Block = eb },
+                      Text = dev.Name + ":eByte,1.0,Array[0..3] of Byte", Block = eb },
                 new { Mem = CHFBDataBlockPhys.MemArea_t.DB, Ob = 10u, Byte = 0u, Bit = 0u, Type = 512u, Sc = 0u, Min = 0, Max = 0, Hwo = 0u, Arr = 0u, Str = 8u,
-                      Text = dev.Name + ":DB#10:0.0:String[8]", Block = db },
+                      Text = dev.Name + ":DB#10,0.0,String[8]", Block = db },
             };
             foreach (var c in cases)
             {
@@ -483,9 +486,9 @@ namespace Tests
             uint h = 0, x = 0;
             int i = 0;
             bool l = false;
-            Assert.False(drv.ParseAddressString(dev.Name + ":DB#10:12.9:Int", ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref i, ref i, ref h, ref h, ref h, ref h, ref h, ref l));
+            Assert.False(drv.ParseAddressString(dev.Name + ":DB#10,12.9,Int", ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref i, ref i, ref h, ref h, ref h, ref h, ref h, ref l));
             Assert.Equal(AddressSyntax, drv.Last_COM_HResult);
-            Assert.False(drv.ParseAddressString(dev.Name + ":DB#11:0.0:Int", ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref i, ref i, ref h, ref h, ref h, ref h, ref h, ref l));
+            Assert.False(drv.ParseAddressString(dev.Name + ":DB#11,0.0,Int", ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref h, ref i, ref i, ref h, ref h, ref h, ref h, ref h, ref l));
             Assert.Equal(AddressNotCovered, drv.Last_COM_HResult);
             string s = null;
             Assert.False(drv.FormatAddressString((uint)dev.Handle, (uint)CHFBDataBlockPhys.MemArea_t.eByte, 0, 6, 0, 513, 0, 0, 0, 0, 0, 0, 0, ref x, ref s));

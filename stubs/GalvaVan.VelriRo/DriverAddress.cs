@@ -11,8 +11,9 @@ namespace GalvaVan
     public partial class VelriRo
     {
         // Address text of this driver (ParseAddressString and FormatAddressString are exact inverses):
-        //   <device>:<memory area>[#<object number>]:<byte>.<bit>:<data type>[:SC=<signal condition>][:EGU=<min>..<max>][:HWO=<n>]
-        // e.g. "PLC1:DB#10:12.3:Bool" or "PLC1:eByte:4.0:Array[0..9] of Int:EGU=-10..100".
+        //   <device>:<memory area>[#<object number>],<byte>.<bit>,<data type>[,SC=<signal condition>][,EGU=<min>..<max>][,HWO=<n>]
+        // e.g. "PLC1:DB#10,12.3,Bool" or "PLC1:eByte,4.0,Array[0..9] of Int,EGU=-10..100": one ':' after the
+        // device, as the symbol table puts a new device name before it.
         // The memory area is the name of CHFBDataBlockPhys.MemArea_t, the data type a name of
         // CHFBDrv's data type tables; a part that is 0 (object number, signal condition, EGU, HWO)
         // is left out. The address must lie in a data block of the device.
@@ -104,11 +105,11 @@ namespace GalvaVan
                     string[] conds = SigConds(dataType);
                     if (sigCondId >= conds.Length) throw DrvErr.Fail(DrvErr.AddressSyntax, sigCondId, "no such signal condition for this data type");
                     if (bitNo > 7) throw DrvErr.Fail(DrvErr.AddressSyntax, bitNo, "the bit number lies beyond 7");
-                    string text = string.Format(Inv, "{0}:{1}{2}:{3}.{4}:{5}", dev.Name, Enum.GetName(MemAreaType, area), dbNo == 0 ? "" : "#" + dbNo,
+                    string text = string.Format(Inv, "{0}:{1}{2},{3}.{4},{5}", dev.Name, Enum.GetName(MemAreaType, area), dbNo == 0 ? "" : "#" + dbNo,
                                                 byteIndex, bitNo, TypeText(dataType, arraySize, stringLen))
-                                + (sigCondId == 0 ? "" : ":SC=" + conds[sigCondId])
-                                + (eguMin == 0 && eguMax == 0 ? "" : string.Format(Inv, ":EGU={0}..{1}", eguMin, eguMax))
-                                + (hwoId == 0 ? "" : ":HWO=" + hwoId);
+                                + (sigCondId == 0 ? "" : ",SC=" + conds[sigCondId])
+                                + (eguMin == 0 && eguMax == 0 ? "" : string.Format(Inv, ",EGU={0}..{1}", eguMin, eguMax))
+                                + (hwoId == 0 ? "" : ",HWO=" + hwoId);
                     DrvObj block = Covering(dev, memArea, dbNo, byteIndex);
                     if (block == null) throw DrvErr.Fail(DrvErr.AddressNotCovered, dev.Name, text);
                     dataBlockHandle = (uint)block.Handle;
@@ -133,7 +134,8 @@ namespace GalvaVan
                 lock (sync)
                 {
                     string a = ioAddress ?? "";
-                    string[] parts = a.Split(':');
+                    string[] parts = a.Split(new[] { ':' }, 2);
+                    if (parts.Length == 2) parts = new[] { parts[0] }.Concat(parts[1].Split(',')).ToArray();
                     if (parts.Length < 4) throw DrvErr.Fail(DrvErr.AddressSyntax, a, "too few parts");
                     DrvObj dev = driver.Subtree().FirstOrDefault(x => x.Kind == Kind.Device && x.Name == parts[0]);
                     if (dev == null) throw DrvErr.Fail(DrvErr.AddressSyntax, a, "no device " + parts[0]);

@@ -15,6 +15,7 @@ namespace GalvaVan
     {
         public const int E_INVALIDARG = unchecked((int)0x80070057);       // unknown handle or bad argument (system code)
         public const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200); // UnAdvise with an unknown cookie (system code)
+        public const int RPC_S_SERVER_UNAVAILABLE = unchecked((int)0x800706BA); // the driver process is gone (system code)
 
         // Names and values (per property)
         public const int NameTooLong = unchecked((int)0xC1030101);        // "The name {0} is longer than {1} characters."
@@ -52,6 +53,7 @@ namespace GalvaVan
         {
             { E_INVALIDARG, "Invalid argument: {0} {1}" },
             { CONNECT_E_NOCONNECTION, "No connection with the cookie {0}." },
+            { RPC_S_SERVER_UNAVAILABLE, "The RPC server is unavailable." },
             { NameTooLong, "The name {0} is longer than {1} characters." },
             { NameInUse, "The name {0} is already used by another object." },
             { NameInvalid, "The name {0} is not valid: use letters, digits, '_' and '-' only." },

@@ -540,6 +540,9 @@ namespace GalvaVan
             if (names.Length != values.Length) throw DrvErr.Fail(DrvErr.E_INVALIDARG, "names and values differ in number", names.Length);
             DrvObj o = new DrvObj { Kind = k, Handle = nextHandle++, Id = NextId(parent, k), Parent = parent };
             o.Name = UniqueName(k == Kind.DataBlock ? "DATABLOCK" : k.ToString().ToUpperInvariant(), k);
+            // A new device has a station as the driver gives it: primary station 0, no backup.
+            if (PropOf(o, "PrimaryStation") != null) o.Values["PrimaryStation"] = "0";
+            if (PropOf(o, "BackupStation") != null) o.Values["BackupStation"] = "None";
             // CommWay decides the channel's class, so it goes first.
             int cw = Array.IndexOf(names, "CommWay");
             int[] order = Enumerable.Range(0, names.Length).OrderBy(i => i == cw ? 0 : 1).ToArray();

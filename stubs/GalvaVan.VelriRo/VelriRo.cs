@@ -49,6 +49,18 @@ namespace GalvaVan
 
         void Changed() { fileSaved = false; }
 
+        /// <summary>
+        /// Test switch: set, the driver process counts as gone, and the calls below (Running,
+        /// Start/Stop, properties, the object lists, UnAdvise) fail as COM calls to a dead server
+        /// do, with RPC_S_SERVER_UNAVAILABLE. A new connection (Initialize) creates a new instance.
+        /// </summary>
+        public bool ProcessGone { get; set; }
+
+        void Alive()
+        {
+            if (ProcessGone) throw DrvErr.Fail(DrvErr.RPC_S_SERVER_UNAVAILABLE);
+        }
+
         void Log(int level, string format, params object[] args)
         {
             lock (pending) pending.Add(level.ToString(CultureInfo.InvariantCulture) + ";0;" + string.Format(CultureInfo.InvariantCulture, format, args));
@@ -111,6 +123,7 @@ namespace GalvaVan
 
         public void UnAdvise(uint dwCookie)
         {
+            Alive();
             lock (sinks)
                 if (!sinks.Remove(dwCookie)) throw DrvErr.Fail(DrvErr.CONNECT_E_NOCONNECTION, dwCookie);
         }
@@ -119,7 +132,7 @@ namespace GalvaVan
 
         public bool FileSaved { get { lock (sync) return fileSaved; } }
 
-        public bool Running { get { lock (sync) return running; } }
+        public bool Running { get { Alive(); lock (sync) return running; } }
 
         public bool IsService { get { return false; } }
 
@@ -139,6 +152,7 @@ namespace GalvaVan
 
         public void Start()
         {
+            Alive();
             Wait("Starting the driver ...");
             try
             {
@@ -157,6 +171,7 @@ namespace GalvaVan
 
         public void Stop()
         {
+            Alive();
             Wait("Stopping the driver ...");
             try
             {
@@ -194,6 +209,7 @@ namespace GalvaVan
         /// </summary>
         public object GetPropertyData(int handle, ref object propertyNames, ref object propertyData)
         {
+            Alive();
             try
             {
                 lock (sync)
@@ -225,6 +241,7 @@ namespace GalvaVan
         /// <summary>Returns one code per property (0 = set) and the parameter strings in slot 3.</summary>
         public object SetPropertyData(int handle, object[] propertyNames, object[] propertyData, ref object errorParams)
         {
+            Alive();
             try
             {
                 lock (sync)
@@ -253,6 +270,7 @@ namespace GalvaVan
 
         public int GetChannels(ref object channelHandles, ref object channelNames)
         {
+            Alive();
             lock (sync)
             {
                 int n;
@@ -307,6 +325,7 @@ namespace GalvaVan
 
         public int GetDevices(long channelHandle, ref object deviceHandles, ref object deviceNames)
         {
+            Alive();
             try
             {
                 lock (sync)
@@ -359,6 +378,7 @@ namespace GalvaVan
 
         public int GetDatablocks(long deviceHandle, ref object dataBlockHandles, ref object dataBlockNames)
         {
+            Alive();
             try
             {
                 lock (sync)

@@ -115,7 +115,6 @@ namespace Telerik.WinControls.UI
 
         public event PositionChangingEventHandler SelectedIndexChanging;
         public event PositionChangedEventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
 
         /// <summary>The control whose own Selected* events are raised with this element's.</summary>
         internal RadDropDownList OwnerControl;
@@ -202,7 +201,6 @@ namespace Telerik.WinControls.UI
             PositionChangedEventArgs changed = new PositionChangedEventArgs(index);
             SelectedIndexChanged?.Invoke(this, changed);
             OwnerControl?.RaiseSelectedIndexChanged(changed);
-            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         internal void OnItemsChanged(int index, int delta)
@@ -279,9 +277,6 @@ namespace Telerik.WinControls.UI
         public int SelectedIndex { get => DropDownListElement.SelectedIndex; set => DropDownListElement.SelectedIndex = value; }
         public RadListDataItem SelectedItem { get => DropDownListElement.SelectedItem; set => DropDownListElement.SelectedItem = value; }
         public object SelectedValue { get => DropDownListElement.SelectedValue; set => DropDownListElement.SelectedValue = value; }
-        public object DataSource { get => DropDownListElement.DataSource; set => DropDownListElement.DataSource = value; }
-        public string DisplayMember { get => DropDownListElement.DisplayMember; set => DropDownListElement.DisplayMember = value; }
-        public string ValueMember { get => DropDownListElement.ValueMember; set => DropDownListElement.ValueMember = value; }
         public override string Text { get => DropDownListElement.Text; set => DropDownListElement.Text = value; }
 
         /// <summary>Replaces the selected part of the text; with nothing selected in the box, the whole text.</summary>
@@ -297,11 +292,9 @@ namespace Telerik.WinControls.UI
             set { DropDownListElement.DropDownStyle = value; DropDownListElement.SyncView(); }
         }
         public bool ReadOnly { get => DropDownListElement.ReadOnly; set => DropDownListElement.ReadOnly = value; }
-        public bool EnableMouseWheel { get => DropDownListElement.EnableMouseWheel; set => DropDownListElement.EnableMouseWheel = value; }
         public bool DropDownAnimationEnabled { get; set; }
         public int DropDownHeight { get => combo.DropDownHeight; set => combo.DropDownHeight = Math.Max(1, value); }
         public Size DropDownMinSize { get; set; }
-        public int MaxDropDownItems { get => combo.MaxDropDownItems; set => combo.MaxDropDownItems = value; }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); combo.Focus(); }
     }

@@ -60,9 +60,6 @@ namespace Telerik.WinControls
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            MinimumSize = new Size(240, 120);
             Controls.Add(iconBox);
             Controls.Add(messageLabel);
             Controls.Add(buttonPanel);
@@ -100,6 +97,8 @@ namespace Telerik.WinControls
                             ?? (results.Length == 1 ? created[0] : null);
             CancelButton = cancel;
             ControlBox = cancel != null;
+            Size message = messageLabel.GetPreferredSize(new Size(480, 0)), row = buttonPanel.GetPreferredSize(Size.Empty);
+            ClientSize = new Size(Math.Max(240, Math.Max(messageLabel.Left + message.Width, row.Width) + 12), Math.Max(message.Height, 32) + 24 + row.Height);
         }
 
         static DialogResult[] ResultsFor(MessageBoxButtons buttons)
@@ -164,8 +163,13 @@ namespace Telerik.WinControls
         public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon, MessageBoxDefaultButton defaultButton)
         {
             RadMessageBoxForm form = Instance;
-            if (form.InvokeRequired)
-                return (DialogResult)form.Invoke(new Func<DialogResult>(() => ShowCore(form, parent, text, caption, buttons, icon, defaultButton)));
+            // A call from another thread is shown on the thread of the window it belongs to (or of
+            // the first open window): the box itself keeps no window between showings.
+            Control owner = parent as Control;
+            foreach (Form open in Application.OpenForms)
+                if (owner == null && open != form && open.IsHandleCreated) owner = open;
+            if (owner != null && owner.IsHandleCreated && owner.InvokeRequired)
+                return (DialogResult)owner.Invoke(new Func<DialogResult>(() => ShowCore(form, parent, text, caption, buttons, icon, defaultButton)));
             return ShowCore(form, parent, text, caption, buttons, icon, defaultButton);
         }
 
@@ -175,7 +179,12 @@ namespace Telerik.WinControls
             Control owner = parent as Control;
             if (owner != null && (owner.IsDisposed || !owner.Visible || owner.InvokeRequired)) parent = null;
             form.StartPosition = parent == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
-            return parent == null ? form.ShowDialog() : form.ShowDialog(parent);
+            // A message box stands above the windows it is shown over.
+            form.TopMost = true;
+            DialogResult result = parent == null ? form.ShowDialog() : form.ShowDialog(parent);
+            // The box outlives the window it was shown over: a closed owner would dispose it.
+            form.Owner = null;
+            return result;
         }
     }
 }

@@ -122,19 +122,14 @@ namespace Telerik.WinControls.UI
         public void Collapse() { Collapse(false); }
 
         /// <summary>
-        /// Expands the node and its whole subtree at once, as one change of state: no
-        /// NodeExpandedChanging/Changed is raised for it (so no handler loads children meanwhile).
+        /// Expands the node, then each of its children (as they are once it is expanded) with
+        /// their subtrees; every expand raises NodeExpandedChanging (which may cancel) and
+        /// NodeExpandedChanged, so a handler may load the children meanwhile.
         /// </summary>
         public void ExpandAll()
         {
-            SetExpandedDeep(this);
-            Changed();
-        }
-
-        private static void SetExpandedDeep(RadTreeNode node)
-        {
-            node.expanded = true;
-            foreach (RadTreeNode child in node.Nodes) SetExpandedDeep(child);
+            Expanded = true;
+            foreach (RadTreeNode child in new List<RadTreeNode>(Nodes)) child.ExpandAll();
         }
 
         /// <summary>

@@ -756,7 +756,7 @@ namespace IxroTra
         {
             if (solneniaOLEWrapper != null)
             {
-                solneniaOLEWrapper.FileOpen(fileName);
+                lastHResult = solneniaOLEWrapper.FileOpen(fileName);
             }
 
         }
@@ -780,7 +780,7 @@ namespace IxroTra
         {
             if (solneniaOLEWrapper != null)
             {
-                solneniaOLEWrapper.FileSaveAs(fileName);
+                lastHResult = solneniaOLEWrapper.FileSaveAs(fileName);
             }
 
         }

@@ -372,6 +372,7 @@ namespace Userinterface
       0,
       0,
       0});
+      this.spinEditorBackRetries.ValueChanging += new Telerik.WinControls.UI.ValueChangingEventHandler(this.Base_spinEditorBackRetries_ValueChanging);
       // 
       // textBoxBackTimeout
       // 
@@ -390,6 +391,7 @@ namespace Userinterface
       this.textBoxBackDelay.Name = "textBoxBackDelay";
       this.textBoxBackDelay.Size = new System.Drawing.Size(59, 19);
       this.textBoxBackDelay.TabIndex = 49;
+      this.textBoxBackDelay.Validating += new System.ComponentModel.CancelEventHandler(this.Base_textBoxBackDelay_Validating);
       // 
       // spinEditorBackRack
       // 

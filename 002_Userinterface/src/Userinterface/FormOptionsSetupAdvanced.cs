@@ -114,6 +114,7 @@ namespace Userinterface
             // 0..9999 range.
             this.spinEditorWriteLoadAlarmLimit.Value = Convert.ToDecimal(velriRo.WriteQueueLoadAlarmLimit);
             this.spinEditorWriteAutoBlockWriteDelay.Value = Convert.ToDecimal(velriRo.AutoBlockWriteDelay);
+            this.spinEditorWriteAutoBlockWriteTimeout.Value = Convert.ToDecimal(velriRo.AutoBlockWriteTimeout);
 
             // update the #Misc values
             this.spinEditorMiscReserve1.Value = Convert.ToDecimal(velriRo.Reserve1);

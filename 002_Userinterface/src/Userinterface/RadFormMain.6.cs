@@ -59,8 +59,8 @@ namespace Userinterface
                             dummyNode.Tag = -1;
                             branch.Nodes.Add(dummyNode);
                         }
-                        // Only the channel level becomes visible, because each channel holds just
-                        // its placeholder at this point.
+                        // Each expand raises NodeExpandedChanging, whose handler loads the devices
+                        // (and their data blocks) in place of the placeholders.
                         rootNode.ExpandAll();
                     }
                 }

@@ -123,7 +123,7 @@ using System.Linq;
         /// <summary>
         /// Text of the single root node, which all channel nodes hang under.
         /// </summary>
-        private const string TREE_VIEW_ROOT_NODE_NAME = "SOLNENIA (online)";
+        private const string TREE_VIEW_ROOT_NODE_NAME = "SOLNENIA (Online)";
         /// <summary>
         /// One context menu for each tree level, matching the four TREE_VIEW_*_LEVEL constants.
         /// </summary>

@@ -254,9 +254,9 @@ namespace Userinterface
 
                             entryParts = entry.Split(';');
 
-                            // Lines with fewer than five ';'-separated parts are dropped without
-                            // notice. Only the first two parts reach the entry.
-                            if (entryParts.Count() >= 5)
+                            // Lines are "name;PhysAddress", as SetSymbolTable writes them; shorter
+                            // lines are dropped without notice.
+                            if (entryParts.Count() >= 2)
                             {
                                 // Add entry to symbol table, which is data-bound to grid view
                                 CSymTableEntry symbolEntry = new CSymTableEntry(this.driverOrChannelOrDevice, Properties.Resources.OK, Properties.Resources.Warning, entryParts[0], entryParts[1]);

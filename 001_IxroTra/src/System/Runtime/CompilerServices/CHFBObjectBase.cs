@@ -193,6 +193,9 @@ namespace IxroTra
             }
         }
 
+        // The category stands here too: callers write the list through this declaration
+        // (ValidatePropertyValue reads the category of the declaration the expression names).
+        [Category("Configuration")]
         public virtual Object[] SymbolList {
             get {
                 return null;
