@@ -117,7 +117,21 @@ namespace Userinterface
             {
                 switch (commWay)
                 {
-                    // The communication ways that have a device page (BuildNewDeviceForm).
+                    // Ethernet TCP using System.Net.Sockets.TCPClient.
+                    case CHFBChannel.CommWay_t.ETH_TCP:
+                    // Ethernet UDP using System.Net.Sockets.UDPClient.
+                    case CHFBChannel.CommWay_t.ETH_UDP:
+                    // Ethernet/TCP/ISO
+                    case CHFBChannel.CommWay_t.ETH_TCP_ISO_on_TCP:
+                    // Profinet
+                    case CHFBChannel.CommWay_t.S7_PROFINET:
+                    // Bco (Host to Server)
+                    case CHFBChannel.CommWay_t.BCO_HOST_SERVER:
+                    // No communcation (Test only)
+                    case CHFBChannel.CommWay_t.NO_COMM:
+                    // Store and forward
+                    case CHFBChannel.CommWay_t.STFW:
+                    // The communication ways of this program's channels (BuildNewDeviceForm).
                     case CHFBChannel.CommWay_t.eFMS_State:
                     case CHFBChannel.CommWay_t.eFDL_State:
                     case CHFBChannel.CommWay_t.ePB_DP_State:
