@@ -240,6 +240,19 @@ namespace Tests
         }
 
         [Fact]
+        public void DevicePage_DataBlockGridDeadBandReachesTheDriver()
+        {
+            using (MainWindow window = Start(CHFBChannel.CommWay_t.eFDL_State, 1))
+            {
+                Form page = Open(window, "CHANNEL1", "DEVICE1");
+                Assert.Empty(EditCell(window, Get<RadGridView>(page, "radGridViewDataBlocks"), 0, "DeadBand", 5m));
+                CHFBDataBlock block = window.Driver.ChannelList[0].DeviceList[0].DataBlockList[0];
+                MainWindow.On(() => Assert.True(block.GetPropertyValues("Configuration")));
+                Assert.Equal(5f, block.DeadBand);
+            }
+        }
+
+        [Fact]
         public void ProfibusDpDevicePage_BackupRetriesAndDelayReachTheDriver()
         {
             using (MainWindow window = Start(CHFBChannel.CommWay_t.ePB_DP_State))

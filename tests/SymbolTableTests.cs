@@ -169,5 +169,90 @@ namespace Tests
             }
             File.Delete(file);
         }
+
+        /// <summary>Loads the tree below the driver and opens the device page of DEVICE1 as a click on its node does.</summary>
+        static UserControlDrvSymbols OpenDevicePage(MainWindow window, CHFBDrv drv)
+        {
+            window.Call("TreeView_LoadChannelList", drv);
+            RadTreeNode channelNode = window.Tree.Nodes[0].Nodes[0];
+            window.Call("TreeView_LoadDeviceList", channelNode, drv.ChannelList[0]);
+            window.Call("TreeViewNode_EditSelected", channelNode.Nodes[0], false);
+            return Get<UserControlDrvSymbols>(window.Dock.DockWindows["DEVICE1"].Controls[0], "userControlDrvSymbols");
+        }
+
+        static void SaveAsAndOpen(MainWindow window, CHFBDrv drv, string file)
+        {
+            drv.SaveConfigurationAsOnline(file);
+            Assert.Equal(0, drv.Last_COM_HResult);
+            drv.NewConfigurationOnline();
+            drv.OpenConfigurationFile(file);
+            window.Call("UpdateFormWithData", drv, OnlineThreadRequestQueue.OnlineRequest.OnlineRequestType.OpenConfigurationFile, null);
+        }
+
+        [Fact]
+        public void DevicePage_NewSymbolGetsAreaByteAndType_IsSavedToTheDevice_AndComesBackAfterSaveAsAndOpen()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "symbols-" + Guid.NewGuid().ToString("N") + ".SOLNENIA");
+            using (MainWindow window = new MainWindow())
+            {
+                CHFBDrv drv = window.Driver;
+                MainWindow.On(() =>
+                {
+                    AddDevicesWithBlocks(drv);
+                    UserControlDrvSymbols symbols = OpenDevicePage(window, drv);
+                    Get<RadCollapsiblePanel>(window.Dock.DockWindows["DEVICE1"].Controls[0], "collapsiblePanelSymbols").Expand();
+                    RadGridView grid = symbols.GridViewSymbols;
+                    grid.Focus();
+                    Edit(grid, 0, "SymbolName", "Level");
+                    Edit(grid, 0, "MemAreaStr", "Byte Object");
+                    Edit(grid, 0, "ByteIndex", 2);
+                    Edit(grid, 0, "DataTypeColumn", "Byte");
+                    Assert.Equal(new[] { "Level;DEVICE1:eByte,2.0,Byte;OK" }, Rows(symbols));
+                    window.Tree.Focus();
+                });
+                MainWindow.WaitFor(() => drv.ChannelList[0].DeviceList[0].SymbolList.Length == 1);
+                MainWindow.On(() =>
+                {
+                    SaveAsAndOpen(window, drv, file);
+                    Assert.Equal(new[] { "Level;DEVICE1:eByte,2.0,Byte;OK" }, Rows(OpenDevicePage(window, drv)));
+                });
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ChannelPage_SymbolEditedInItsOwnTab_IsTheSameList_AndSavedToTheChannel()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "symbols-" + Guid.NewGuid().ToString("N") + ".SOLNENIA");
+            using (MainWindow window = new MainWindow())
+            {
+                CHFBDrv drv = window.Driver;
+                UserControlDrvSymbols embedded = MainWindow.On(() =>
+                {
+                    AddDevicesWithBlocks(drv);
+                    window.Call("TreeView_LoadChannelList", drv);
+                    window.Call("TreeViewNode_EditSelected", window.Tree.Nodes[0].Nodes[0], false);
+                    Telerik.WinControls.UI.Docking.DockWindow page = window.Dock.DockWindows.First(w => w.Controls.Count > 0 && w.Controls[0] is FormChanCfg_Common);
+                    UserControlDrvSymbols symbols = Get<UserControlDrvSymbols>(page.Controls[0], "userControlDrvSymbols");
+                    Get<RadButton>(page.Controls[0], "btnSymbolDocWindow").PerformClick();
+                    UserControlDrvSymbols tab = Get<UserControlDrvSymbols>(window.Dock.DockWindows.Single(w => w.Text.EndsWith("Channel Symbols")).Controls[0], "userControlDrvSymbols");
+                    RadGridView grid = tab.GridViewSymbols;
+                    grid.Focus();
+                    Edit(grid, 0, "SymbolName", "Far");
+                    Edit(grid, 0, "PhysAddress", "DEVICE1:eByte,3.0,Byte");
+                    Edit(grid, 0, "DeviceName", "DEVICE2");
+                    window.Tree.Focus();
+                    return symbols;
+                });
+                MainWindow.WaitFor(() => drv.ChannelList[0].SymbolList.Length == 1);
+                MainWindow.On(() =>
+                {
+                    Assert.Equal(new[] { "Far;DEVICE2:eByte,3.0,Byte;OK" }, Rows(embedded));
+                    SaveAsAndOpen(window, drv, file);
+                    Assert.Equal(new object[] { "Far;DEVICE2:eByte,3.0,Byte" }, drv.ChannelList[0].SymbolList);
+                });
+            }
+            File.Delete(file);
+        }
     }
 }

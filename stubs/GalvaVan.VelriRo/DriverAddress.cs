@@ -11,12 +11,13 @@ namespace GalvaVan
     public partial class VelriRo
     {
         // Address text of this driver (ParseAddressString and FormatAddressString are exact inverses):
-        //   <device>:<memory area>[#<object number>],<byte>.<bit>,<data type>[,SC=<signal condition>][,EGU=<min>..<max>][,HWO=<n>]
+        //   <device>:<memory area>[#<object number>],<byte>.<bit>[,<data type>][,SC=<signal condition>][,EGU=<min>..<max>][,HWO=<n>]
         // e.g. "PLC1:DB#10,12.3,Bool" or "PLC1:eByte,4.0,Array[0..9] of Int,EGU=-10..100": one ':' after the
         // device, as the symbol table puts a new device name before it.
         // The memory area is the name of CHFBDataBlockPhys.MemArea_t, the data type a name of
         // CHFBDrv's data type tables; a part that is 0 (object number, signal condition, EGU, HWO)
-        // is left out. The address must lie in a data block of the device.
+        // is left out, and so is data type 0 (DATA_TYPE_ASCII_NUM, internal), which a new symbol
+        // has until a type is chosen. The address must lie in a data block of the device.
         const uint ArrayOf = (uint)CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM;
         const uint SingleOf = (uint)CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM;
         static readonly Regex number = new Regex(@"^(0|[1-9][0-9]*)$");
@@ -26,6 +27,7 @@ namespace GalvaVan
 
         static string TypeText(uint code, uint arraySize, uint stringLen)
         {
+            if (code == 0) return null;
             if (code == SingleOf)
             {
                 if (stringLen == 0) throw DrvErr.Fail(DrvErr.AddressSyntax, "String[0]", "a string needs a length");
@@ -105,8 +107,8 @@ namespace GalvaVan
                     string[] conds = SigConds(dataType);
                     if (sigCondId >= conds.Length) throw DrvErr.Fail(DrvErr.AddressSyntax, sigCondId, "no such signal condition for this data type");
                     if (bitNo > 7) throw DrvErr.Fail(DrvErr.AddressSyntax, bitNo, "the bit number lies beyond 7");
-                    string text = string.Format(Inv, "{0}:{1}{2},{3}.{4},{5}", dev.Name, Enum.GetName(MemAreaType, area), dbNo == 0 ? "" : "#" + dbNo,
-                                                byteIndex, bitNo, TypeText(dataType, arraySize, stringLen))
+                    string text = string.Format(Inv, "{0}:{1}{2},{3}.{4}{5}", dev.Name, Enum.GetName(MemAreaType, area), dbNo == 0 ? "" : "#" + dbNo,
+                                                byteIndex, bitNo, dataType == 0 ? "" : "," + TypeText(dataType, arraySize, stringLen))
                                 + (sigCondId == 0 ? "" : ",SC=" + conds[sigCondId])
                                 + (eguMin == 0 && eguMax == 0 ? "" : string.Format(Inv, ",EGU={0}..{1}", eguMin, eguMax))
                                 + (hwoId == 0 ? "" : ",HWO=" + hwoId);
@@ -136,7 +138,7 @@ namespace GalvaVan
                     string a = ioAddress ?? "";
                     string[] parts = a.Split(new[] { ':' }, 2);
                     if (parts.Length == 2) parts = new[] { parts[0] }.Concat(parts[1].Split(',')).ToArray();
-                    if (parts.Length < 4) throw DrvErr.Fail(DrvErr.AddressSyntax, a, "too few parts");
+                    if (parts.Length < 3) throw DrvErr.Fail(DrvErr.AddressSyntax, a, "too few parts");
                     DrvObj dev = driver.Subtree().FirstOrDefault(x => x.Kind == Kind.Device && x.Name == parts[0]);
                     if (dev == null) throw DrvErr.Fail(DrvErr.AddressSyntax, a, "no device " + parts[0]);
 
@@ -152,11 +154,11 @@ namespace GalvaVan
                     if (!m.Success || !uint.TryParse(m.Groups[1].Value, out byteNo) || !uint.TryParse(m.Groups[2].Value, out bit))
                         throw DrvErr.Fail(DrvErr.AddressSyntax, a, "byte.bit " + parts[2]);
 
-                    uint size, len;
-                    uint type = ParseType(parts[3], out size, out len);
+                    uint size = 0, len = 0;
+                    uint type = parts.Length == 3 ? 0 : ParseType(parts[3], out size, out len);
 
                     uint sc = 0, hwo = 0;
-                    int min = 0, max = 0, i = 4;
+                    int min = 0, max = 0, i = Math.Min(4, parts.Length);
                     string[] conds = SigConds(type);
                     if (i < parts.Length && parts[i].StartsWith("SC="))
                     {

@@ -65,7 +65,8 @@ namespace Telerik.WinControls
             Controls.Add(buttonPanel);
         }
 
-        public string MessageText { get => messageLabel.Text; set => messageLabel.Text = value; }
+        string messageText = "";
+        public string MessageText { get => messageText; set { messageText = value ?? ""; messageLabel.Text = HtmlToPlain(messageText); } }
         public MessageBoxButtons ButtonsConfiguration { get; private set; }
         public RadMessageIcon MessageIcon { get; private set; }
 
@@ -97,8 +98,21 @@ namespace Telerik.WinControls
                             ?? (results.Length == 1 ? created[0] : null);
             CancelButton = cancel;
             ControlBox = cancel != null;
-            Size message = messageLabel.GetPreferredSize(new Size(480, 0)), row = buttonPanel.GetPreferredSize(Size.Empty);
+            // Mono's auto-sized label does not wrap at MaximumSize: the text is measured wrapped at 480.
+            Size message = TextRenderer.MeasureText(messageLabel.Text, messageLabel.Font, new Size(480, 0), TextFormatFlags.WordBreak), row = buttonPanel.GetPreferredSize(Size.Empty);
+            messageLabel.AutoSize = false;
+            messageLabel.Size = message;
             ClientSize = new Size(Math.Max(240, Math.Max(messageLabel.Left + message.Width, row.Width) + 12), Math.Max(message.Height, 32) + 24 + row.Height);
+        }
+
+        // A text that starts with <html> is Telerik's HTML-like formatting: <br> breaks the line, the
+        // other tags (span, b, i, font, color, size) only style the text, which shows here plain.
+        static string HtmlToPlain(string text)
+        {
+            if (!text.TrimStart().StartsWith("<html>", StringComparison.OrdinalIgnoreCase)) return text;
+            text = System.Text.RegularExpressions.Regex.Replace(text, @"<br\s*/?>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            text = System.Text.RegularExpressions.Regex.Replace(text, @"<[^>]*>", "");
+            return text.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&amp;", "&");
         }
 
         static DialogResult[] ResultsFor(MessageBoxButtons buttons)

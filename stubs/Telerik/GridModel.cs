@@ -403,7 +403,7 @@ namespace Telerik.WinControls.UI
         public GridViewFilteringRowInfo(GridViewInfo viewInfo) : base(viewInfo) { }
     }
 
-    /// <summary>A cell: setting Value stores it and raises CellValueChanged; only the cell editor raises ValueChanging.</summary>
+    /// <summary>A cell: setting Value raises the grid's ValueChanging (sender: the cell; Cancel keeps the old value), then CellValueChanged.</summary>
     public partial class GridViewCellInfo
     {
         internal GridViewCellInfo(GridViewRowInfo row, GridViewColumn column) { RowInfo = row; ColumnInfo = column; }
@@ -417,7 +417,16 @@ namespace Telerik.WinControls.UI
             get => RowInfo.GetValue(ColumnInfo);
             set
             {
-                if (Equals(Value, value)) return;
+                object old = Value;
+                if (Equals(old, value)) return;
+                RadGridView grid = RowInfo.Grid;
+                if (grid != null)
+                {
+                    ValueChangingEventArgs e = new ValueChangingEventArgs(value, old);
+                    grid.RaiseValueChanging(this, e);
+                    if (e.Cancel) return;
+                    value = e.NewValue;
+                }
                 SetFromEditor(value);
             }
         }

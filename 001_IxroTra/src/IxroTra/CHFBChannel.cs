@@ -102,6 +102,7 @@ namespace IxroTra
         private short enabledNum;
         private IoAddrSyntaxNum_t ioAddrSyntaxNum;
         private string regOffsetAsc;
+        private object[] symbolList;
 
         /* CHANNEL - OnlineState */
         private short licensedNum;
@@ -231,6 +232,17 @@ namespace IxroTra
             {
                 ioAddrSyntaxNum = value;
             }
+        }
+
+        /// <summary>
+        /// The object's own symbol list ("name;PhysAddress" lines), kept as CHFBDrv keeps the
+        /// global one; a null value is ignored.
+        /// </summary>
+        [CategoryAttribute("Configuration")]
+        public override object[] SymbolList
+        {
+            get { return symbolList; }
+            set { if (value != null) symbolList = value; }
         }
 
         /// <summary>

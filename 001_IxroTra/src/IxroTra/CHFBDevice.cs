@@ -30,6 +30,7 @@ namespace IxroTra
         private string backupReplyTimeout;
         private int backupRetries;
         private string backupDelay;
+        private object[] symbolList;
 
         /* DEVICE - OnlineState */
         private int connStateClass;
@@ -233,6 +234,17 @@ namespace IxroTra
             {
                 backupDelay = value;
             }
+        }
+
+        /// <summary>
+        /// The object's own symbol list ("name;PhysAddress" lines), kept as CHFBDrv keeps the
+        /// global one; a null value is ignored.
+        /// </summary>
+        [CategoryAttribute("Configuration")]
+        public override object[] SymbolList
+        {
+            get { return symbolList; }
+            set { if (value != null) symbolList = value; }
         }
 
         /// <summary>

@@ -482,6 +482,14 @@ namespace Userinterface
                                         e.Cancel = true;
                                     }
                                     break;
+
+                                case CN_DB_DEAD_BAND:
+                                    if (!dataBlock.ValidatePropertyValue(true, () => dataBlock.DeadBand, Convert.ToSingle(e.NewValue)))
+                                    {
+                                        RadMessageBox.Show(this, "Dead Band is invalid!", "", MessageBoxButtons.OK, RadMessageIcon.Error);
+                                        e.Cancel = true;
+                                    }
+                                    break;
                                 default:
                                     break;
                             }

@@ -82,6 +82,8 @@ namespace Userinterface
                 cd = true;
 
                 base.Initialize(deviceID, objectTreeViewNode, backupPanel);
+                // The base lowers the flag when it is done; the cell writes below come still.
+                cd = true;
 
                 int i = 0;
 
