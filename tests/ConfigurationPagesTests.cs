@@ -154,6 +154,27 @@ namespace Tests
         }
 
         [Fact]
+        public void DriverConfiguration_SortingTheChannelGrid_ReordersTheGridTheDriverAndTheTree()
+        {
+            using (MainWindow window = Start(CHFBChannel.CommWay_t.eFDL_State))
+            {
+                MainWindow.On(() => Assert.True(window.Driver.AddChannel(CHFBChannel.CommWay_t.eFDL_State, CHFBObjectBase.Add_Positions.end, 0)
+                                                && window.Driver.AddChannel(CHFBChannel.CommWay_t.eFDL_State, CHFBObjectBase.Add_Positions.end, 0)));
+                window.Call("TreeView_LoadChannelList", window.Driver);
+                RadGridView grid = Get<RadGridView>(Open(window), "radGridViewChannels");
+                // Two clicks on the name column's header: ascending, then descending.
+                MethodInfo headerClick = typeof(RadGridView).GetMethod("SortByHeader", Members);
+                Assert.Empty(Run(window, () => { headerClick.Invoke(grid, new object[] { grid.Columns["ChanName"] }); headerClick.Invoke(grid, new object[] { grid.Columns["ChanName"] }); }));
+
+                string[] descending = { "CHANNEL3", "CHANNEL2", "CHANNEL1" };
+                Assert.Equal(descending, MainWindow.On(() => grid.ChildRows.Select(r => (string)r.Cells["ChanName"].Value).ToArray()));
+                Assert.Equal(descending, MainWindow.On(() => window.Tree.Nodes[0].Nodes.Select(n => n.Text).ToArray()));
+                MainWindow.On(() => Assert.True(window.Driver.GetChannelList()));
+                Assert.Equal(descending, window.Driver.ChannelList.Select(c => c.Name).ToArray());
+            }
+        }
+
+        [Fact]
         public void ChannelPage_DescriptionAndTimeoutReachTheDriverAndShowAgain_NameOverItsLengthRefused()
         {
             using (MainWindow window = Start(CHFBChannel.CommWay_t.eFDL_State))
@@ -240,15 +261,31 @@ namespace Tests
         }
 
         [Fact]
-        public void DevicePage_DataBlockGridDeadBandReachesTheDriver()
+        public void DevicePage_DataBlockGridMemoryAreaAndDeadBandReachTheDriver()
         {
             using (MainWindow window = Start(CHFBChannel.CommWay_t.eFDL_State, 1))
             {
                 Form page = Open(window, "CHANNEL1", "DEVICE1");
+                Assert.Empty(EditCell(window, Get<RadGridView>(page, "radGridViewDataBlocks"), 0, "BlockMemArea", "Byte Object"));
                 Assert.Empty(EditCell(window, Get<RadGridView>(page, "radGridViewDataBlocks"), 0, "DeadBand", 5m));
-                CHFBDataBlock block = window.Driver.ChannelList[0].DeviceList[0].DataBlockList[0];
+                CHFBDataBlockPhys block = (CHFBDataBlockPhys)window.Driver.ChannelList[0].DeviceList[0].DataBlockList[0];
                 MainWindow.On(() => Assert.True(block.GetPropertyValues("Configuration")));
+                Assert.Equal(CHFBDataBlockPhys.MemArea_t.eByte, block.MemArea);
                 Assert.Equal(5f, block.DeadBand);
+            }
+        }
+
+        [Fact]
+        public void DataBlockPage_RateSwitchedOn_ShowsInTheOpenDevicePagesGrid()
+        {
+            using (MainWindow window = Start(CHFBChannel.CommWay_t.eFDL_State, 1))
+            {
+                Form page = Open(window, "CHANNEL1", "DEVICE1", "DATABLOCK1");
+                RadGridView grid = Get<RadGridView>(MainWindow.On(() => window.Dock.DockWindows["DEVICE1"].Controls[0]), "radGridViewDataBlocks");
+                Assert.Equal(false, Cell(grid, 0, "PrimRateEnab"));
+                Assert.Empty(Run(window, () => Get<RadCheckBox>(page, "checkBoxPrimRateEnabled").CheckState = CheckState.Checked));
+                Assert.Equal(true, Cell(grid, 0, "PrimRateEnab"));
+                Assert.Equal(1.0, Convert.ToDouble(Cell(grid, 0, "PrimRate")));
             }
         }
 

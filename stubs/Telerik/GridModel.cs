@@ -435,6 +435,7 @@ namespace Telerik.WinControls.UI
         internal void SetFromEditor(object value)
         {
             RowInfo.SetValueCore(ColumnInfo, value);
+            RowInfo.ViewTemplate?.Changed(true); // a new value may move the row in the sort or filter
             RowInfo.Grid?.RaiseCellValueChanged(RowInfo, ColumnInfo);
         }
     }

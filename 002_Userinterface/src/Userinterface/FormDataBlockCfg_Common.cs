@@ -196,10 +196,12 @@ namespace Userinterface
         /// "DISABLED" for a rate that is off. Returns false, after telling the user, when the
         /// driver rejects it.
         /// </summary>
-        private bool ValidateRate(System.Linq.Expressions.Expression<Func<string>> timeProperty, string newTime, string invalidText)
+        private bool ValidateRate(System.Linq.Expressions.Expression<Func<string>> timeProperty, System.Linq.Expressions.Expression<Func<string>> millisecondsProperty, string newTime, string invalidText)
         {
             if (dataBlock.ValidatePropertyValue(true, timeProperty, newTime))
             {
+                // Other views follow the time in milliseconds, as the device page's grid announces it.
+                dataBlock.SetPropertyValue(millisecondsProperty, millisecondsProperty.Compile()());
                 return true;
             }
 
@@ -225,7 +227,7 @@ namespace Userinterface
         /// editor follows the box once the driver has accepted the change.
         /// </summary>
         private void SwitchRate(CheckStateChangingEventArgs args, RadSpinEditor valueEditor, decimal onDefault,
-                                System.Linq.Expressions.Expression<Func<string>> timeProperty, string invalidText)
+                                System.Linq.Expressions.Expression<Func<string>> timeProperty, System.Linq.Expressions.Expression<Func<string>> millisecondsProperty, string invalidText)
         {
             if (cd == false)
             {
@@ -235,7 +237,7 @@ namespace Userinterface
                     bool switchOn = (args.NewValue == CheckState.Checked);
                     ourStack.Push(cd);
                     cd = true;
-                    if (ValidateRate(timeProperty, switchOn ? RateText(onDefault) : CHFBDataBlock.TIME_DISABLED, invalidText))
+                    if (ValidateRate(timeProperty, millisecondsProperty, switchOn ? RateText(onDefault) : CHFBDataBlock.TIME_DISABLED, invalidText))
                     {
                         if (switchOn)
                         {
@@ -253,7 +255,7 @@ namespace Userinterface
             }
         }
 
-        private void ChangeRate(ValueChangingEventArgs e, System.Linq.Expressions.Expression<Func<string>> timeProperty, string invalidText)
+        private void ChangeRate(ValueChangingEventArgs e, System.Linq.Expressions.Expression<Func<string>> timeProperty, System.Linq.Expressions.Expression<Func<string>> millisecondsProperty, string invalidText)
         {
             if (cd == false)
             {
@@ -263,7 +265,7 @@ namespace Userinterface
                     ourStack.Push(cd);
                     cd = true;
                     // Cancelling keeps the editor's previous value when the driver rejects the time.
-                    e.Cancel = !ValidateRate(timeProperty, RateText(Convert.ToDecimal(e.NewValue)), invalidText);
+                    e.Cancel = !ValidateRate(timeProperty, millisecondsProperty, RateText(Convert.ToDecimal(e.NewValue)), invalidText);
                     cd = (bool)ourStack.Pop();
                 }
             }
@@ -271,32 +273,32 @@ namespace Userinterface
 
         private void checkBoxPrimRateEnabled_CheckStateChanging(object sender, CheckStateChangingEventArgs args)
         {
-            SwitchRate(args, spinEditorPrimRate, PRIMARY_RATE_ON_DEFAULT, () => dataBlock.PrimaryPollTime, "Primary Rate is invalid!");
+            SwitchRate(args, spinEditorPrimRate, PRIMARY_RATE_ON_DEFAULT, () => dataBlock.PrimaryPollTime, () => dataBlock.PrimaryPollTimeAsMilliseconds, "Primary Rate is invalid!");
         }
 
         private void spinEditorPrimRate_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            ChangeRate(e, () => dataBlock.PrimaryPollTime, "Primary Rate is invalid!");
+            ChangeRate(e, () => dataBlock.PrimaryPollTime, () => dataBlock.PrimaryPollTimeAsMilliseconds, "Primary Rate is invalid!");
         }
 
         private void checkBoxSecRateEnabled_CheckStateChanging(object sender, CheckStateChangingEventArgs args)
         {
-            SwitchRate(args, spinEditorSecRate, SECONDARY_RATE_ON_DEFAULT, () => dataBlock.SecondaryPollTime, "Secondary Rate is invalid!");
+            SwitchRate(args, spinEditorSecRate, SECONDARY_RATE_ON_DEFAULT, () => dataBlock.SecondaryPollTime, () => dataBlock.SecondaryPollTimeAsMilliseconds, "Secondary Rate is invalid!");
         }
 
         private void spinEditorSecRate_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            ChangeRate(e, () => dataBlock.SecondaryPollTime, "Secondary Rate is invalid!");
+            ChangeRate(e, () => dataBlock.SecondaryPollTime, () => dataBlock.SecondaryPollTimeAsMilliseconds, "Secondary Rate is invalid!");
         }
 
         private void checkBoxAccessTimeEnabled_CheckStateChanging(object sender, CheckStateChangingEventArgs args)
         {
-            SwitchRate(args, spinEditorAccessTime, ACCESS_TIME_ON_DEFAULT, () => dataBlock.AccessTime, "Access Time is invalid!");
+            SwitchRate(args, spinEditorAccessTime, ACCESS_TIME_ON_DEFAULT, () => dataBlock.AccessTime, () => dataBlock.AccessTimeAsMilliseconds, "Access Time is invalid!");
         }
 
         private void spinEditorAccessTime_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            ChangeRate(e, () => dataBlock.AccessTime, "Access Time is invalid!");
+            ChangeRate(e, () => dataBlock.AccessTime, () => dataBlock.AccessTimeAsMilliseconds, "Access Time is invalid!");
         }
 
         /// <summary>

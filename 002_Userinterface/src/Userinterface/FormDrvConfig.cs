@@ -1589,7 +1589,7 @@ namespace Userinterface
                     if (driverObject.SortChannels(sortedChannels))
                     {
                         OnChildListOrderChanged(
-                            driverObject.Name
+                            GetObjectName()
                             , new List<String>(sortedChannels));
                     }
                     else
