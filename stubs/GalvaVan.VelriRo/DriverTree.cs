@@ -543,9 +543,9 @@ namespace GalvaVan
             // A new device has a station as the driver gives it: primary station 0, no backup.
             if (PropOf(o, "PrimaryStation") != null) o.Values["PrimaryStation"] = "0";
             if (PropOf(o, "BackupStation") != null) o.Values["BackupStation"] = "None";
-            // A new channel counts register offsets in bytes ("B"); the driver never holds no offset type.
+            // A new channel counts register offsets in bytes ("B") and a new data block holds one element
+            // of the DB area: the pages' drop-downs pass on a change only from an item already chosen.
             if (PropOf(o, "RegOffsetAsc") != null) o.Values["RegOffsetAsc"] = "B";
-            // A new data block holds one element of the DB area; the driver never holds a block of no area.
             if (PropOf(o, "MemArea") != null) { o.Values["MemArea"] = 1; o.Values["Length"] = 1; }
             // CommWay decides the channel's class, so it goes first.
             int cw = Array.IndexOf(names, "CommWay");
