@@ -212,10 +212,14 @@ namespace Tests
                 Run(w, () => MenuClick(w.Field<RadContextMenu>("ctMenuDataBlock"), "Delete Data Block"));
                 Assert.Null(MainWindow.On(() => w.Dock.DockWindows["DATABLOCK2"]));
                 Assert.Equal("DATABLOCK1", MainWindow.On(() => w.Tree.SelectedNode.Text));
+                // a device's and a channel's open page closes without validating its fields
                 Select(w, Node(w, "DEVICE2"));
-                Run(w, () => w.Click("ribbonActionButtonDelete"));
+                MenuClick(w.Field<RadContextMenu>("ctMenuDevice"), "Edit Device");
+                Assert.Empty(Run(w, () => w.Click("ribbonActionButtonDelete")));
                 Select(w, Node(w, "CHANNEL2"));
-                Run(w, () => MenuClick(w.Field<RadContextMenu>("ctMenuChannel"), "Delete Channel"));
+                MenuClick(w.Field<RadContextMenu>("ctMenuChannel"), "Edit Channel");
+                Assert.Empty(Run(w, () => MenuClick(w.Field<RadContextMenu>("ctMenuChannel"), "Delete Channel")));
+                Assert.Null(MainWindow.On(() => w.Dock.DockWindows["DEVICE2"] ?? w.Dock.DockWindows["CHANNEL2"]));
                 Assert.Equal(new[] { "CHANNEL1" }, Texts(Node(w, "SOLNENIA (Online)")));
                 AssertTreeIsDriverTree(w);
                 Assert.Equal(new[] { "DATABLOCK1" }, Texts(Node(w, "DEVICE1")));

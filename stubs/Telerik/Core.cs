@@ -208,6 +208,24 @@ namespace Telerik.WinControls
         protected bool IsInitializing { get; private set; }
         public virtual void BeginInit() => IsInitializing = true;
         public virtual void EndInit() => IsInitializing = false;
+
+        /// <summary>
+        /// Mono raises Validating and Validated on a focus change and when a form closes, whatever
+        /// AutoValidate says. As on .NET, they are not raised while the AutoValidate that holds for
+        /// the control (that of the nearest container that does not inherit it) is Disable.
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e) { if (!ValidationDisabled()) base.OnValidating(e); }
+        protected override void OnValidated(EventArgs e) { if (!ValidationDisabled()) base.OnValidated(e); }
+
+        private bool ValidationDisabled()
+        {
+            for (Control c = Parent; c != null; c = c.Parent)
+            {
+                ContainerControl container = c as ContainerControl;
+                if (container != null && container.AutoValidate != AutoValidate.Inherit) return container.AutoValidate == AutoValidate.Disable;
+            }
+            return false;
+        }
     }
 
     /// <summary>Holds the themes of a form; themes are not drawn by the stand-in.</summary>

@@ -20,6 +20,18 @@ namespace Telerik.WinControls.UI
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
+
+        /// <summary>
+        /// Mono takes a form out of the control that holds it before the focus leaves its fields,
+        /// so an embedded form that inherits AutoValidate keeps the value of its holder while it is
+        /// taken apart; its fields go by it (RadControl.OnValidating).
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            Form holder = Parent == null ? null : Parent.FindForm();
+            if (disposing && holder != null && AutoValidate == AutoValidate.Inherit) AutoValidate = holder.AutoValidate;
+            base.Dispose(disposing);
+        }
     }
 
     public partial class RadForm : RadFormControlBase
