@@ -221,6 +221,28 @@ namespace Tests
         }
 
         [Fact]
+        public void DevicePage_OpenInSeparateTab_WhileTheGlobalTabIsOpen_ShowsTheDevicesTable_AndASecondClickKeepsOneTab()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                MainWindow.On(() =>
+                {
+                    AddDevicesWithBlocks(window.Driver);
+                    OpenDriverPage(window);
+                    Get<RadButton>(window.Field<FormDrvConfig>("formDrvConfig"), "btnSymbolDocWindow").PerformClick();
+                    UserControlDrvSymbols symbols = OpenDevicePage(window, window.Driver);
+                    RadButton button = Get<RadButton>(window.Dock.DockWindows["DEVICE1"].Controls[0], "btnSymbolDocWindow");
+                    button.PerformClick();
+                    window.Dock.ActivateWindow(window.Dock.DockWindows["DEVICE1"]);
+                    button.PerformClick();
+                    Telerik.WinControls.UI.Docking.DockWindow tab = window.Dock.DockWindows.Single(w => w.Name == "DEVICE1 Device Symbols");
+                    Assert.Same(symbols.SymbolTable, Get<UserControlDrvSymbols>(tab.Controls[0], "userControlDrvSymbols").SymbolTable);
+                    Assert.Same(tab, window.Dock.ActiveWindow);
+                });
+            }
+        }
+
+        [Fact]
         public void ChannelPage_SymbolEditedInItsOwnTab_IsTheSameList_AndSavedToTheChannel()
         {
             string file = Path.Combine(Path.GetTempPath(), "symbols-" + Guid.NewGuid().ToString("N") + ".SOLNENIA");

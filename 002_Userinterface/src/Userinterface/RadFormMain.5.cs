@@ -602,10 +602,8 @@ namespace Userinterface
                 DocumentWindow dockWindowDrvSymbol = null;
                 DockWindow dock = null;
 
-                // Lookup is by the fixed name "Global Symbols" while new windows are named after
-                // tabName, so a window is only reused when tabName equals that name; other names
-                // open a new window on each call.
-                if ((dock = (from X in this.dock.DockWindows where (X.Name == "Global Symbols") select X).FirstOrDefault()) == null)
+                // A window is named after tabName, so an existing one is looked up by that name.
+                if ((dock = (from X in this.dock.DockWindows where (X.Name == tabName) select X).FirstOrDefault()) == null)
                 {
                     dockWindowDrvSymbol = new DocumentWindow();
 
