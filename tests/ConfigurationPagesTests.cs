@@ -276,6 +276,22 @@ namespace Tests
         }
 
         [Fact]
+        public void DataBlockPage_StartOfADbBlockChanged_KeepsItsNumber()
+        {
+            using (MainWindow window = Start(CHFBChannel.CommWay_t.ePB_DP_State, 1))
+            {
+                CHFBDataBlockPhys block = (CHFBDataBlockPhys)window.Driver.ChannelList[0].DeviceList[0].DataBlockList[0];
+                MainWindow.On(() => Assert.True(block.ValidatePropertyValue(true, () => block.StartAddress, "6.0")));
+                Assert.Equal(CHFBDataBlockPhys.MemArea_t.DB, block.MemArea);
+                Form page = Open(window, "CHANNEL1", "DEVICE1", "DATABLOCK1");
+                Assert.Empty(Run(window, () => Get<RadSpinEditor>(page, "spinEditorStartIdx").Value = 14));
+                MainWindow.On(() => Assert.True(block.GetPropertyValues("Configuration")));
+                Assert.Equal("6.14", block.StartAddress);
+                Assert.Equal(block.EndIndex.ToString(), MainWindow.On(() => Get<Control>(page, "textBoxEndIdx").Text));
+            }
+        }
+
+        [Fact]
         public void DataBlockPage_RateSwitchedOn_ShowsInTheOpenDevicePagesGrid()
         {
             using (MainWindow window = Start(CHFBChannel.CommWay_t.eFDL_State, 1))

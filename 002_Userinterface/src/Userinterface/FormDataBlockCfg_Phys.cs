@@ -577,10 +577,11 @@ namespace Userinterface
                     CHFBDataBlockPhys dataBlock = this.dataBlock as CHFBDataBlockPhys;
                     this.GetCurrentObject();
 
-                    if ((dataBlock.MemArea == CHFBDataBlockPhys.MemArea_t.eByte || dataBlock.MemArea == CHFBDataBlockPhys.MemArea_t.eWord))
+                    if ((dataBlock.MemArea == CHFBDataBlockPhys.MemArea_t.eByte || dataBlock.MemArea == CHFBDataBlockPhys.MemArea_t.eWord
+                        || dataBlock.MemArea == CHFBDataBlockPhys.MemArea_t.DB || dataBlock.MemArea == CHFBDataBlockPhys.MemArea_t.OB))
                     {
-                        // Byte and word areas use "object.start". Other areas use the index alone,
-                        // e.g. start 7 becomes "7".
+                        // Byte and word areas use "object.start", DB and OB areas "number.start".
+                        // Other areas use the index alone, e.g. start 7 becomes "7".
                         addr = String.Format("{0}.{1}", dataBlock.DB_or_OB_Number, Convert.ToInt32(e.NewValue));
                     }
                     else
