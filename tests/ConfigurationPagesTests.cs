@@ -142,7 +142,7 @@ namespace Tests
                 Assert.Equal("Press hall", MainWindow.On(() => channel.GetPropertyValue<string>(() => channel.Description) ? channel.Description : null));
                 Assert.Equal("LINE_A", MainWindow.On(() => window.Tree.Nodes[0].Nodes[0].Text));
 
-                Assert.Equal(new[] { "The name LINE_A is already used by another object." }, EditCell(window, grid, 1, "ChanName", "LINE_A"));
+                Assert.Equal(new[] { "Channel name is invalid!" }, EditCell(window, grid, 1, "ChanName", "LINE_A"));
                 Assert.Equal("CHANNEL2", Cell(grid, 1, "ChanName"));
 
                 page = Open(window);

@@ -246,7 +246,7 @@ namespace GalvaVan
                 case "DeviceCount": return Count(o, Kind.Device);
                 case "DataBlockCount": return Count(o, Kind.DataBlock);
                 case "DataBlockLength":
-                    return o.Subtree().Where(b => b.Kind == Kind.DataBlock).Sum(b => Num(b, "Length"));
+                    return o.Subtree().Where(b => b.Kind == Kind.DataBlock).Sum(b => Bytes(Num(b, "DataTypeNum"), Num(b, "Length")));
                 case "StartAddress":
                     if (o.Kind == Kind.DataBlock) return BlockAddress(o, o.Start);
                     break;

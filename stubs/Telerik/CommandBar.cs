@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (command bar): RadCommandBar with rows, strips and drop-down lists.
+// Stand-in for Telerik UI for WinForms: RadCommandBar with rows, strips and drop-down lists.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

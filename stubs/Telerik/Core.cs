@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms – part 1: core element, item and control base types (RadObject … RadControl).
+// Stand-in for Telerik UI for WinForms: core element, item and control base types (RadObject … RadControl).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (docking): RadDock, its tab strips and dock windows, DocumentManager and the ContextMenuService.
+// Stand-in for Telerik UI for WinForms: RadDock, its tab strips and dock windows, DocumentManager and the ContextMenuService.
 using System;
 using System.Collections;
 using System.Collections.Generic;

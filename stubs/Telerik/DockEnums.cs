@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (docking): the enumerations of the Docking namespace.
+// Stand-in for Telerik UI for WinForms: the enumerations of the Docking namespace.
 namespace Telerik.WinControls.UI.Docking
 {
     /// <summary>How a split panel is sized inside its container.</summary>

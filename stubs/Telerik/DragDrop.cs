@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms – part 1: the element drag-and-drop service (RadDragDropService) and its event args.
+// Stand-in for Telerik UI for WinForms: the element drag-and-drop service (RadDragDropService) and its event args.
 using System;
 using System.ComponentModel;
 using System.Drawing;

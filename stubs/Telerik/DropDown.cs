@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms – part 1: the drop-down list (RadDropDownList, its element, RadListDataItem) and the position-changing args.
+// Stand-in for Telerik UI for WinForms: the drop-down list (RadDropDownList, its element, RadListDataItem) and the position-changing args.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms – part 1: the forms (RadForm, RadFormControlBase, ShapedForm) and the message box (RadMessageBox).
+// Stand-in for Telerik UI for WinForms: the forms (RadForm, RadFormControlBase, ShapedForm) and the message box (RadMessageBox).
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms – part 1: the grid's data model (templates, columns, column groups, rows, cells, data binding, filter descriptors, event args).
+// Stand-in for Telerik UI for WinForms: the grid's data model (templates, columns, column groups, rows, cells, data binding, filter descriptors, event args).
 using System;
 using System.Collections;
 using System.Collections.Generic;

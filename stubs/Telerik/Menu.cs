@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (menus): button items, menu items, RadDropDownMenu and RadContextMenu.
+// Stand-in for Telerik UI for WinForms: button items, menu items, RadDropDownMenu and RadContextMenu.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

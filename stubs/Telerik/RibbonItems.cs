@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (ribbon): the ribbon's items (tabs, groups, buttons, toggle and drop-down buttons).
+// Stand-in for Telerik UI for WinForms: the ribbon's items (tabs, groups, buttons, toggle and drop-down buttons).
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (themes and spell checker): theme packages are read and named, not applied.
+// Stand-in for Telerik UI for WinForms: the themes and the spell checker; theme packages are read and named, not applied.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (toggle buttons): RadToggleButton.
+// Stand-in for Telerik UI for WinForms: RadToggleButton.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (toggle buttons): the toggle state event arguments and handlers.
+// Stand-in for Telerik UI for WinForms: the toggle buttons' state event arguments and handlers.
 using System;
 using System.ComponentModel;
 using Telerik.WinControls.Enumerations;

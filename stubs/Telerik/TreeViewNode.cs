@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for WinForms, part 2 (tree view): the node model RadTreeNode / RadTreeNodeCollection.
+// Stand-in for Telerik UI for WinForms: the node model RadTreeNode / RadTreeNodeCollection.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

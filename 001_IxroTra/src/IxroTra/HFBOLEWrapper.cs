@@ -98,9 +98,15 @@ namespace IxroTra
             try
             {
                 // Get the object type and create an instance:
-                try { comObjectType = Type.GetTypeFromProgID("GalvaVan.VelriRo"); }
-                // Without COM (Mono) the ProgID names the class and the assembly that holds it.
-                catch (NotImplementedException) { comObjectType = Type.GetType("GalvaVan.VelriRo, GalvaVan.VelriRo"); }
+                try
+                {
+                    comObjectType = Type.GetTypeFromProgID("GalvaVan.VelriRo");
+                }
+                catch (NotImplementedException)
+                {
+                    // Without COM (Mono) the ProgID names the class and the assembly that holds it.
+                    comObjectType = Type.GetType("GalvaVan.VelriRo, GalvaVan.VelriRo");
+                }
                 if (comObjectType == null)
                 {
                     lastErrorString = "Type.GetTypeFromProgID(\"GalvaVan.VelriRo\") returns <null>. Maybe the driver ist not installed correctly. ";

@@ -82,7 +82,8 @@ namespace Userinterface
                 cd = true;
 
                 base.Initialize(deviceID, objectTreeViewNode, backupPanel);
-                // The base lowers the flag when it is done; the cell writes below come still.
+                // The base lowers the flag when it is done, and the cell writes below still follow,
+                // so it is raised again.
                 cd = true;
 
                 int i = 0;

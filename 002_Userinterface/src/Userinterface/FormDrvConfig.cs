@@ -1165,7 +1165,7 @@ namespace Userinterface
                                     }
                                     else
                                     {
-                                        RadMessageBox.Show(this, channel.PropertiesWithErrors.Count == 1 ? parent.GetVelriRoErrorMessage(channel.PropertiesWithErrors[0]) : "Channel name is invalid!", ""
+                                        RadMessageBox.Show(this, "Channel name is invalid!", ""
                                                              , MessageBoxButtons.OK
                                                              , RadMessageIcon.Error
                                                              , MessageBoxDefaultButton.Button1);
@@ -1186,7 +1186,7 @@ namespace Userinterface
                                     }
                                     else
                                     {
-                                        RadMessageBox.Show(this, channel.PropertiesWithErrors.Count == 1 ? parent.GetVelriRoErrorMessage(channel.PropertiesWithErrors[0]) : "Channel descripton is invalid!", ""
+                                        RadMessageBox.Show(this, "Channel descripton is invalid!", ""
                                                              , MessageBoxButtons.OK
                                                              , RadMessageIcon.Error
                                                              , MessageBoxDefaultButton.Button1);
