@@ -14,8 +14,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Issue 12: the driver, channel, device and data block pages, opened from the tree as the
-    /// program builds them, show the driver's values and write the user's edits to the driver.
+    /// The driver, channel, device and data block pages, opened from the tree as the program
+    /// builds them, show the driver's values and write the user's edits to the driver.
     /// </summary>
     [Collection("IxroTra driver")]
     public class ConfigurationPagesTests
@@ -200,6 +200,38 @@ namespace Tests
                 Assert.Equal("Line 2", MainWindow.On(() => Get<Control>(page, "txtChannelDesc").Text));
                 Assert.Equal(2500m, MainWindow.On(() => Get<RadSpinEditor>(page, "spinEditorTimeout").Value));
                 Assert.Equal("CHANNEL1", MainWindow.On(() => Get<Control>(page, "txtChannelName").Text));
+            }
+        }
+
+        [Fact]
+        public void ChannelPages_EachPagesOwnFieldReachesTheDriver()
+        {
+            // Each communication way's channel page, one of its own fields and the channel property it writes.
+            Check<FormChanCfg_PB_DP>(CHFBChannel.CommWay_t.ePB_DP_State, SelectBoard("NetHost"), c => ((CHFBChannel_DP_CIFX_CIF50)c).BoardDPCifX, CHFBChannel_DP_CIFX_CIF50.BoardDPCifX_t.NetHost);
+            Check<FormChanCfg_PN>(CHFBChannel.CommWay_t.ePN_IO_State, SetTimeout(2500), c => ((CHFBChannel_PROFINET_CIFX)c).TmoPNCifX, 2500);
+            Check<FormChanCfg_EtherCAT>(CHFBChannel.CommWay_t.eEC_MS_State, SelectBoard("cifX 2"), c => ((CHFBChannel_EtherCAT_CIFX)c).BoardECCifX, CHFBChannel_EtherCAT_CIFX.BoardEtherCATCifX_t.CIFX2);
+            Check<FormChanCfg_CC>(CHFBChannel.CommWay_t.eCL_MS_State, SetTimeout(3000), c => ((CHFBChannel_CCLINK_CIFX)c).TmoCCCifX, 3000);
+            Check<FormChanCfg_DN>(CHFBChannel.CommWay_t.eDN_MS_State, SelectBoard("NetHost"), c => ((CHFBChannel_DEVICENET_CIFX)c).BoardDNCifX, CHFBChannel_DEVICENET_CIFX.BoardDEVICENETCifX_t.NetHost);
+            Check<FormChanCfg_FMS>(CHFBChannel.CommWay_t.eFMS_State, SetTimeout(4500), c => ((CHFBChannel_FMS_CIF_50)c).TmoFMSCif, 4500);
+
+            Action<Form> SelectBoard(string name) => page =>
+            {
+                RadDropDownList boards = Get<RadDropDownList>(page, "dropDownListCifBoard");
+                boards.SelectedIndex = boards.Items.IndexOf(boards.Items.First(i => i.Text == name));
+            };
+            Action<Form> SetTimeout(int milliseconds) => page => Get<RadSpinEditor>(page, "spinEditorTimeout").Value = milliseconds;
+
+            void Check<TPage>(CHFBChannel.CommWay_t commWay, Action<Form> edit, Func<CHFBChannel, object> read, object expected)
+            {
+                using (MainWindow window = Start(commWay))
+                {
+                    Form page = Open(window, "CHANNEL1");
+                    Assert.IsType<TPage>(page);
+                    Assert.Empty(Run(window, () => edit(page)));
+                    CHFBChannel channel = window.Driver.ChannelList[0];
+                    MainWindow.On(() => Assert.True(channel.GetPropertyValues("Configuration")));
+                    Assert.Equal(expected, read(channel));
+                }
             }
         }
 

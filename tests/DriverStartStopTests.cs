@@ -1,4 +1,4 @@
-// Issue 13: driver start and stop, counter reset, the status timer and the background threads,
+// Driver start and stop, counter reset, the status timer and the background threads,
 // through RadFormMain's own handlers and timers on the driver stand-in.
 using System;
 using System.Linq;

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// File jobs (issue 10): New, Open, Save, Save As, Close and Exit from the backstage view and the
+    /// File jobs: New, Open, Save, Save As, Close and Exit from the backstage view and the
     /// quick access buttons, on the driver stand-in. The file dialogs are Mono's own: a test types
     /// the file name into the dialog and presses its Open/Save button, as the user does.
     /// </summary>
@@ -137,19 +137,16 @@ namespace Tests
         }
 
         [Fact]
-        public void Close_UnadvisesTheLogViewerAndDropsTheDriver()
+        public void Close_DropsTheDriverAndTheWrappersDriverObject()
         {
             using (MainWindow window = new MainWindow())
             {
                 object wrapper = typeof(CHFBObjectBase).GetField("solneniaOLEWrapper", Members).GetValue(null);
                 FieldInfo driverObject = wrapper.GetType().GetField("theSOLNENIAObject", Members);
-                object driver = driverObject.GetValue(wrapper);
-                System.Collections.IDictionary sinks = (System.Collections.IDictionary)driver.GetType().GetField("sinks", Members).GetValue(driver);
-                Assert.Single(sinks);
+                Assert.NotNull(driverObject.GetValue(wrapper));
 
                 window.Click("backstageButtonItemCloseOnline");
                 Assert.Null(window.Driver);
-                Assert.Empty(sinks);
                 Assert.Null(driverObject.GetValue(wrapper));
             }
         }

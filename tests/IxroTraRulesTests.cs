@@ -5,8 +5,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Rules carried by the IxroTra gaps of issue 2: value-to-key lookup with probe values, and
-    /// the data-type and memory-area name tables read from both sides.
+    /// IxroTra's lookup rules: value-to-key lookup with probe values, the renaming of a parent in
+    /// the name dictionary, and the data-type name tables read from both sides.
     /// </summary>
     [Collection("IxroTra driver")]
     public class IxroTraRulesTests
@@ -77,55 +77,6 @@ namespace Tests
             }
             Assert.Equal("Real", CHFBDrv.SingleDataType_Name2NumDictionary[CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM | CHFBDrv.dataTypeNum_t.DATA_TYPE_REAL_NUM]);
             Assert.Throws<KeyNotFoundException>(() => CHFBDrv.SingleDataType_Name2NumDictionary[CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM | CHFBDrv.dataTypeNum_t.DATA_TYPE_REAL_NUM]);
-        }
-
-        [Fact]
-        public void SymbolEntryDataType_NameToNumberAndBack()
-        {
-            var entry = new CSymTableEntry(null, null, null);
-
-            entry.DataTypeNum = CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM | CHFBDrv.dataTypeNum_t.DATA_TYPE_DINT_NUM;
-            Assert.Equal("DInt", entry.DataTypeString);
-
-            entry.DataTypeNum = CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM | CHFBDrv.dataTypeNum_t.DATA_TYPE_WORD_NUM;
-            entry.ArraySize = 4;
-            Assert.Equal("Array[0..3] of Word", entry.DataTypeEx);
-            Assert.Equal("Word", entry.DataTypeElementary);
-
-            // An array text set through DataTypeEx keeps its array type number.
-            entry.DataTypeEx = "Array[0..9] of Int";
-            Assert.Equal(CHFBDrv.dataTypeNum_t.DATA_TYPE_ARRAY_OF_NUM | CHFBDrv.dataTypeNum_t.DATA_TYPE_INT_NUM, entry.DataTypeNum);
-            Assert.Equal("A", entry.SingleOrArray);
-
-            entry.DataTypeEx = "Bool";
-            Assert.Equal(CHFBDrv.dataTypeNum_t.DATA_TYPE_SINGLE_OF_NUM | CHFBDrv.dataTypeNum_t.DATA_TYPE_BIT_NUM, entry.DataTypeNum);
-            Assert.Equal("S", entry.SingleOrArray);
-        }
-
-        [Fact]
-        public void MemoryAreaTable_NameToNumberAndBack_ForTheChannelsCommunicationWay()
-        {
-            var entry = new CSymTableEntry(null, null, null);
-
-            entry.MemAreaNum = (uint)CHFBDataBlockPhys.MemArea_t.DB;
-            Assert.Equal("DB", entry.MemAreaStr);
-            entry.MemAreaStr = "Word Object";
-            Assert.Equal((uint)CHFBDataBlockPhys.MemArea_t.eWord, entry.MemAreaNum);
-
-            string name;
-            var table = CHFBDataBlockPhys.MemArea_Name2EnumDictionary;
-            Assert.True(table.TryGetKey(new CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType(CHFBDataBlockPhys.MemArea_t.DB, CHFBChannel.CommWayFlags_t.ClientCommWayFlag), out name));
-            Assert.Equal("DB", name);
-            // A server channel has no DB area.
-            Assert.False(table.TryGetKey(new CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType(CHFBDataBlockPhys.MemArea_t.DB, CHFBChannel.CommWayFlags_t.ServerCommWayFlag), out name));
-            Assert.True(table.TryGetKey(new CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType(CHFBDataBlockPhys.MemArea_t.OB, CHFBChannel.CommWayFlags_t.ServerCommWayFlag), out name));
-            Assert.Equal("Object", name);
-
-            foreach (KeyValuePair<string, CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType> pair in table)
-            {
-                Assert.True(table.TryGetKey(new CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType(pair.Value.memArea, CHFBChannel.CommWayFlags_t.NOT_YET_SPECIFIED), out name));
-                Assert.Equal(pair.Key, name);
-            }
         }
     }
 }

@@ -1,4 +1,4 @@
-// Issue 16 (log viewer) and issue 17 (About, the driver's error texts), through RadFormMain's own
+// The log viewer, About and the driver's error texts, through RadFormMain's own
 // handlers and buttons.
 using System;
 using System.Collections.Generic;

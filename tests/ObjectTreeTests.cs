@@ -1,4 +1,4 @@
-// Issue 11: the object tree jobs (add, insert, duplicate, delete, reorder, select, open, expand,
+// The object tree jobs (add, insert, duplicate, delete, reorder, select, open, expand,
 // view drop-down, tab-tree sync, grey nodes) through RadFormMain's own menus, ribbon and tree.
 using System;
 using System.Linq;

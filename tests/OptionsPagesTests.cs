@@ -1,4 +1,4 @@
-// Issue 15: the backstage Options pages (Paths, Advanced, Logging) as RadFormMain opens them:
+// The backstage Options pages (Paths, Advanced, Logging) as RadFormMain opens them:
 // values read from the driver, edits validated by it, Save writing them back, the values seen
 // again after a restart, and the mistakes the pages check for.
 using System;

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Issue 14: the symbol table (UserControlDrvSymbols) as the driver and device pages embed it.</summary>
+    /// <summary>The symbol table (UserControlDrvSymbols) as the driver and device pages embed it.</summary>
     [Collection("IxroTra driver")]
     public class SymbolTableTests
     {
