@@ -40,7 +40,7 @@ namespace Tests
         }
 
         /// <summary>Runs the action on the UI thread, answers each message box it shows with OK, returns their texts.</summary>
-        static List<string> Run(MainWindow window, Action action)
+        internal static List<string> Run(MainWindow window, Action action)
         {
             List<string> texts = new List<string>();
             bool done = false;
@@ -83,7 +83,7 @@ namespace Tests
             Assert.Null(MainWindow.On(() => window.Dock.DockWindows[name]));
         }
 
-        static T Get<T>(object page, string field)
+        internal static T Get<T>(object page, string field)
         {
             for (Type t = page.GetType(); t != null; t = t.BaseType)
             {
@@ -107,7 +107,7 @@ namespace Tests
         }
 
         /// <summary>Edits a grid cell through its editor, as the user does.</summary>
-        static List<string> EditCell(MainWindow window, RadGridView grid, int row, string column, object value)
+        internal static List<string> EditCell(MainWindow window, RadGridView grid, int row, string column, object value)
         {
             return Run(window, () =>
             {

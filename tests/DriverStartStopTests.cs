@@ -9,6 +9,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Xunit;
+using static Tests.ConfigurationPagesTests;
 
 namespace Tests
 {
@@ -16,8 +17,6 @@ namespace Tests
     public class DriverStartStopTests
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, Members).GetValue(o); }
 
         /// <summary>Adds an enabled channel with an enabled device and data block, and shows them in the tree.</summary>
         static void AddEnabledChannel(MainWindow window)
@@ -45,7 +44,7 @@ namespace Tests
 
         static string PageText(MainWindow window, string field)
         {
-            return MainWindow.On(() => F<Control>(window.Field<object>("formDrvConfig"), field).Text);
+            return MainWindow.On(() => Get<Control>(window.Field<object>("formDrvConfig"), field).Text);
         }
 
         [Fact]
@@ -91,7 +90,7 @@ namespace Tests
             using (MainWindow window = new MainWindow())
             {
                 AddEnabledChannel(window);
-                MainWindow.On(() => F<RadCollapsiblePanel>(window.Field<object>("formDrvConfig"), "collapsiblePanelStatistics").Expand());
+                MainWindow.On(() => Get<RadCollapsiblePanel>(window.Field<object>("formDrvConfig"), "collapsiblePanelStatistics").Expand());
                 MainWindow.On(() => window.Driver.StartDriver());
                 MainWindow.WaitFor(() => PageText(window, "txtStatErrors") != "0" && PageText(window, "txtStatErrors") != "");
                 MainWindow.On(() => window.Driver.StopDriver());
@@ -133,14 +132,14 @@ namespace Tests
                 AddEnabledChannel(window);
                 CHFBDrv lost = window.Driver;
                 object wrapper = typeof(CHFBObjectBase).GetField("solneniaOLEWrapper", Members).GetValue(null);
-                GalvaVan.VelriRo driverProcess = F<GalvaVan.VelriRo>(wrapper, "theSOLNENIAObject");
+                GalvaVan.VelriRo driverProcess = Get<GalvaVan.VelriRo>(wrapper, "theSOLNENIAObject");
 
                 string question = MainWindow.Answer(() => driverProcess.ProcessGone = true, DialogResult.Yes);
 
                 Assert.Contains("has lost the connection to the SOLNENIA Driver background process", question);
                 MainWindow.WaitFor(() => window.Driver != null && window.Driver != lost && window.LogTexts().Count(t => t == "Log viewer connected") == 2);
                 Assert.Equal(0, window.Driver.Last_COM_HResult);
-                Assert.NotSame(driverProcess, F<object>(wrapper, "theSOLNENIAObject"));
+                Assert.NotSame(driverProcess, Get<object>(wrapper, "theSOLNENIAObject"));
                 Assert.Equal(new[] { "SOLNENIA (Online)" }, MainWindow.On(() => window.Tree.Nodes.Select(n => n.Text).ToArray()));
                 MainWindow.WaitFor(() => State(window, "ribbonActionToggleButtonDriverStop") == ToggleState.On);
             }

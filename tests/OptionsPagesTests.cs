@@ -4,11 +4,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Userinterface;
 using Xunit;
+using static Tests.ConfigurationPagesTests;
 
 namespace Tests
 {
@@ -37,11 +37,6 @@ namespace Tests
             MainWindow.On(() => window.Field<RadButton>(button).PerformClick());
             SplitPanel panel = window.Field<SplitPanel>("splitPanelOptionsRight");
             return MainWindow.On(() => panel.Controls.OfType<FormOptionsBase>().Single());
-        }
-
-        static T Get<T>(Form page, string name)
-        {
-            return (T)page.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(page);
         }
 
         /// <summary>Types into a text box and leaves it, which raises its Validating.</summary>

@@ -1,12 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using IxroTra;
 using Telerik.WinControls.UI;
 using Userinterface;
 using Xunit;
+using static Tests.ConfigurationPagesTests;
 
 namespace Tests
 {
@@ -14,16 +14,6 @@ namespace Tests
     [Collection("IxroTra driver")]
     public class SymbolTableTests
     {
-        static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
         /// <summary>An FDL channel with devices DEVICE1 and DEVICE2, each with a data block of 16 bytes in eByte from 0.</summary>
         static CHFBChannel AddDevicesWithBlocks(CHFBDrv drv)
         {
