@@ -539,8 +539,8 @@ namespace IxroTra
         }
 
         /// <summary>
-        /// Returns false only when both names are equal. An unknown nameOld changes nothing and
-        /// still returns true.
+        /// Returns false when both names are equal or nameNew is already in use. An unknown nameOld
+        /// changes nothing and still returns true.
         /// </summary>
         public bool UpdateObjectNameInDictionary(ObjectTypes_t type, string nameOld, string nameNew)
         {
@@ -551,7 +551,11 @@ namespace IxroTra
             if (nameOld != nameNew)
             {
                 objectNameDictionary.TryGetValue(nameOld, out entry);
-                if (entry != null)
+                if (objectNameDictionary.ContainsKey(nameNew))
+                {
+                    rc = false;
+                }
+                else if (entry != null)
                 {
                     // The key is the name, so a rename has to remove the entry and add it again
                     // under the new key. The entry object is kept and its ownName is updated.
