@@ -245,7 +245,7 @@ namespace JalvaDex
                 }
                 else
                 {
-                    deviceRow.Cells[CN_DEV_BACK_STATION].Value = (device as CHFBDevice_FMS_CIF50).BackupCommRef;
+                    deviceRow.Cells[CN_DEV_BACK_STATION].Value = (device as CHFBDevice_FDL_CIFX).BackupStation;
                 }
 
                 deviceRow.Cells[CN_DEV_BACK_SRC_SAP].Value = (device as CHFBDevice_FDL_CIFX).BackupSrcSAP;
@@ -660,8 +660,8 @@ namespace JalvaDex
                                     // SAP values are validated as bytes. Convert.ToByte rounds a
                                     // decimal to the nearest whole number, and it throws
                                     // OverflowException for values outside 0 to 255 (for example
-                                    // 256). That exception goes to the catch below, which only
-                                    // logs it.
+                                    // 256). That exception goes to the catch below, which logs
+                                    // it and cancels the edit.
                                     if (device.ValidatePropertyValue(true, () => device.PrimarySrcSAP, Convert.ToByte(e.NewValue)) == false)
                                     {
                                         parent.ShowPropertyErrorMessage(device.PropertiesWithErrors);
@@ -725,6 +725,11 @@ namespace JalvaDex
                         }
                     }
                 }
+            }
+            catch (OverflowException ex)
+            {
+                CICSFormMain.Write2LogViewer(ICSErrorLogger.LOG_ENTRY_TYPES.ERROR, ICSErrorLogger.CErrorLogger.GetGenericError(true), ex, false);
+                e.Cancel = true;
             }
             catch (Exception ex)
             {
