@@ -214,7 +214,7 @@ namespace JalvaDex
                   else
                   {
                      dataBlock.SetPropertyValue(() => (dataBlock as CHFBDataBlock_FDL_CIFX).DB_or_OB_Number,
-                                                             (dataBlock as CHFBDataBlock_FDL_CIFX).DB_or_OB_Number);
+                                                             Convert.ToInt32(e.NewValue));
                   }
                }
             }
