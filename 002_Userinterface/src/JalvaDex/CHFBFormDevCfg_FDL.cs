@@ -144,7 +144,7 @@ namespace JalvaDex
                 // BoolReserve maps only to Checked or Unchecked, never to Indeterminate.
                 checkBoxReserve.CheckState  = (  (device as CHFBDevice_FDL_CIFX).BoolReserve ) ?  CheckState.Checked : CheckState.Unchecked;
 
-                if( device.Channel == null || ( ( device.Channel as CHFBChannel_FDL_CIFX) == null ) )
+                if( device.Channel != null && ( ( device.Channel as CHFBChannel_FDL_CIFX) == null ) )
                 {
                     // A channel that is not an FDL channel is replaced by a CHFBChannel_FDL_CIFX
                     // built from the existing channel's driver object and handle.
@@ -264,7 +264,14 @@ namespace JalvaDex
             }
             else if (e.Property.Name == CICSDrvObjectBase.GetPropertyName(() => (device as CHFBDevice_FDL_CIFX).BackupStation))
             {
-                spinEditorBackStation.Value = Convert.ToDecimal((device as CHFBDevice_FDL_CIFX).BackupStation);
+                if ((device as CHFBDevice_FDL_CIFX).BackupStation == "None" || (device as CHFBDevice_FDL_CIFX).BackupStation == "-1")
+                {
+                    spinEditorBackStation.Value = 0;
+                }
+                else
+                {
+                    spinEditorBackStation.Value = Convert.ToDecimal((device as CHFBDevice_FDL_CIFX).BackupStation);
+                }
             }
             else if (e.Property.Name == CICSDrvObjectBase.GetPropertyName(() => (device as CHFBDevice_FDL_CIFX).BackupSrcSAP))
             {
@@ -693,9 +700,9 @@ namespace JalvaDex
                 // Writing the cell value must not trigger DB number validation.
                 ourStack.Push(initialization);
                 initialization = true;
-                // Only MEM_AREA_DB shows the DB number and leaves the cell editable. Every other
-                // area clears the value and locks the cell.
-                if (dataBlock.MemArea == EMemArea_t.MEM_AREA_DB)
+                // Only MEM_AREA_DB and MEM_AREA_EXT_DB show the DB number and leave the cell
+                // editable. Every other area clears the value and locks the cell.
+                if ((dataBlock.MemArea == EMemArea_t.MEM_AREA_DB) || (dataBlock.MemArea == EMemArea_t.MEM_AREA_EXT_DB))
                 {
                     cell.ReadOnly = false;
                     cell.Value = dataBlock.DB_or_OB_Number;
