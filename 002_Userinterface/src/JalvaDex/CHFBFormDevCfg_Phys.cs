@@ -353,66 +353,70 @@ namespace JalvaDex
 
             ourStack.Push(initialization);
             initialization = true;
-
-            /*! Bugfix: init Variable! This method is called even if variable is added and each 
-             *          call to GetObjectByIDStatic without setting the mutex causes an 
-             *          EntryAlreadyCreated-Exception (#9116) */
-
-            CHFBDataBlockPhys dataBlock = CICSFormMain.GetObjectByIDStatic(e.ObjectID) as CHFBDataBlockPhys;
-
-            // Suchen des Eintrags in der Grid-View
-            GridViewRowInfo gridViewDataBlockRow = null;
-            // Rows are matched by reference against the object returned for e.ObjectID.
-            foreach (GridViewRowInfo dataBlockRow in gridViewDataBlocks.Rows)
+            try
             {
-                if (dataBlockRow.Tag == dataBlock)
-                {
-                    gridViewDataBlockRow = dataBlockRow;
-                    break;
-                }
-            }
+                /*! Bugfix: init Variable! This method is called even if variable is added and each 
+                 *          call to GetObjectByIDStatic without setting the mutex causes an 
+                 *          EntryAlreadyCreated-Exception (#9116) */
 
-            if (gridViewDataBlockRow != null)
-            {
-                // The base handles shared columns first. Only the properties it does not take are
-                // checked here.
-                if (!base.DataBlock_PropertyValueChanged(sender, e))
+                CHFBDataBlockPhys dataBlock = CICSFormMain.GetObjectByIDStatic(e.ObjectID) as CHFBDataBlockPhys;
+
+                // Suchen des Eintrags in der Grid-View
+                GridViewRowInfo gridViewDataBlockRow = null;
+                // Rows are matched by reference against the object returned for e.ObjectID.
+                foreach (GridViewRowInfo dataBlockRow in gridViewDataBlocks.Rows)
                 {
-                    // Property names come from expressions, not string literals, so renaming a
-                    // property keeps these comparisons right.
-                    if (e.Property.Name ==
-                        CICSDrvObjectBase.GetPropertyName<CICSDrvDataBlock.EMemArea_t>(() => dataBlock.MemArea))
+                    if (dataBlockRow.Tag == dataBlock)
                     {
-                        Initialize_MemArea_Cell(gridViewDataBlockRow.Cells[CN_DB_MEM_AREA], dataBlock);
-                    }
-                    else if (e.Property.Name ==
-                             CICSDrvObjectBase.GetPropertyName<int>(() => dataBlock.StartIndex))
-                    {
-                        gridViewDataBlockRow.Cells[CN_DB_START_INDEX].Value = dataBlock.StartIndex;
-                    }
-                    else if (e.Property.Name ==
-                             CICSDrvObjectBase.GetPropertyName<int>(() => dataBlock.EndIndex))
-                    {
-                        gridViewDataBlockRow.Cells[CN_DB_END_INDEX].Value = dataBlock.EndIndex;
-                    }
-                    else if (e.Property.Name ==
-                             CICSDrvObjectBase.GetPropertyName<int>(() => dataBlock.Length))
-                    {
-                        gridViewDataBlockRow.Cells[CN_DB_LENGTH].Value = dataBlock.Length;
-                    }
-                    else if (e.Property.Name ==
-                             CICSDrvObjectBase.GetPropertyName<CICSDrvDataBlock.EDataTypeNum_t>(() => dataBlock.DataTypeNum))
-                    {
-                        Initialize_DataType_Cell(gridViewDataBlockRow.Cells[CN_DB_DATA_TYPE], dataBlock);
-                    }
-                    else
-                    {
-                        retVal = false;
+                        gridViewDataBlockRow = dataBlockRow;
+                        break;
                     }
                 }
-            }
 
-            initialization = (bool) ourStack.Pop();
+                if (gridViewDataBlockRow != null)
+                {
+                    // The base handles shared columns first. Only the properties it does not take are
+                    // checked here.
+                    if (!base.DataBlock_PropertyValueChanged(sender, e))
+                    {
+                        // Property names come from expressions, not string literals, so renaming a
+                        // property keeps these comparisons right.
+                        if (e.Property.Name ==
+                            CICSDrvObjectBase.GetPropertyName<CICSDrvDataBlock.EMemArea_t>(() => dataBlock.MemArea))
+                        {
+                            Initialize_MemArea_Cell(gridViewDataBlockRow.Cells[CN_DB_MEM_AREA], dataBlock);
+                        }
+                        else if (e.Property.Name ==
+                                 CICSDrvObjectBase.GetPropertyName<int>(() => dataBlock.StartIndex))
+                        {
+                            gridViewDataBlockRow.Cells[CN_DB_START_INDEX].Value = dataBlock.StartIndex;
+                        }
+                        else if (e.Property.Name ==
+                                 CICSDrvObjectBase.GetPropertyName<int>(() => dataBlock.EndIndex))
+                        {
+                            gridViewDataBlockRow.Cells[CN_DB_END_INDEX].Value = dataBlock.EndIndex;
+                        }
+                        else if (e.Property.Name ==
+                                 CICSDrvObjectBase.GetPropertyName<int>(() => dataBlock.Length))
+                        {
+                            gridViewDataBlockRow.Cells[CN_DB_LENGTH].Value = dataBlock.Length;
+                        }
+                        else if (e.Property.Name ==
+                                 CICSDrvObjectBase.GetPropertyName<CICSDrvDataBlock.EDataTypeNum_t>(() => dataBlock.DataTypeNum))
+                        {
+                            Initialize_DataType_Cell(gridViewDataBlockRow.Cells[CN_DB_DATA_TYPE], dataBlock);
+                        }
+                        else
+                        {
+                            retVal = false;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                initialization = (bool) ourStack.Pop();
+            }
 
             return retVal;
         }
