@@ -71,19 +71,23 @@ namespace Userinterface
 			// its loop.
 			this.stoppedOnlineThreadEvent = new ManualResetEvent(false);
 			// Waits at most 6000 ms; if the worker does not answer in time, Stop goes on and the
-			// event is closed anyway.
-			this.stoppedOnlineThreadEvent.WaitOne(6000, true);
-			this.stoppedOnlineThreadEvent.Close();
-			// Set to null after Close so that a restarted check sees no pending stop.
-			this.stoppedOnlineThreadEvent = null;
+			// event stays assigned so the worker still sees the stop once it is free.
+			if (this.stoppedOnlineThreadEvent.WaitOne(6000, true))
+			{
+				this.stoppedOnlineThreadEvent.Close();
+				// Set to null after Close so that a restarted check sees no pending stop.
+				this.stoppedOnlineThreadEvent = null;
+			}
 
 			this.stoppedOLEServerMessageThreadEvent = new ManualResetEvent(false);
 
 			System.Diagnostics.Debug.WriteLine("stoppedOLEServerMessageThreadEvent created");
-			this.stoppedOLEServerMessageThreadEvent.WaitOne(6000, true);
-			this.stoppedOLEServerMessageThreadEvent.Close();
-			this.stoppedOLEServerMessageThreadEvent = null;
-			System.Diagnostics.Debug.WriteLine("stoppedOLEServerMessageThreadEvent destroyed");
+			if (this.stoppedOLEServerMessageThreadEvent.WaitOne(6000, true))
+			{
+				this.stoppedOLEServerMessageThreadEvent.Close();
+				this.stoppedOLEServerMessageThreadEvent = null;
+				System.Diagnostics.Debug.WriteLine("stoppedOLEServerMessageThreadEvent destroyed");
+			}
 		}
 
 
@@ -348,12 +352,15 @@ namespace Userinterface
 							case OnlineThreadStates.OS_LöscheStatisticsWerte:
 								try
 								{
-									// With a null object no next state is set, so the state stays
-									// on reset and repeats every pass until stop.
+									// With a null object the request is treated as failed.
 									if (drvObject != null)
 									{
 										drvObject.ResetPropertyValues("Statistics");
 										it = BackgroundThreads.OnlineThreadStates.OS_HoleRequestAusQueue;
+									}
+									else
+									{
+										it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 									}
 								}
 								catch (Exception exc)
@@ -456,11 +463,11 @@ namespace Userinterface
 									{
 										RadFormMain.LOG_ENTRY_TYPES type = RadFormMain.LOG_ENTRY_TYPES.information;
 										string str = "";
-										string[] strArr = ind.rawMessage.Split(new char[] {';'});
+										string[] strArr = ind.rawMessage.Split(new char[] {';'}, 3);
 									
 										// Anything other than exactly three fields is written as
 										// information with an empty text; a text holding ';'
-										// therefore loses its content.
+										// stays whole in the third field.
 										if (strArr.GetLength(0) == 3)
 										{
 
