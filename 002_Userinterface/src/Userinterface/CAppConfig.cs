@@ -484,8 +484,16 @@ namespace Userinterface
                     gp_view_maxlines = GP_VIEW_MAX_LINES_DEFAULT;
                 }
 
-                // GP_AutoLogoutSekunden is not read here, so gp_auto_logout_sekunden keeps
-                // whatever value the object already had.
+                // A missing or non-numeric GP_AutoLogoutSekunden leaves gp_auto_logout_sekunden
+                // at whatever value the object already had.
+                try
+                {
+                    gp_auto_logout_sekunden = (ConfigurationManager.AppSettings[PN_GP_AutoLogoutSekunden] == null) ? gp_auto_logout_sekunden : Convert.ToInt32(ConfigurationManager.AppSettings[PN_GP_AutoLogoutSekunden]);
+                }
+                catch (System.Exception)
+                {
+                }
+
                 gp_logpath = ConfigurationManager.AppSettings[PN_GP_LogPath];
                 gp_log = ConfigurationManager.AppSettings[PN_GP_Log];
                 gp_debugmode = ConfigurationManager.AppSettings[PN_GP_DebugMode];
