@@ -138,9 +138,15 @@ namespace Userinterface
 
         private void FormDataBlockCfg_Phys_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Detaches from the data block when the form closes, so block changes stop updating
-            // this form's controls.
+            // Detaches from the data block, its device and its channel when the form closes, so
+            // their changes stop updating this form's controls.
             dataBlock.PropertyValueChanged -= new IxroTra.PropertyValueChangedEventHandler(DataBlock_PropertyValueChanged);
+            if (dataBlock.Device != null)
+            {
+                dataBlock.Device.PropertyValueChanged -= new IxroTra.PropertyValueChangedEventHandler(Device_PropertyValueChanged);
+                if (dataBlock.Device.Channel != null)
+                    dataBlock.Device.Channel.PropertyValueChanged -= new IxroTra.PropertyValueChangedEventHandler(Channel_PropertyValueChanged);
+            }
         }
         public override void Initialize(UInt32 dataBlockID, Telerik.WinControls.UI.RadTreeNode objectTreeViewNode)
         {
@@ -417,23 +423,29 @@ namespace Userinterface
             CHFBChannel channel = this.dataBlock.Device.Channel;
             this.ourStack.Push(this.cd);
             this.cd = true;
-            // A change of I/O address syntax changes which data types are valid. The data type is
-            // re-read from the driver, and the list is locked unless the syntax is SIMATIC.
-            if (e.Property.Name == IxroTra.CHFBObjectBase.GetPropertyName<CHFBChannel.IoAddrSyntaxNum_t>(() => channel.IOAddrSyntaxNum))
+            try
             {
-                this.dataBlock.GetPropertyValue<CHFBDataBlockPhys.dataTypeNum_t>(() => (this.dataBlock as CHFBDataBlockPhys).DataTypeNum);
-                if (channel.IOAddrSyntaxNum == CHFBChannel.IoAddrSyntaxNum_t.SIMATIC)
+                // A change of I/O address syntax changes which data types are valid. The data type is
+                // re-read from the driver, and the list is locked unless the syntax is SIMATIC.
+                if (e.Property.Name == IxroTra.CHFBObjectBase.GetPropertyName<CHFBChannel.IoAddrSyntaxNum_t>(() => channel.IOAddrSyntaxNum))
                 {
-                    EnableDisableDataTypeDropDownList(true);
-                    SetCurrentDataTypeInComboBox();
-                }
-                else
-                {
-                    EnableDisableDataTypeDropDownList(false);
-                    SetCurrentDataTypeInComboBox();
+                    this.dataBlock.GetPropertyValue<CHFBDataBlockPhys.dataTypeNum_t>(() => (this.dataBlock as CHFBDataBlockPhys).DataTypeNum);
+                    if (channel.IOAddrSyntaxNum == CHFBChannel.IoAddrSyntaxNum_t.SIMATIC)
+                    {
+                        EnableDisableDataTypeDropDownList(true);
+                        SetCurrentDataTypeInComboBox();
+                    }
+                    else
+                    {
+                        EnableDisableDataTypeDropDownList(false);
+                        SetCurrentDataTypeInComboBox();
+                    }
                 }
             }
-            this.cd = (bool)this.ourStack.Pop();
+            finally
+            {
+                this.cd = (bool)this.ourStack.Pop();
+            }
             return true;
         }
         private bool Device_PropertyValueChanged(object sender, IxroTra.PropertyValueChangedEventArgs e)
@@ -846,7 +858,7 @@ namespace Userinterface
                         {
                             accessBitList1.RemoveAt(accessBitList1.Count - 1);
                         }
-                        while (accessBitList2.Count > in_use_Count)
+                        while (accessBitList2.Count > (solneniaObject as CHFBDataBlockPhys).AccessBitmapBytes.GetLength(0) - in_use_Count)
                         {
                             accessBitList2.RemoveAt(accessBitList2.Count - 1);
                         }
