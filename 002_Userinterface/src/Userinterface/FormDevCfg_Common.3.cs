@@ -300,7 +300,7 @@ namespace Userinterface
 
         private void txtDeviceDesc_Validated(object sender, EventArgs e)
         {
-            if (cd == false)
+            if (cd == false && device != null)
             {
                 // This runs only after Validating accepted the text, so only accepted text is
                 // written to the device description.
@@ -428,7 +428,7 @@ namespace Userinterface
 
         private void textBoxDelay_Validated(object sender, EventArgs e)
         {
-            if (cd == false)
+            if (cd == false && device != null)
             {
                 // This runs only after textBoxDelay_Validating accepted the text.
                 device.PrimaryDelay = this.textBoxDelay.Text;
@@ -496,7 +496,7 @@ namespace Userinterface
 
         protected void Base_textBoxBackDelay_Validated(object sender, EventArgs e)
         {
-            if (cd == false)
+            if (cd == false && device != null)
             {
                 // This has the same RadTextBox sender requirement as the Validating handler. It
                 // runs only after that handler accepted the text.
