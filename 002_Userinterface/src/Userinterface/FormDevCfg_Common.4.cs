@@ -38,6 +38,7 @@ namespace Userinterface
                         {
                             case CN_DB_BW_MODE:
                                 string selectedItem = string.Empty;
+                                editorElement.Items.Clear();
                                 // If the device or channel is missing, no items are added. The
                                 // selection is then left as an empty string.
                                 if (dataBlock.Device != null && dataBlock.Device.Channel != null)
