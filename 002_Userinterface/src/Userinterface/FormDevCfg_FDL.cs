@@ -142,43 +142,48 @@ namespace Userinterface
             // validating handlers too early.
             ourStack.Push(cd);
 
-            cd = true;
+            try
+            {
+                cd = true;
             
-            // Names come from GetPropertyName over member expressions, so a renamed property still
-            // matches.
-            if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => device.BackupReplyTimeout))
-            {
-                textBoxBackTimeout.Text = device.BackupReplyTimeout;
-            }            
-            else if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => device.BackupDelay))
-            {
-                textBoxBackDelay.Text = device.BackupDelay;
-            }           
-            else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => device.BackupRetries))
-            {
-                spinEditorBackRetries.Value = device.BackupRetries;
-            }
-            else if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => ((CHFBDevice_FDL_CIFX)device).PrimaryStation))
-            {
-                spinEditorPrimStation.Value = System.Convert.ToDecimal(((CHFBDevice_FDL_CIFX)device).PrimaryStation);
-            }
-            else if (e.Property.Name == CHFBObjectBase.GetPropertyName<bool>(() => ((CHFBDevice_FDL_CIFX)device).BoolReserve))
-            {
-                checkBoxReserve.CheckState = ((CHFBDevice_FDL_CIFX)device).BoolReserve ? CheckState.Checked : CheckState.Unchecked;
-            }
-            else if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => ((CHFBDevice_FDL_CIFX)device).BackupStation))
-            {
-                if (((CHFBDevice_FDL_CIFX)device).BackupStation == "None" || ((CHFBDevice_FDL_CIFX)device).BackupStation == "-1")
+                // Names come from GetPropertyName over member expressions, so a renamed property still
+                // matches.
+                if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => device.BackupReplyTimeout))
                 {
-                    spinEditorBackStation.Value = 0;
-                }
-                else
+                    textBoxBackTimeout.Text = device.BackupReplyTimeout;
+                }            
+                else if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => device.BackupDelay))
                 {
-                    spinEditorBackStation.Value = System.Convert.ToDecimal(((CHFBDevice_FDL_CIFX)device).BackupStation);
+                    textBoxBackDelay.Text = device.BackupDelay;
+                }           
+                else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => device.BackupRetries))
+                {
+                    spinEditorBackRetries.Value = device.BackupRetries;
+                }
+                else if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => ((CHFBDevice_FDL_CIFX)device).PrimaryStation))
+                {
+                    spinEditorPrimStation.Value = System.Convert.ToDecimal(((CHFBDevice_FDL_CIFX)device).PrimaryStation);
+                }
+                else if (e.Property.Name == CHFBObjectBase.GetPropertyName<bool>(() => ((CHFBDevice_FDL_CIFX)device).BoolReserve))
+                {
+                    checkBoxReserve.CheckState = ((CHFBDevice_FDL_CIFX)device).BoolReserve ? CheckState.Checked : CheckState.Unchecked;
+                }
+                else if (e.Property.Name == CHFBObjectBase.GetPropertyName<string>(() => ((CHFBDevice_FDL_CIFX)device).BackupStation))
+                {
+                    if (((CHFBDevice_FDL_CIFX)device).BackupStation == "None" || ((CHFBDevice_FDL_CIFX)device).BackupStation == "-1")
+                    {
+                        spinEditorBackStation.Value = 0;
+                    }
+                    else
+                    {
+                        spinEditorBackStation.Value = System.Convert.ToDecimal(((CHFBDevice_FDL_CIFX)device).BackupStation);
+                    }
                 }
             }
-            
-            cd = (bool)ourStack.Pop();
+            finally
+            {
+                cd = (bool)ourStack.Pop();
+            }
 
             return true;
         }
