@@ -1004,6 +1004,8 @@ namespace Userinterface
                             RadDropDownListEditorElement editorElement
                                 = editor.EditorElement as RadDropDownListEditorElement;
 
+                            editorElement.Items.Clear();
+
                             switch (e.Column.Name)
                             {
                                 case CN_CHAN_COMM_WAY:
