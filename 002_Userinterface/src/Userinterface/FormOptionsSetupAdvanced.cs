@@ -18,6 +18,7 @@ namespace Userinterface
         public FormOptionsSetupAdvanced(RadFormMain _parent, CErrorLogger _logger, CHFBDrv _velriRo) : base(_parent, _logger, _velriRo)
         {
             InitializeComponent();
+            this.spinEditorWriteAutoBlockWriteTimeout.Maximum = short.MaxValue;
         }
 
         /// <summary>
@@ -434,8 +435,8 @@ namespace Userinterface
         {
             if (inititalization != true)
             {
-                // The designer sets this editor to 500..60000 in steps of 100. Convert.ToInt16
-                // accepts only values up to 32767.
+                // The designer sets this editor to 500..60000 in steps of 100. The constructor caps
+                // its maximum at 32767, the largest value Convert.ToInt16 accepts.
                 short newValue = Convert.ToInt16(e.NewValue);
                 short curValue = velriRo.AutoBlockWriteTimeout;
 
