@@ -320,7 +320,7 @@ namespace Userinterface
                 {
                     bool? fileSaved = velriRo.FileSaved;
                     // A null FileSaved means the state is unknown, so no save prompt is shown.
-                    // Answering No or Cancel carries on and discards the changes the same way.
+                    // Answering No carries on and discards the changes; Cancel keeps them.
                     if ((fileSaved != null) && (fileSaved == false))
                     {
                         DialogResult result = RadMessageBox.Show(this,
@@ -330,6 +330,10 @@ namespace Userinterface
                         if (result == DialogResult.Yes)
                         {
                             velriRo.SaveConfigurationOnline();      // Save current configuration if changed
+                        }
+                        else if (result == DialogResult.Cancel)
+                        {
+                            return;
                         }
                     }
 
