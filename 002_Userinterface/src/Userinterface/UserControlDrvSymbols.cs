@@ -182,7 +182,9 @@ namespace Userinterface
                 // it.
                 if (this.SymbolTable.Count == 0)
                 {
-                    SymbolTable.Add(new CSymTableEntry(this.driverOrChannelOrDevice, Properties.Resources.OK, Properties.Resources.Warning));
+                    CSymTableEntry placeholderEntry = new CSymTableEntry(this.driverOrChannelOrDevice, Properties.Resources.OK, Properties.Resources.Warning);
+                    placeholderEntry.PropertyChanged += symbolEntry_PropertyChanged;
+                    SymbolTable.Add(placeholderEntry);
                 }
 
                 this.SymbolTable.ListChanged += symbolTable_ListChanged;
@@ -222,6 +224,8 @@ namespace Userinterface
             // Activate vertical scrollbar, so that the new row is visible, when added
             if (e.ListChangedType == ListChangedType.ItemAdded)
             {
+                this.SymbolTable[e.NewIndex].PropertyChanged += symbolEntry_PropertyChanged;
+
                 // This scrolls one page down so that a row added at the end comes into view.
                 GridViewSymbols.TableElement.VScrollBar.PerformLargeIncrement(1);
             }
@@ -951,11 +955,10 @@ namespace Userinterface
 
                 CSymTableEntry symEntry = this.GridViewSymbols.CurrentRow.DataBoundItem as CSymTableEntry;
 
-                CHFBDrv.dataTypeNum_t newDataType = (CHFBDrv.dataTypeNum_t)((sender as RadDropDownListEditorElement).Items[e.Position].Tag);
-                string newDataTypeName = (sender as RadDropDownListEditorElement).Items[e.Position].Text;
-
                 if (e.Position >= 0)
                 {
+                    CHFBDrv.dataTypeNum_t newDataType = (CHFBDrv.dataTypeNum_t)((sender as RadDropDownListEditorElement).Items[e.Position].Tag);
+                    string newDataTypeName = (sender as RadDropDownListEditorElement).Items[e.Position].Text;
                     // Determine the data type, that is actually present in the symbol entry
                     CHFBDrv.dataTypeNum_t currentDataType = (CHFBDrv.dataTypeNum_t)0x0204;
                     RadListDataItem selectedItem = (sender as RadDropDownListEditorElement).SelectedItem;
@@ -1575,7 +1578,6 @@ namespace Userinterface
 
                 string newPhysAddressString = "";
                 
-                uint ObNo = 0;
                 CHFBDataBlock dataBlockObject = null;
 
                 // nameof does not read dummyObj, so this check works before
@@ -1585,6 +1587,12 @@ namespace Userinterface
                     // Device changed, rebuild the physical address with the new device name
                     String tmpPhysAdress = symbolEntry.DeviceName + ":" + symbolEntry.PhysAddress.Split(':')[1];
                     this.ParsePhysAddressString(tmpPhysAdress, symbolEntry);
+
+                    if ((symbolEntry.DeviceObject != null) && !this.objectNameChangedEventSubsriberList.Contains(symbolEntry.DeviceObject))
+                    {
+                        symbolEntry.DeviceObject.ObjectsNameChanged += symbolEntry_DeviceNameChanged;
+                        this.objectNameChangedEventSubsriberList.Add(symbolEntry.DeviceObject);
+                    }
                 }
 
                 if (ValidatePhysAddress(symbolEntry, out newPhysAddressString))
@@ -1594,7 +1602,7 @@ namespace Userinterface
 
                     symbolEntry.PhysAddress = newPhysAddressString;
 
-                    if (symbolEntry.DeviceObject.GetDataBlockByHandle(ObNo, ref dataBlockObject))
+                    if (symbolEntry.DeviceObject.GetDataBlockByHandle(symbolEntry.DbHandle, ref dataBlockObject))
                     {
                         symbolEntry.DataBlockObject = dataBlockObject;
                         symbolEntry.IsValid = true;
@@ -1671,9 +1679,12 @@ namespace Userinterface
             {
                 foreach (CSymTableEntry symbolEntry in this.SymbolTable)
                 {
-                    // Every entry's address is rewritten with a plain substring replace, whichever
-                    // device it refers to. The method always returns true.
-                    symbolEntry.PhysAddress = symbolEntry.PhysAddress.Replace(e.ObjectNameOld, e.ObjectNameNew);
+                    // Only addresses whose device name part equals the old name are rewritten.
+                    // The method always returns true.
+                    if (symbolEntry.PhysAddress.StartsWith(e.ObjectNameOld + ":"))
+                    {
+                        symbolEntry.PhysAddress = e.ObjectNameNew + symbolEntry.PhysAddress.Substring(e.ObjectNameOld.Length);
+                    }
                 }
             }
             catch (Exception ex)
