@@ -700,6 +700,7 @@ namespace Telerik.WinControls.UI
             if (e.ListChangedType == ListChangedType.ItemChanged) { childRows = null; Grid?.OnTemplateChanged(); return; }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) return;
             SyncRows();
+            if (e.ListChangedType == ListChangedType.ItemAdded) Grid?.SelectFirstRowIfNone();
             if (e.ListChangedType == ListChangedType.Reset) Grid?.RaiseDataBindingComplete(new GridViewBindingCompleteEventArgs(ListChangedType.Reset));
         }
 
