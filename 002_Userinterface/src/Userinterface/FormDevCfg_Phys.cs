@@ -577,65 +577,69 @@ namespace Userinterface
 
             // The cell writes below must not trigger validation in the ValueChanging handler.
             cd = true;
-
-            CHFBDataBlockPhys dataBlock = parent.GetObjectByID(e.ObjectID) as CHFBDataBlockPhys;
-
-            GridViewRowInfo row = null;
-            // Linear search, so the cost per change event grows with the number of rows.
-            foreach (GridViewRowInfo r in radGridViewDataBlocks.Rows)
+            try
             {
-                if (r.Tag == dataBlock)
-                {
-                    row = r;
-                    break;
-                }
-            }
+                CHFBDataBlockPhys dataBlock = parent.GetObjectByID(e.ObjectID) as CHFBDataBlockPhys;
 
-            if (row != null)
-            {
-                // The base handles the common properties first. Only properties it does not claim
-                // are matched here.
-                if (!base.DataBlock_PropertyValueChanged(sender, e))
+                GridViewRowInfo row = null;
+                // Linear search, so the cost per change event grows with the number of rows.
+                foreach (GridViewRowInfo r in radGridViewDataBlocks.Rows)
                 {
-                    // Property names come from lambdas instead of string literals, so renaming a
-                    // property keeps these comparisons in step.
-                    if (e.Property.Name == CHFBObjectBase.GetPropertyName<CHFBDataBlockPhys.MemArea_t>(() => dataBlock.MemArea))
+                    if (r.Tag == dataBlock)
                     {
-                        Initialize_MemArea_Cell(row.Cells[CN_DB_MEM_AREA], dataBlock);
-                        // A memory area change can switch the block number cell between active and
-                        // inactive, so it is refreshed along with the area cell.
-                        Initialize_DB_OB_DS_Cell(row.Cells[CN_DB_DB_OB_NUMBER], dataBlock);
-                    }
-                    else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int?>(() => dataBlock.DB_or_OB_Number))
-                    {
-                        Initialize_DB_OB_DS_Cell(row.Cells[CN_DB_DB_OB_NUMBER], dataBlock);
-                    }
-                    else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => dataBlock.StartIndex))
-                    {
-                        row.Cells[CN_DB_START_INDEX].Value = dataBlock.StartIndex;
-                    }
-                    else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => dataBlock.EndIndex))
-                    {
-                        row.Cells[CN_DB_END_INDEX].Value = dataBlock.EndIndex;
-                    }
-                    else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => dataBlock.Length))
-                    {
-                        row.Cells[CN_DB_LENGTH].Value = dataBlock.Length;
-                    }
-                    else if (e.Property.Name == CHFBObjectBase.GetPropertyName<CHFBDataBlockPhys.dataTypeNum_t>(() => dataBlock.DataTypeNum))
-                    {
-                        Initialize_DataType_Cell(row.Cells[CN_DB_DATA_TYPE], dataBlock);
-                    }
-                    else
-                    {
-                        // A false return tells the caller this page did not use the change.
-                        retVal = false;
+                        row = r;
+                        break;
                     }
                 }
-            }
 
-            // This is set back to false unconditionally, not restored from ourStack.
-            cd = false;
+                if (row != null)
+                {
+                    // The base handles the common properties first. Only properties it does not claim
+                    // are matched here.
+                    if (!base.DataBlock_PropertyValueChanged(sender, e))
+                    {
+                        // Property names come from lambdas instead of string literals, so renaming a
+                        // property keeps these comparisons in step.
+                        if (e.Property.Name == CHFBObjectBase.GetPropertyName<CHFBDataBlockPhys.MemArea_t>(() => dataBlock.MemArea))
+                        {
+                            Initialize_MemArea_Cell(row.Cells[CN_DB_MEM_AREA], dataBlock);
+                            // A memory area change can switch the block number cell between active and
+                            // inactive, so it is refreshed along with the area cell.
+                            Initialize_DB_OB_DS_Cell(row.Cells[CN_DB_DB_OB_NUMBER], dataBlock);
+                        }
+                        else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int?>(() => dataBlock.DB_or_OB_Number))
+                        {
+                            Initialize_DB_OB_DS_Cell(row.Cells[CN_DB_DB_OB_NUMBER], dataBlock);
+                        }
+                        else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => dataBlock.StartIndex))
+                        {
+                            row.Cells[CN_DB_START_INDEX].Value = dataBlock.StartIndex;
+                        }
+                        else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => dataBlock.EndIndex))
+                        {
+                            row.Cells[CN_DB_END_INDEX].Value = dataBlock.EndIndex;
+                        }
+                        else if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => dataBlock.Length))
+                        {
+                            row.Cells[CN_DB_LENGTH].Value = dataBlock.Length;
+                        }
+                        else if (e.Property.Name == CHFBObjectBase.GetPropertyName<CHFBDataBlockPhys.dataTypeNum_t>(() => dataBlock.DataTypeNum))
+                        {
+                            Initialize_DataType_Cell(row.Cells[CN_DB_DATA_TYPE], dataBlock);
+                        }
+                        else
+                        {
+                            // A false return tells the caller this page did not use the change.
+                            retVal = false;
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                // This is set back to false unconditionally, not restored from ourStack.
+                cd = false;
+            }
 
             return retVal;
         }
@@ -727,6 +731,7 @@ namespace Userinterface
                                     CHFBChannel.CommWayFlags_t.UNDEFINED;
                                 var selectedAreaText =
                                     string.Empty;
+                                editorElement.Items.Clear();
                                 // Without a device or channel no items are added, and the
                                 // selection falls back to an empty string.
                                 if (dataBlock.Device != null &&
@@ -766,6 +771,7 @@ namespace Userinterface
                                     CHFBChannel.IoAddrSyntaxFlags_t.UNDEFINED;
                                 var selectedDataTypeText =
                                     string.Empty;
+                                editorElement.Items.Clear();
                                 if (dataBlock.Device != null &&
                                     dataBlock.Device.Channel != null)
                                 {
@@ -804,6 +810,7 @@ namespace Userinterface
                             case CN_DB_BYTE_ORDER:
                                 var selectedByteOrderText =
                                     string.Empty;
+                                editorElement.Items.Clear();
 
                                 if (dataBlock.Device != null &&
                                     dataBlock.Device.Channel != null)
