@@ -94,7 +94,7 @@ namespace Tests
         }
 
         /// <summary>Types the text into the box and leaves it: Validating, then Validated unless cancelled.</summary>
-        static List<string> Type(MainWindow window, Control box, string text)
+        internal static List<string> Type(MainWindow window, Control box, string text)
         {
             MethodInfo validating = typeof(Control).GetMethod("OnValidating", Members), validated = typeof(Control).GetMethod("OnValidated", Members);
             return Run(window, () =>

@@ -64,11 +64,13 @@ namespace Tests
         static string Caption(MainWindow window) { return MainWindow.On(() => window.Field<RadRibbonBar>("radRibbonBar1").Text); }
 
         [Fact]
-        public void New_AsksToSaveAnUnsavedConfigurationThenShowsAnEmptyDriver()
+        public void New_AsksToSaveAnUnsavedConfiguration_CancelKeepsIt_NoShowsAnEmptyDriver()
         {
             using (MainWindow window = new MainWindow())
             {
                 AddTwoChannelsWithADeviceAndADataBlock(window.Driver);
+                Assert.Contains("modified but not saved", MainWindow.Answer(() => window.Click("quickAccessToolbarButtonNew"), DialogResult.Cancel));
+                Assert.Equal(2, MainWindow.On(() => window.Driver.ChannelList.Count));
                 Assert.Contains("modified but not saved", MainWindow.Answer(() => window.Click("quickAccessToolbarButtonNew"), DialogResult.No));
                 MainWindow.WaitFor(() => window.Driver.FileSaved == true && window.Tree.Nodes[0].Nodes.Count == 0);
                 Assert.Empty(window.Driver.ChannelList);

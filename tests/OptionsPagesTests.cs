@@ -137,6 +137,11 @@ namespace Tests
                     Assert.True(SaveEnabled(page));
                 }
                 finally { Directory.Delete(file); }
+
+                // The auto block write timeout is a 16-bit value in the driver.
+                page = Open(window, "BtnOptionsSetupAdvanced");
+                MainWindow.On(() => Get<RadSpinEditor>(page, "spinEditorWriteAutoBlockWriteTimeout").Value = 40000);
+                Assert.Equal(short.MaxValue, window.Driver.AutoBlockWriteTimeout);
             }
         }
     }

@@ -211,6 +211,38 @@ namespace Tests
         }
 
         [Fact]
+        public void DeviceRenamedOnItsPage_RewritesItsOwnSymbolAddressesOnly()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                CHFBDrv drv = window.Driver;
+                UserControlDrvSymbols symbols = MainWindow.On(() =>
+                {
+                    CHFBChannel channel = AddDevicesWithBlocks(drv);
+                    CHFBDevice tank = channel.DeviceList[0], tank2 = channel.DeviceList[1];
+                    Assert.True(tank.ValidatePropertyValue(false, () => tank.Name, "TANK"));
+                    Assert.True(tank2.ValidatePropertyValue(false, () => tank2.Name, "TANK2"));
+                    Assert.True(drv.ValidatePropertyValue(false, () => drv.SymbolList, new[] { "Level;TANK:eByte,2.0,Byte" }));
+                    UserControlDrvSymbols table = OpenDriverPage(window);
+                    Get<RadContextMenu>(table, "ctMenu").Items.First(i => i.Text == "Append Symbol").PerformClick();
+                    Edit(table.GridViewSymbols, 1, "SymbolName", "Far");
+                    Edit(table.GridViewSymbols, 1, "PhysAddress", "TANK2:eByte,3.0,Byte");
+                    return table;
+                });
+                Form page = MainWindow.On(() =>
+                {
+                    window.Call("TreeView_LoadChannelList", drv);
+                    RadTreeNode channelNode = window.Tree.Nodes[0].Nodes[0];
+                    window.Call("TreeView_LoadDeviceList", channelNode, drv.ChannelList[0]);
+                    window.Call("TreeViewNode_EditSelected", channelNode.Nodes[0], false);
+                    return (Form)window.Dock.DockWindows["TANK"].Controls[0];
+                });
+                Assert.Empty(Type(window, Get<RadTextBox>(page, "txtDeviceName"), "SILO"));
+                MainWindow.On(() => Assert.Equal(new[] { "SILO:eByte,2.0,Byte", "TANK2:eByte,3.0,Byte" }, symbols.SymbolTable.Select(s => s.PhysAddress).ToArray()));
+            }
+        }
+
+        [Fact]
         public void DevicePage_OpenInSeparateTab_WhileTheGlobalTabIsOpen_ShowsTheDevicesTable_AndASecondClickKeepsOneTab()
         {
             using (MainWindow window = new MainWindow())
