@@ -507,7 +507,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -527,7 +527,7 @@ namespace IxroTra
                 if (!device.GetPropertyValues("Configuration"))
                 {
                     lastHResult = device.Last_COM_HResult;
-                    p = device.LastErrorString;
+                    lastErrorString = device.LastErrorString;
                     rc = false;
                 }
             }
@@ -550,7 +550,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.AddDevice(handle, fieldNames, fieldValues, ref clearError, ref newDeviceHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 return (false);
             }
             else
@@ -565,7 +565,7 @@ namespace IxroTra
                             if ((int)ce != 0)
                             {
                                 lastHResult = -1;
-                                p = "HFBOLEWrapper.AddDevice() failed. ErrorCode (hex) = 0x" + Convert.ToString((int)ce, 16);
+                                lastErrorString = "HFBOLEWrapper.AddDevice() failed. ErrorCode (hex) = 0x" + Convert.ToString((int)ce, 16);
                                 return (false);
                             }
                         }
@@ -602,7 +602,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.RemoveDevice(handle, device.Handle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
             else
@@ -626,7 +626,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.DuplicateDevice(handle, srcDevice.Handle, withChilds, ref newDeviceHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 return (false);
             }
 
@@ -653,7 +653,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -671,7 +671,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.MoveDevice(handle, moveHandle, insertBefore, targetHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 

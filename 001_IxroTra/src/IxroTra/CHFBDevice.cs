@@ -393,7 +393,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -415,7 +415,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.AddDatablock(handle, fieldNames, fieldValues, ref clearError, ref newDataBlockHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 return (false);
             }
             else
@@ -430,7 +430,7 @@ namespace IxroTra
                             if ((int)ce != 0)
                             {
                                 lastHResult = -1;
-                                p = "HFBOLEWrapper.AddDatablock() failed. ErrorCode (hex) = 0x" + Convert.ToString((int)ce, 16);
+                                lastErrorString = "HFBOLEWrapper.AddDatablock() failed. ErrorCode (hex) = 0x" + Convert.ToString((int)ce, 16);
                                 return (false);
                             }
                         }
@@ -467,7 +467,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.RemoveDatablock(handle, dataBlock.Handle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
             else
@@ -491,7 +491,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.DuplicateDataBlock(handle, srcDataBlock.Handle, ref newDataBlockHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 return (false);
             }
 
@@ -518,7 +518,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -536,7 +536,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.MoveDatablock(handle, moveHandle, insertBefore, targetHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 

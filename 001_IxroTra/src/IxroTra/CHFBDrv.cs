@@ -9,7 +9,7 @@ namespace IxroTra
 {
     /// <summary>
     /// Wraps the driver's COM object. It keeps a local channel list plus name and id lookups in
-    /// step with the driver, and records the last HRESULT and error text in lastHResult and p on
+    /// step with the driver, and records the last HRESULT and error text in lastHResult and lastErrorString on
     /// failure.
     /// </summary>
     public class CHFBDrv : CHFBObjectBase
@@ -169,7 +169,7 @@ namespace IxroTra
         /// CHFBObjectBase reads the same name through CHFBObjectBase.Name.
         /// </summary>
         [System.ComponentModel.Category("Configuration")]
-        public string Name { get => n; set => n = value; }
+        public string Name { get => objectName; set => objectName = value; }
 
         [System.ComponentModel.Category("Configuration")]
         public string ProgramPathAndName { get => programPathAndName; set => programPathAndName = value; }
@@ -452,7 +452,7 @@ namespace IxroTra
         public int Initialize()
         {
             lastHResult = solneniaOLEWrapper.Initialize();
-            p = solneniaOLEWrapper.LastErrorString;
+            lastErrorString = solneniaOLEWrapper.LastErrorString;
             channelList = new List<CHFBChannel>();
             objectNameDictionary = new CBidirectionalDictionary<string, ObjectNameEntry>();
             objectIDDictionary = new CBidirectionalDictionary<uint, ObjectIdEntry>();
@@ -462,7 +462,7 @@ namespace IxroTra
         public int Deinitialize()
         {
             lastHResult = solneniaOLEWrapper.Deinitialize();
-            p = solneniaOLEWrapper.LastErrorString;
+            lastErrorString = solneniaOLEWrapper.LastErrorString;
             return lastHResult;
         }
 
@@ -937,7 +937,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -1051,7 +1051,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -1077,7 +1077,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.AddChannel(fieldNames, fieldValues, ref clearError, ref newChannelHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 return (false);
             }
             else
@@ -1094,7 +1094,7 @@ namespace IxroTra
                                 lastHResult = -1;
                                 // Convert.ToString(int, 16) gives lowercase hex with no padding:
                                 // 255 gives "ff", and -1 gives "ffffffff" in two's complement.
-                                p = "HFBOPCWrapper.AddChannel() failed. ErrorCode (hex) = 0x" + Convert.ToString((int)ce, 16);
+                                lastErrorString = "HFBOPCWrapper.AddChannel() failed. ErrorCode (hex) = 0x" + Convert.ToString((int)ce, 16);
                                 return (false);
                             }
                         }
@@ -1109,7 +1109,7 @@ namespace IxroTra
                         // When the move fails, the channel already exists in the driver, but
                         // channelList is not refreshed and no event is sent.
                         lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                        p = solneniaOLEWrapper.LastErrorString;
+                        lastErrorString = solneniaOLEWrapper.LastErrorString;
                         return (false);
                     }
                 }
@@ -1118,7 +1118,7 @@ namespace IxroTra
                     if (solneniaOLEWrapper.MoveChannel((int)newChannelHandle, false, targetPosHandle) != 0)
                     {
                         lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                        p = solneniaOLEWrapper.LastErrorString;
+                        lastErrorString = solneniaOLEWrapper.LastErrorString;
                         return (false);
                     }
                 }
@@ -1148,7 +1148,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.RemoveChannel(channel.Handle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
             else
@@ -1172,7 +1172,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.DuplicateChannel(srcChannel.Handle, withChilds, ref newChannelHandle) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 return (false);
 
             }
@@ -1203,7 +1203,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -1226,7 +1226,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -1234,7 +1234,7 @@ namespace IxroTra
         }
 
         /// <summary>
-        /// lastHResult and p change only when Start fails.
+        /// lastHResult and lastErrorString change only when Start fails.
         /// </summary>
         public bool StartDriver()
         {
@@ -1243,7 +1243,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.Start() != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -1257,7 +1257,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.Stop() != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
 
@@ -1265,7 +1265,7 @@ namespace IxroTra
         }
 
         /// <summary>
-        /// lastHResult and p are updated only on failure. The ref values come back as the driver
+        /// lastHResult and lastErrorString are updated only on failure. The ref values come back as the driver
         /// leaves them.
         /// </summary>
         public bool ParseAddressString(string ioAddress, ref uint deviceHandle, ref uint dbHandle, ref uint memArea, ref uint obNo, ref uint byteIndex, ref uint bitNo, ref uint dataType, ref uint sigCondId,
@@ -1277,7 +1277,7 @@ namespace IxroTra
                     ref eguMin, ref eguMax, ref hwoId, ref arraySize, ref stringLen, ref reserve, ref memBlockNumber, ref isLicensed) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
             return (rc);
@@ -1285,7 +1285,7 @@ namespace IxroTra
 
         /// <summary>
         /// On success, dataBlockHandle and ioAddressString hold the driver's results. On failure,
-        /// lastHResult and p hold the error.
+        /// lastHResult and lastErrorString hold the error.
         /// </summary>
         public bool FormatAddressString(uint deviceHandle, uint memArea, uint dbNo, uint byteIndex, uint bitNo, uint dataType, uint sigCondId, int eguMin,
                                     int eguMax, uint hwoId, uint arraySize, uint stringLen, uint reserve, ref uint dataBlockHandle, ref string ioAddressString)
@@ -1296,14 +1296,14 @@ namespace IxroTra
                                             eguMax, hwoId, arraySize, stringLen, reserve, ref dataBlockHandle, ref ioAddressString) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
             return (rc);
         }
 
         /// <summary>
-        /// sigCondFuncs is filled by the driver. On failure, lastHResult and p hold the error.
+        /// sigCondFuncs is filled by the driver. On failure, lastHResult and lastErrorString hold the error.
         /// </summary>
         public bool GetSigCondsForDataType(uint dataType, ref List<string> sigCondFuncs)
         {
@@ -1312,7 +1312,7 @@ namespace IxroTra
             if (solneniaOLEWrapper.GetSigCondsForDataType(dataType, ref sigCondFuncs) != 0)
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 rc = false;
             }
             return (rc);

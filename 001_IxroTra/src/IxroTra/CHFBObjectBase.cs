@@ -44,8 +44,8 @@ namespace IxroTra
         protected static HFBOLEWrapper solneniaOLEWrapper = new HFBOLEWrapper();
         protected int handle = 0;
         protected uint drvObjectID = 0;
-        protected string n = null; // name of channel, device, datablock
-        protected string p = null; // last error message
+        protected string objectName = null; // name of channel, device, datablock
+        protected string lastErrorString = null; // last error message
         protected int lastHResult = 0; // last occurred HResult
         private List<CHFBPropertyError> propertiesWithError;
 
@@ -131,7 +131,7 @@ namespace IxroTra
         {
             get
             {
-                return p;
+                return lastErrorString;
             }
         }
 
@@ -172,11 +172,11 @@ namespace IxroTra
         {
             get
             {
-                return n;
+                return objectName;
             }
             set
             {
-                n = value;
+                objectName = value;
             }
         }
 
@@ -289,14 +289,14 @@ namespace IxroTra
                 {
                     // No property list found for category -> Set an error
                     lastHResult = -1;
-                    p = "There are no properties of the given category: \"" + category + "\"";
+                    lastErrorString = "There are no properties of the given category: \"" + category + "\"";
                     return false;
                 }
             }
             catch (Exception e)
             {
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
                 return false;
             }
         }
@@ -346,7 +346,7 @@ namespace IxroTra
             catch (Exception e)
             {
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
                 return false;
             }
         }
@@ -414,7 +414,7 @@ namespace IxroTra
                         // The wrapper is shared by all objects, so its last error is copied here
                         // immediately, before another object's call overwrites it.
                         lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                        p = solneniaOLEWrapper.LastErrorString;
+                        lastErrorString = solneniaOLEWrapper.LastErrorString;
                         retVal = false;
                     }
                 }
@@ -427,9 +427,9 @@ namespace IxroTra
                 // The member name is added only once at least one result was processed. An index
                 // of -1 means the failure came before the first result.
                 if ((index >= 0) && (index < propDictionaryEntry.propNamesArray.Length))
-                    p = "Member  name: " + propDictionaryEntry.propInfoArray[index].Name + " ; Value = " + propDictionaryEntry.propValuesArray[index] + " ; Message = " + e.Message;
+                    lastErrorString = "Member  name: " + propDictionaryEntry.propInfoArray[index].Name + " ; Value = " + propDictionaryEntry.propValuesArray[index] + " ; Message = " + e.Message;
                 else
-                    p = e.Message;
+                    lastErrorString = e.Message;
                 retVal = false;
             }
             return retVal;
@@ -492,7 +492,7 @@ namespace IxroTra
             catch (Exception e)
             {
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
                 retVal = false;
             }
             return retVal;
@@ -518,7 +518,7 @@ namespace IxroTra
             catch (Exception e)
             {
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
                 retVal = false;
             }
             return retVal;
@@ -567,7 +567,7 @@ namespace IxroTra
             else
             {
                 lastHResult = solneniaOLEWrapper.Last_COM_HResult;
-                p = solneniaOLEWrapper.LastErrorString;
+                lastErrorString = solneniaOLEWrapper.LastErrorString;
                 retVal = false;
             }
             return retVal;
@@ -596,7 +596,7 @@ namespace IxroTra
                     {
                         // Not a resetable property category found -> Set an error
                         lastHResult = -1;
-                        p = "There are no resetable attributes in the given category: " + category;
+                        lastErrorString = "There are no resetable attributes in the given category: " + category;
                         return false;
                     }
                     // Fill Resetable properties into arrays
@@ -623,7 +623,7 @@ namespace IxroTra
             {
                 // Exception occurred
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
                 return false;
             }
         }
@@ -657,7 +657,7 @@ namespace IxroTra
             catch (Exception e)
             {
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
             }
         }
 
@@ -673,7 +673,7 @@ namespace IxroTra
             catch (Exception e)
             {
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
             }
         }
 
@@ -688,7 +688,7 @@ namespace IxroTra
             catch (Exception e)
             {
                 lastHResult = -1;
-                p = e.Message;
+                lastErrorString = e.Message;
             }
         }
 
