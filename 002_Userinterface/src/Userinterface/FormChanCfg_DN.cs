@@ -79,9 +79,9 @@ namespace Userinterface
                 {
                     // Each device must be of the DeviceNet cifX type; otherwise the cast throws,
                     // the error is shown and the remaining rows are not added.
-                    var curDev_PN = (CHFBDevice_DEVICENET_CIFX)curDev;
+                    var deviceNetDevice = (CHFBDevice_DEVICENET_CIFX)curDev;
 
-                    Telerik.WinControls.UI.GridViewRowInfo deviceRow = this.InitializeChildObjectRow(curDev_PN);
+                    Telerik.WinControls.UI.GridViewRowInfo deviceRow = this.InitializeChildObjectRow(deviceNetDevice);
                     this.radGridViewDevices.Rows.Add(deviceRow);
                 }
             }

@@ -103,8 +103,8 @@ namespace Userinterface
                 {
                     // This is a hard cast. A device of another type throws, the catch reports it,
                     // and the remaining devices are not listed.
-                    CHFBDevice_FDL_CIFX wrdDevice = (CHFBDevice_FDL_CIFX)device;
-                    GridViewRowInfo data = InitializeChildObjectRow(wrdDevice);
+                    CHFBDevice_FDL_CIFX fdlDevice = (CHFBDevice_FDL_CIFX)device;
+                    GridViewRowInfo data = InitializeChildObjectRow(fdlDevice);
                     this.radGridViewDevices.Rows.Add(data);
                 }
             }

@@ -366,7 +366,7 @@ namespace Userinterface
                 if (!cd)
                 {
                     base.radGridViewDevices_ValueChanging(sender, e);
-                    string cellName = string.Empty;
+                    string columnName = string.Empty;
                     RadCheckBoxEditor editor = null;
                     // The column name is taken from the sender's owner cell, since each editor
                     // type has a different owner element. If the sender matches none of these
@@ -376,38 +376,38 @@ namespace Userinterface
                     {
                         RadTextBoxEditor rtb = sender as RadTextBoxEditor;
                         GridDataCellElement gdce = rtb.OwnerElement as GridDataCellElement;
-                        cellName = gdce.ColumnInfo.Name;
+                        columnName = gdce.ColumnInfo.Name;
                     }
                     // Only this check is a separate if; the remaining sender types form one chain.
                     if (sender is GridViewCellInfo)
                     {
                         GridViewCellInfo gvc = sender as GridViewCellInfo;
-                        cellName = gvc.ColumnInfo.Name;
+                        columnName = gvc.ColumnInfo.Name;
                     }
                     if (sender is RadCheckBoxEditor)
                     {
                         editor = sender as RadCheckBoxEditor;
                         GridCheckBoxCellElement gcce = editor.OwnerElement as GridCheckBoxCellElement;
-                        cellName = gcce.ColumnInfo.Name;
+                        columnName = gcce.ColumnInfo.Name;
                     }
                     else if (sender is RadDropDownListEditor)
                     {
                         RadDropDownListEditor rdd = sender as RadDropDownListEditor;
                         GridComboBoxCellElement gce = rdd.OwnerElement as GridComboBoxCellElement;
-                        cellName = gce.ColumnInfo.Name;
+                        columnName = gce.ColumnInfo.Name;
                     }
                     else if (sender is GridSpinEditor)
                     {
                         GridSpinEditor gse = sender as GridSpinEditor;
                         GridDataCellElement gdce = gse.OwnerElement as GridDataCellElement;
-                        cellName = gdce.ColumnInfo.Name;
+                        columnName = gdce.ColumnInfo.Name;
                     }
                     // The current row's Tag must hold the FMS device. Otherwise the edit is not
                     // validated, and the problem is logged and shown.
                     if (radGridViewDevices.CurrentRow.Tag is CHFBDevice_FMS_CIF50)
                     {
                         CHFBDevice_FMS_CIF50 device = radGridViewDevices.CurrentRow.Tag as CHFBDevice_FMS_CIF50;
-                        switch (cellName)
+                        switch (columnName)
                         {
                             /*Prim_CommRef*/
                             case (CN_DEV_PRIM_COMM_REF):

@@ -188,11 +188,11 @@ namespace Userinterface
             CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType memAreCommWayPLCType =
                 new CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType(
                     CHFBDataBlockPhys.MemArea_t.DB, commWayFlag);
-            string x;
+            string memAreaName;
 
             // DB related number
             if (CHFBDataBlockPhys.MemArea_Name2EnumDictionary.TryGetKey(
-                memAreCommWayPLCType, out x))
+                memAreCommWayPLCType, out memAreaName))
             {
                 gridViewDecimalColumnDB_or_OB_Number.HeaderText = HT_DB_DB_NUMBER;
                 gridViewDecimalColumnDB_or_OB_Number.IsVisible = true;
@@ -207,7 +207,7 @@ namespace Userinterface
                 // DB wins when the protocol offers both, so the header reads "DB" and never
                 // "Object" in that case.
                 if (CHFBDataBlockPhys.MemArea_Name2EnumDictionary.TryGetKey(
-                    memAreCommWayPLCType, out x))
+                    memAreCommWayPLCType, out memAreaName))
                 {
                     gridViewDecimalColumnDB_or_OB_Number.HeaderText = HT_DB_OB_NUMBER;
                     gridViewDecimalColumnDB_or_OB_Number.IsVisible = true;
@@ -372,23 +372,23 @@ namespace Userinterface
 
                     Initialize_DataType_Cell(dataBlockRow.Cells[CN_DB_DATA_TYPE], (dataBlock as CHFBDataBlockPhys));
 
-                    var x = string.Empty;
+                    var byteOrderName = string.Empty;
                     // If the block's byte order flag has no name, the cell keeps its previous
                     // value.
                     if (CHFBDataBlockPhys.ByteOrder_Name2FlagDictionary.TryGetKey(
                         (dataBlock as CHFBDataBlockPhys).ByteOrderFlag,
-                        out x))
+                        out byteOrderName))
                     {
-                        dataBlockRow.Cells[CN_DB_BYTE_ORDER].Value = x;
+                        dataBlockRow.Cells[CN_DB_BYTE_ORDER].Value = byteOrderName;
                     }
                 }
 
                 // The event is attached to the instance the parent returns for this ID. The
                 // handler compares that instance with row Tags, so both must be the same object.
-                CHFBDataBlock x2 = (CHFBDataBlock)parent.GetObjectByID(dataBlock.DrvObjectID);
-                if(x2 != null)
+                CHFBDataBlock subscribedDataBlock = (CHFBDataBlock)parent.GetObjectByID(dataBlock.DrvObjectID);
+                if(subscribedDataBlock != null)
                 {
-                    x2.PropertyValueChanged += DataBlock_PropertyValueChanged;
+                    subscribedDataBlock.PropertyValueChanged += DataBlock_PropertyValueChanged;
                 }
 
                 // Row lookups in DataBlock_PropertyValueChanged compare Tag by reference to the

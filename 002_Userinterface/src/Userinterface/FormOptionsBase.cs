@@ -23,7 +23,7 @@ namespace Userinterface
         // VelriRo error messages
         protected string velriroErrorMsg = string.Empty;
         // While true, the pages' change handlers neither validate nor set the dirty state.
-        protected bool inititalization = false;
+        protected bool initialization = false;
         // true while the page holds changes that are not yet saved
         private bool dirty = false;
 

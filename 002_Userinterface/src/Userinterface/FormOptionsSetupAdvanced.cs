@@ -82,7 +82,7 @@ namespace Userinterface
             // returns at once. Filling the controls from driver values therefore neither validates
             // them nor marks the form dirty. Every assignment that should stay silent must sit
             // before the flag is cleared below.
-            this.inititalization = true;
+            this.initialization = true;
 
             // Read the SOLNENIA INI Options
             this.velriRo.GetOptionValues("");
@@ -130,7 +130,7 @@ namespace Userinterface
             SetSaveButtonPosition(this.grpMisc);  
 
             // From here on, control changes are treated as user edits.
-            this.inititalization = false;
+            this.initialization = false;
         }  
 
         // #Server
@@ -139,7 +139,7 @@ namespace Userinterface
             // This is the shared pattern of every handler in this form. Changes made during
             // Initialize are ignored. An unchanged value is ignored too. Only a real change goes
             // to the driver, and only an accepted one marks the settings unsaved.
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: toggle switches return boolean values
                 short newValue = ((bool)e.NewValue) ? (short)1 : (short)0;
@@ -175,7 +175,7 @@ namespace Userinterface
 
         private void tsbServerShowWindow_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: toggle switches return boolean values
                 short newValue = ((bool)e.NewValue) ? (short)1 : (short)0;
@@ -203,7 +203,7 @@ namespace Userinterface
 
         private void tsbServerRedAlarming_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: toggle switches return boolean values
                 short newValue = ((bool)e.NewValue) ? (short)1 : (short)0;
@@ -232,7 +232,7 @@ namespace Userinterface
         // #DataBlock
         private void tsbDataBlockAutoCreate_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: toggle switches return boolean values
                 short newValue = ((bool)e.NewValue) ? (short)1 : (short)0;
@@ -260,7 +260,7 @@ namespace Userinterface
 
         private void spinEditorDataBlockGapMax_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: data is explicitly typed to a short
                 short newValue = Convert.ToInt16(e.NewValue);
@@ -289,7 +289,7 @@ namespace Userinterface
         // #NIO
         private void tsbNIOSimulationMode_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: toggle switches return boolean values
                 short newValue = ((bool)e.NewValue) ? (short)1 : (short)0;
@@ -317,7 +317,7 @@ namespace Userinterface
 
         private void tsbNIOValidFloat_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // Inverted on purpose: the switch reads "Validate Float Values", so YES (true)
                 // stores SuppressFloatCheck = 0 and NO stores 1. This must mirror the mapping used
@@ -348,7 +348,7 @@ namespace Userinterface
         // #Write
         private void spinEditorWriteLoadWarnLimit_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: data is explicitly typed to a short
                 short newValue = Convert.ToInt16(e.NewValue);
@@ -376,7 +376,7 @@ namespace Userinterface
 
         private void spinEditorWriteLoadAlarmLimit_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // The designer limits this editor to 0..9999, which fits in a short.
                 short newValue = Convert.ToInt16(e.NewValue);
@@ -404,7 +404,7 @@ namespace Userinterface
 
         private void spinEditorWriteAutoBlockWriteDelay_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // The designer limits this editor to 0..9999 in steps of 10, which fits in a
                 // short.
@@ -433,7 +433,7 @@ namespace Userinterface
 
         private void spinEditorWriteAutoBlockWriteTimeout_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // The designer sets this editor to 500..60000 in steps of 100. The constructor caps
                 // its maximum at 32767, the largest value Convert.ToInt16 accepts.
@@ -463,7 +463,7 @@ namespace Userinterface
         // #Misc
         private void spinEditorMiscUnsolConfDelay_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // Writes Reserve1. The designer limits this editor to 0..9999.
                 short newValue = Convert.ToInt16(e.NewValue);
@@ -491,7 +491,7 @@ namespace Userinterface
 
         private void dropDownListMiscRedNodeType_SelectedIndexChanging(object sender, PositionChangingCancelEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // e.Position is the index being selected, so the value sent to the driver is the
                 // item position (0..2). This is the same mapping that Initialize uses in the other
@@ -523,7 +523,7 @@ namespace Userinterface
 
         private void spinEditorMiscShMemSize_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // NOTE: data is explicitly typed to a short
                 short newValue = Convert.ToInt16(e.NewValue);
@@ -552,7 +552,7 @@ namespace Userinterface
 
         private void spinEditorMiscTIALoadWaitTime_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (inititalization != true)
+            if (initialization != true)
             {
                 // Writes Reserve4. The designer limits this editor to 0..60 with a default of 1.
                 short newValue = Convert.ToInt16(e.NewValue);

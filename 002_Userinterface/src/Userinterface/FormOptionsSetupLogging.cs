@@ -46,7 +46,7 @@ namespace Userinterface
         {
             base.Initialize();
             // Set different values into UI
-            inititalization = true;
+            initialization = true;
             // Values are reloaded from the driver before the controls are filled. The flag set
             // above stays on until the end of this method, so the change handlers below skip
             // validation and SetDirty while these values are assigned.
@@ -66,7 +66,7 @@ namespace Userinterface
             // Position Save-Button
             SetSaveButtonPosition(grpAllgemein);
             // Clear flag
-            inititalization = false;
+            initialization = false;
         }
         /// <summary>
         /// Value has changed for "toggleSwitchLogToFile"
@@ -75,7 +75,7 @@ namespace Userinterface
         /// <param name="e"> Event parameter.</param>
         private void toggleSwitchLogToFile_ValueChanged(object sender, EventArgs e)
         {
-            if (!this.inititalization)
+            if (!this.initialization)
             {
                 short new_value = (toggleSwitchLogToFile.Value) ? (short)1 : (short)0;
                 // Only a value that differs from the driver's is validated. Re-entering the
@@ -104,7 +104,7 @@ namespace Userinterface
         /// <param name="e"> Event parameter.</param>
         private void txtLogFilePath_Validating(object sender, CancelEventArgs e)
         {
-            if (!this.inititalization)
+            if (!this.initialization)
             {
                 // Validating runs when focus leaves the box, not on each keystroke. e.Cancel is
                 // never set, so focus moves on and the rejected text stays in the box.
@@ -131,7 +131,7 @@ namespace Userinterface
         /// <param name="e"> Event parameter.</param>
         private void dropDownListLogFilePeriod_SelectedIndexChanging(object sender, PositionChangingCancelEventArgs e)
         {
-            if (!this.inititalization)
+            if (!this.initialization)
             {
                 // SelectedIndexChanging fires before the selection moves, so the target index
                 // comes from e.Position rather than SelectedIndex. Position 1 ("Day") maps to 1,
@@ -160,7 +160,7 @@ namespace Userinterface
         /// <param name="e"> Event parameter.</param>
         private void spinEditorLogFileRingBufferSize_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (!this.inititalization)
+            if (!this.initialization)
             {
                 // ValueChanging fires while Value still holds the old number, so e.NewValue is
                 // read instead. Convert.ToInt16 throws OverflowException outside -32768..32767 and
@@ -188,7 +188,7 @@ namespace Userinterface
         /// <param name="e"> Event parameter.</param>
         private void spinEditorLogUserDataLen_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (!this.inititalization)
+            if (!this.initialization)
             {
                 short new_value = Convert.ToInt16(e.NewValue);
                 if (velriRo.LogUserDataLen != new_value)

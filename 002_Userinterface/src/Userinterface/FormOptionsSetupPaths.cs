@@ -55,7 +55,7 @@ namespace Userinterface
 
             // While this flag is set, the Validating handlers do nothing, so filling the boxes
             // below never marks the page dirty or pops up a driver error.
-            inititalization = true;
+            initialization = true;
 
             // Both reads must run before the properties are copied into the text boxes, or the
             // boxes show the driver's earlier values.
@@ -69,7 +69,7 @@ namespace Userinterface
 
             SetSaveButtonPosition(grpStartupConfig);
 
-            inititalization = false;
+            initialization = false;
         }
 
 
@@ -81,7 +81,7 @@ namespace Userinterface
         /// </summary>
         private void txtPandF_StartupConfigPath_Validating(object sender, CancelEventArgs e)
         {
-            if (!inititalization)
+            if (!initialization)
             {
                 string strValue = this.txtPandF_StartupConfigPath.Text;
 
@@ -110,7 +110,7 @@ namespace Userinterface
 
         private void txtPandF_StartupConfigFile_Validating(object sender, CancelEventArgs e)
         {
-            if (!inititalization)
+            if (!initialization)
             {
                 string strValue = this.txtPandF_StartupConfigFile.Text;
                 // As for the path, an unchanged value is not sent to the driver, so tabbing
@@ -138,7 +138,7 @@ namespace Userinterface
 
         private void txtPandF_SymbolFile_Validating(object sender, CancelEventArgs e)
         {
-            if (!inititalization)
+            if (!initialization)
             {
                 string strValue = this.txtPandF_SymbolFile.Text;
                 // Same flow as the other two fields, with the symbol file name as the driver
