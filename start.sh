@@ -2,8 +2,8 @@
 # Starts the program: builds it if needed, then runs it under Mono (inside xvfb-run when there is no display).
 set -e
 cd "$(dirname "$0")"
-dotnet build 002_Userinterface/Userinterface.csproj -c Release -nologo -v q
-exe=002_Userinterface/bin/Release/net48/Userinterface.exe; [ -n "$BUILDROOT" ] && exe="$BUILDROOT/bin/Userinterface/Release/net48/Userinterface.exe"
+dotnet build Userinterface/Userinterface.csproj -c Release -nologo -v q
+exe=Userinterface/bin/Release/net48/Userinterface.exe; [ -n "$BUILDROOT" ] && exe="$BUILDROOT/bin/Userinterface/Release/net48/Userinterface.exe"
 xvfb=""; [ -z "$DISPLAY" ] && xvfb="xvfb-run -a"
 # Run from the program's folder, as on Windows: its log file is written to the working directory.
 cd "$(dirname "$exe")"

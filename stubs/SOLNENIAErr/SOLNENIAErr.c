@@ -1,10 +1,10 @@
 /*
  * Stand-in for two Windows pieces that the program's error texts need (CHFBDrv_Errors,
- * 002_Userinterface/src/Userinterface/CHFBDrv_Errors.cs):
+ * Userinterface/src/Userinterface/CHFBDrv_Errors.cs):
  *  - SOLNENIAErr.dll, the driver's message DLL: its message table is the text file
  *    SOLNENIAErr.msg beside this library;
  *  - kernel32's LoadLibraryEx and FormatMessage, with the signatures CHFBDrv_Errors declares.
- * Mono reaches it through the <dllmap dll="kernel32.dll"> in 002_Userinterface/App.config;
+ * Mono reaches it through the <dllmap dll="kernel32.dll"> in Userinterface/App.config;
  * Userinterface.csproj builds it with gcc into the program's output folder.
  * Mono marshals the strings as UTF-8 char* and, with SetLastError, keeps errno as the last
  * Win32 error: this library puts the Windows error code there.
