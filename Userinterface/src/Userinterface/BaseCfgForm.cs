@@ -42,8 +42,8 @@ namespace Userinterface
         protected RadFormMain parent = null;
         // reference to error logging
         protected CErrorLogger logger = null;
-        // server configuration changed flag
-        protected bool cd = false;
+        // true while the page fills its controls from the driver objects, so change handlers skip validating
+        protected bool fillingControls = false;
         // VelriRo error messages
         protected string velriroErrorMsg = string.Empty;
 
@@ -963,7 +963,7 @@ namespace Userinterface
                                 }
                             }
 
-                            cd = true;  // set config changed flag
+                            fillingControls = true;
                             GridViewRowInfo newRow = ChildObjectListGridView.Rows.NewRow();
                             // The row inserted is whatever InitializeChildObjectRow returns. This
                             // case sets no Tag itself, while the drag-drop and context-menu
@@ -978,7 +978,7 @@ namespace Userinterface
                             {
                                 ChildObjectListGridView.Rows.Add(newRow);
                             }
-                            cd = false;
+                            fillingControls = false;
                         }
                     }
                     break;
@@ -990,13 +990,13 @@ namespace Userinterface
                     ChildObjectListGridView.Rows.Clear();                        
                     foreach (CHFBObjectBase driverObject in ChildObjectList)
                     {
-                        cd = true;  // set config changed flag
+                        fillingControls = true;
 
                         GridViewRowInfo newRow = ChildObjectListGridView.Rows.NewRow();
                         newRow.Height = 25;
                         newRow = InitializeChildObjectRow(driverObject);
                         ChildObjectListGridView.Rows.Add(newRow);
-                        cd = false;
+                        fillingControls = false;
                         newRow.Tag = driverObject;
                     }
                     break;

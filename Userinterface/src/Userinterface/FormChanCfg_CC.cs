@@ -40,7 +40,7 @@ namespace Userinterface
                 base.Initialize(channelID, objectTreeViewNode);
 
                 // We do this in particular to prevent being triggered by events that were initiated by Initialize(), which are not user-initiated.
-                cd = true;
+                fillingControls = true;
 
                 spinEditorTimeout.Value = ((IxroTra.CHFBChannel_CCLINK_CIFX)channel).TmoCCCifX;
 
@@ -71,7 +71,7 @@ namespace Userinterface
             }
             finally
             {
-                cd = false;
+                fillingControls = false;
             }
         }
 
@@ -130,14 +130,14 @@ namespace Userinterface
             }
 
 
-            ourStack.Push(cd); cd = true;
+            ourStack.Push(fillingControls); fillingControls = true;
 
             if (e.Property.Name == IxroTra.CHFBObjectBase.GetPropertyName(() => ((IxroTra.CHFBChannel_CCLINK_CIFX)channel).TmoCCCifX))
             {
                 spinEditorTimeout.Value = Convert.ToDecimal(((IxroTra.CHFBChannel_CCLINK_CIFX)channel).TmoCCCifX);
             }
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
 
             return true;
         }
@@ -151,7 +151,7 @@ namespace Userinterface
             }
 
 
-            ourStack.Push(cd); cd = true;
+            ourStack.Push(fillingControls); fillingControls = true;
 
             // Find the RAD row.
             IxroTra.CHFBDevice_CCLINK_CIFX device = parent.GetObjectByID(e.ObjectID) as IxroTra.CHFBDevice_CCLINK_CIFX;
@@ -173,7 +173,7 @@ namespace Userinterface
                 }
             }
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
 
             return true;
         }
@@ -181,7 +181,7 @@ namespace Userinterface
 
         private void spinEditorTimeout_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (cd == true)
+            if (fillingControls == true)
             {
                 // This event is fired while we load the data of a channel.
                 return;
@@ -205,7 +205,7 @@ namespace Userinterface
 
         private void dropDownListCifBoard_SelectedIndexChanging(object sender, Telerik.WinControls.UI.Data.PositionChangingCancelEventArgs e)
         {
-            if (cd == true)
+            if (fillingControls == true)
             {
                 // This event is fired while we load the data of a channel.
                 return;
@@ -240,7 +240,7 @@ namespace Userinterface
 
         private void checkBoxBusStartup_ToggleStateChanging(object sender, Telerik.WinControls.UI.StateChangingEventArgs args)
         {
-            if (cd == true)
+            if (fillingControls == true)
             {
                 // This event is fired while we load the data of a channel.
                 return;

@@ -70,7 +70,7 @@ namespace Userinterface
         private GridViewDecimalColumn gridViewDecimalColumnDevBackDelay;
         protected object orgValue;
         /// <summary>
-        /// Holds saved values of cd, one per running handler. Every push must be matched by a pop.
+        /// Holds saved values of fillingControls, one per running handler. Every push must be matched by a pop.
         /// </summary>
         protected Stack<object> ourStack = new Stack<object>();
         private IxroTra.CHFBChannel.CommWay_t currentCommWay = default(IxroTra.CHFBChannel.CommWay_t);
@@ -452,9 +452,9 @@ namespace Userinterface
                 this.ObjectTreeViewNode = objectTreeViewNode;
                 this.channelName = objectTreeViewNode.Name;
 
-                // cd is set while the controls are filled, so the Changing and Validating handlers
+                // fillingControls is set while the controls are filled, so the Changing and Validating handlers
                 // of this form do not send the loaded values back to the driver.
-                this.cd = true;
+                this.fillingControls = true;
 
                 // Runs after channelID is stored, because the lookup uses that ID.
                 GetCurrentObject();
@@ -530,7 +530,7 @@ namespace Userinterface
             finally
             {
                 // Reset to false rather than restored from ourStack.
-                this.cd = false;
+                this.fillingControls = false;
             }
         }
 
@@ -887,11 +887,11 @@ namespace Userinterface
 
             try
             {
-                // The old value of cd is pushed rather than reset to false afterwards. If this
-                // handler runs inside another one that already set cd, the outer value comes back
+                // The old value of fillingControls is pushed rather than reset to false afterwards. If this
+                // handler runs inside another one that already set fillingControls, the outer value comes back
                 // in the finally block.
-                this.ourStack.Push(this.cd);
-                this.cd = true;
+                this.ourStack.Push(this.fillingControls);
+                this.fillingControls = true;
 
                 // When the event's object name differs from channelName, the cache is updated and
                 // the channel is re-read by channelID.
@@ -944,16 +944,16 @@ namespace Userinterface
             {
                 // The finally block pops even after a caught exception, which keeps ourStack
                 // balanced with the push above.
-                this.cd = (bool)this.ourStack.Pop();
+                this.fillingControls = (bool)this.ourStack.Pop();
             }
             return result;
         }
         protected bool Device_NameChanged(object sender, ObjectsNameChangedEventArgs e)
         {
-            // Saves cd on ourStack and sets it while the cell is written, so handlers in this form
-            // that test cd do nothing meanwhile. The saved value is restored below.
-            this.ourStack.Push(this.cd);
-            this.cd = true;
+            // Saves fillingControls on ourStack and sets it while the cell is written, so handlers in this form
+            // that test fillingControls do nothing meanwhile. The saved value is restored below.
+            this.ourStack.Push(this.fillingControls);
+            this.fillingControls = true;
 
             GridViewRowInfo foundRow = null;
             foreach (GridViewRowInfo row in this.ChildObjectListGridView.Rows)
@@ -967,7 +967,7 @@ namespace Userinterface
                 }
             }
 
-            this.cd = (bool)this.ourStack.Pop();
+            this.fillingControls = (bool)this.ourStack.Pop();
             return true;
         }
         protected virtual bool Device_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
@@ -987,8 +987,8 @@ namespace Userinterface
             {
                 // Saved here and popped after the catch block, so the restore runs whether or not
                 // an exception was caught.
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
 
                 CHFBDevice device = this.parent.GetObjectByID(e.ObjectID) as CHFBDevice;
                 foundRow = null;
@@ -1038,7 +1038,7 @@ namespace Userinterface
                 this.logger.LogException(err);
                 dres = RadMessageBox.Show(this, "Runtime error in FormChanCfg_Common::Device_PropertyValueChanged", "", MessageBoxButtons.OK, RadMessageIcon.Error);
             }
-            this.cd = (bool)this.ourStack.Pop();
+            this.fillingControls = (bool)this.ourStack.Pop();
             return result;
         }
         #endregion
@@ -1118,9 +1118,9 @@ namespace Userinterface
                 string field = string.Empty;
                 RadCheckBoxEditor cbEditor = null;
 
-                // While cd is true, for example during Initialize or an event-driven refresh,
+                // While fillingControls is true, for example during Initialize or an event-driven refresh,
                 // edits pass without validation.
-                if (!this.cd)
+                if (!this.fillingControls)
                 {
                     // The column is taken from whichever editor raised the event. A sender of none
                     // of these types leaves field empty, and the switch below matches nothing.
@@ -1377,7 +1377,7 @@ namespace Userinterface
         //
         private void txtChannelName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 this.GetCurrentObject();
                 if (this.channel != null)
@@ -1426,7 +1426,7 @@ namespace Userinterface
 
         private void txtChannelDesc_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 this.GetCurrentObject();
                 if (this.channel != null)
@@ -1458,7 +1458,7 @@ namespace Userinterface
 
         private void checkBoxEnabled_CheckStateChanging(object sender, Telerik.WinControls.UI.CheckStateChangingEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 this.GetCurrentObject();
                 // An indeterminate state maps to 0, like Unchecked.
@@ -1496,7 +1496,7 @@ namespace Userinterface
             {
                 IxroTra.CHFBChannel.CommWay_t NewValue = (IxroTra.CHFBChannel.CommWay_t)this.dropDownListCommWay.Items[e.Position].Tag;
 
-                if (!this.cd)
+                if (!this.fillingControls)
                 {
                     this.GetCurrentObject();
                     if (this.channel != null)
@@ -1531,9 +1531,9 @@ namespace Userinterface
 
         private void dropDownListCommWay_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-            // Skipped while cd is true, so setting the selection in Initialize does not rebuild
+            // Skipped while fillingControls is true, so setting the selection in Initialize does not rebuild
             // the channel.
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 // The out parameter replaces this.channel with a new instance of the subclass for
                 // the chosen communication way. Its configuration and device list are read fresh
@@ -1550,7 +1550,7 @@ namespace Userinterface
         }
         private void radioButtonSyntaxS7NotIEC_ToggleStateChanging(object sender, StateChangingEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 this.GetCurrentObject();
                 Telerik.WinControls.Enumerations.ToggleState newValue = e.NewValue;
@@ -1591,7 +1591,7 @@ namespace Userinterface
 
         private void radioButtonSyntaxS7NotGer_ToggleStateChanging(object sender, StateChangingEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 this.GetCurrentObject();
                 Telerik.WinControls.Enumerations.ToggleState newValue = e.NewValue;
@@ -1625,7 +1625,7 @@ namespace Userinterface
 
         private void radioButtonSyntaxS7M_ToggleStateChanging(object sender, StateChangingEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 this.GetCurrentObject();
                 Telerik.WinControls.Enumerations.ToggleState newValue = e.NewValue;
@@ -1659,7 +1659,7 @@ namespace Userinterface
 
         private void radioButtonOffsetByte_ToggleStateChanging(object sender, StateChangingEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 this.GetCurrentObject();
                 // Only the byte button has a Changing handler, so it covers both choices. Turning

@@ -53,7 +53,7 @@ namespace Userinterface
                 // While this is true, the change handlers skip validation, so loading stored
                 // values into the controls is not sent back to the channel as user edits. The
                 // finally block always clears it.
-                cd = true;
+                fillingControls = true;
 
                 this.spinEditorTimeout.Value = (decimal)((CHFBChannel_DEVICENET_CIFX)this.channel).TmoDNCifX;
 
@@ -93,7 +93,7 @@ namespace Userinterface
             }
             finally
             {
-                cd = false;
+                fillingControls = false;
             }
         }
 
@@ -175,8 +175,8 @@ namespace Userinterface
             // Save the current flag instead of clearing it afterwards, so a notification raised
             // while the flag is already set restores that state rather than forcing it back to
             // false.
-            ourStack.Push(this.cd);
-            this.cd = true;
+            ourStack.Push(this.fillingControls);
+            this.fillingControls = true;
 
             // Property names are compared through the expression, so renaming the property keeps
             // this check in step.
@@ -184,7 +184,7 @@ namespace Userinterface
                 this.spinEditorTimeout.Value = Convert.ToDecimal(((CHFBChannel_DEVICENET_CIFX)this.channel).TmoDNCifX);
 
 
-            this.cd = (bool)ourStack.Pop();
+            this.fillingControls = (bool)ourStack.Pop();
 
             return (true);
         }
@@ -198,8 +198,8 @@ namespace Userinterface
 
             // Same save and restore as for channel changes, so grid cell updates do not trigger
             // device validation.
-            ourStack.Push(this.cd);
-            this.cd = true;
+            ourStack.Push(this.fillingControls);
+            this.fillingControls = true;
 
 
             CHFBDevice_DEVICENET_CIFX device = this.parent.GetObjectByID(e.ObjectID) as CHFBDevice_DEVICENET_CIFX;
@@ -224,14 +224,14 @@ namespace Userinterface
                 }
             }
 
-            this.cd = (bool)ourStack.Pop();
+            this.fillingControls = (bool)ourStack.Pop();
 
             return (true);
         }
 
         private void spinEditorTimeout_ValueChanging(object sender, Telerik.WinControls.UI.ValueChangingEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 // The editor limits input to 1000 to 60000 in steps of 500 before this check runs.
                 // When validation fails, the change is cancelled and the editor keeps its old
@@ -254,7 +254,7 @@ namespace Userinterface
 
         private void dropDownListCifBoard_SelectedIndexChanging(object sender, Telerik.WinControls.UI.Data.PositionChangingCancelEventArgs e)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 // A negative position means the selection is being cleared, and that is not
                 // validated.
@@ -279,7 +279,7 @@ namespace Userinterface
 
         private void checkBoxBusStartup_ToggleStateChanging(object sender, Telerik.WinControls.UI.StateChangingEventArgs args)
         {
-            if (!this.cd)
+            if (!this.fillingControls)
             {
                 int busStartup = (args.NewValue == Telerik.WinControls.Enumerations.ToggleState.On) ? 1 : 0;
                 // Only a real change is validated, so toggling back to the stored value never

@@ -82,7 +82,7 @@ namespace Userinterface
                 // Keep the control change handlers from sending the values loaded below back to
                 // the driver for validation. The finally block clears this even when loading
                 // fails.
-                cd = true;
+                fillingControls = true;
 
                 spinEditorTimeout.Value = (decimal)((channel as CHFBChannel_EtherCAT_CIFX).TmoECCifX);
 
@@ -119,7 +119,7 @@ namespace Userinterface
             }
             finally
             {
-                cd = false;
+                fillingControls = false;
             }
         }
 
@@ -195,15 +195,15 @@ namespace Userinterface
 
             // Save the current suppression state rather than assuming false, so a change arriving
             // while another update is in progress restores that caller's state on exit.
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
             if (e.Property.Name == CHFBObjectBase.GetPropertyName(() => (channel as CHFBChannel_EtherCAT_CIFX).TmoECCifX))
             {
                 spinEditorTimeout.Value = Convert.ToDecimal((channel as CHFBChannel_EtherCAT_CIFX).TmoECCifX);
             }
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
             return true;
         }
 
@@ -216,8 +216,8 @@ namespace Userinterface
             if (base.Device_PropertyValueChanged(sender, e))
                 return true;
 
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
             CHFBDevice_EtherCAT_CIFX device = parent.GetObjectByID(e.ObjectID) as CHFBDevice_EtherCAT_CIFX;
 
@@ -242,7 +242,7 @@ namespace Userinterface
                 }
             }
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
             return true;
         }
 
@@ -256,7 +256,7 @@ namespace Userinterface
 
         private void spinEditorTimeout_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (!(cd))
+            if (!(fillingControls))
             {
                 // Ask the driver before the spin editor accepts the value; cancelling leaves the
                 // previous value shown. Convert.ToInt32 rounds the decimal, though the editor
@@ -277,7 +277,7 @@ namespace Userinterface
 
         private void dropDownListCifBoard_SelectedIndexChanging(object sender, PositionChangingCancelEventArgs e)
         {
-            if (!cd)
+            if (!fillingControls)
             {
                 // A negative position means the selection is being cleared, which is allowed
                 // without validation.
@@ -304,7 +304,7 @@ namespace Userinterface
 
         private void checkBoxBusStartup_ToggleStateChanging(object sender, StateChangingEventArgs args)
         {
-            if (!(cd))
+            if (!(fillingControls))
             {
                 // The channel stores bus startup as 1 for On and 0 for any other toggle state.
                 int toggleState = ((args.NewValue == Telerik.WinControls.Enumerations.ToggleState.On) ? 1 : 0);

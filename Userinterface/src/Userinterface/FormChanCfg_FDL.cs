@@ -15,7 +15,7 @@ namespace Userinterface
 {
     /// <summary>
     /// Configuration form for one FDL channel. It casts the channel to CHFBChannel_FDL_CIFX and
-    /// each device to CHFBDevice_FDL_CIFX, so other types fail those casts. The cd flag is true
+    /// each device to CHFBDevice_FDL_CIFX, so other types fail those casts. The fillingControls flag is true
     /// while code, not the user, sets control values, and the change handlers skip driver
     /// validation while it is set.
     /// </summary>
@@ -78,7 +78,7 @@ namespace Userinterface
                 // This is set only after base.Initialize returns, so the channel is assigned
                 // before it is cast below. Every value written from here to the finally block
                 // bypasses the ValueChanging and SelectedIndexChanging validation.
-                cd = true;
+                fillingControls = true;
 
                 // specific initialization
                 this.spinEditorTimeout.Value = (Decimal)(this.channel as CHFBChannel_FDL_CIFX).TmoFDLCifX;
@@ -117,7 +117,7 @@ namespace Userinterface
             {
                 // This runs even after an exception, so the form never stays in the mode that
                 // skips validation.
-                cd = false;
+                fillingControls = false;
             }
         }
 
@@ -228,17 +228,17 @@ namespace Userinterface
                 return true;
 
             // The old flag is saved on the stack rather than just cleared afterwards. If this runs
-            // inside another programmatic update, such as Initialize, cd returns to true, not
+            // inside another programmatic update, such as Initialize, fillingControls returns to true, not
             // false.
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
             // Copying the new timeout into the spin editor must not re-validate it, which is why
-            // cd is set.
+            // fillingControls is set.
             if (e.Property.Name == CHFBObjectBase.GetPropertyName(() => (channel as CHFBChannel_FDL_CIFX).TmoFDLCifX))
                 this.spinEditorTimeout.Value = Convert.ToDecimal((channel as CHFBChannel_FDL_CIFX).TmoFDLCifX);
             
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
 
             // This always returns true, so callers treat every property change as handled.
             return true;
@@ -252,8 +252,8 @@ namespace Userinterface
             if (base.Device_PropertyValueChanged(sender, e))
                 return true;
 
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
             // If the ID does not resolve to an FDL device, device is null. Then no row matches,
             // unless a row's Tag is also null.
@@ -282,7 +282,7 @@ namespace Userinterface
 
             // The flag is restored from the stack. Push and Pop must stay paired, or a later
             // handler reads the wrong value.
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
 
             return true;
         }
@@ -294,7 +294,7 @@ namespace Userinterface
         private void spinEditorTimeout_ValueChanging(object sender, Telerik.WinControls.UI.ValueChangingEventArgs e)
         {
             // Only user edits are validated. Values set by code are accepted as they are.
-            if (!cd)
+            if (!fillingControls)
             {
                 // The editor allows 1000 to 60000 in steps of 500, for example 1000 -> 1500. The
                 // decimal is converted to Int32 before the driver checks it.
@@ -315,7 +315,7 @@ namespace Userinterface
 
         private void dropDownListCifBoard_SelectedIndexChanging(object sender, Telerik.WinControls.UI.Data.PositionChangingCancelEventArgs e)
         {
-            if (!cd)
+            if (!fillingControls)
             {
                 // A negative position, such as clearing the selection, is not checked with the
                 // driver.
@@ -407,7 +407,7 @@ namespace Userinterface
         {
             try
             {
-                if (!cd)
+                if (!fillingControls)
                 {
                     // Base validation runs first. This method can only add a cancel for the FDL
                     // columns; it does not undo one made by the base.

@@ -62,7 +62,7 @@ namespace Userinterface
                 // While this flag is true, every ValueChanging and SelectedIndexChanging handler
                 // skips validation. Filling the controls from the model therefore raises no driver
                 // checks or error boxes.
-                cd = true;
+                fillingControls = true;
 
                 /* ------------Channel------------*/
                 /* TimeoutReceiveTelegram */
@@ -104,7 +104,7 @@ namespace Userinterface
             finally
             {
                 // Cleared even when loading throws, so later user edits are validated again.
-                cd = false;
+                fillingControls = false;
             }
         }
 
@@ -194,15 +194,15 @@ namespace Userinterface
                 // into the control does not re-enter validation. Popping restores the caller's
                 // state, which keeps nested notifications from clearing a flag an outer caller
                 // still needs.
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
                 // The name comes from the lambda rather than a literal, so the comparison still
                 // holds if the property is renamed.
                 if (e.Property.Name == CHFBObjectBase.GetPropertyName<int>(() => ((CHFBChannel_FMS_CIF_50)channel).TmoFMSCif))
                 {
                     spinEditorTimeout.Value = Convert.ToDecimal(((CHFBChannel_FMS_CIF_50)channel).TmoFMSCif);
                 }
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
                 retVal = true;
             }
             return (retVal);
@@ -221,8 +221,8 @@ namespace Userinterface
             {
                 // Same save-and-raise as in the channel handler. The pop below restores the
                 // earlier value rather than forcing false.
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
 
                 CHFBDevice_FMS_CIF50 device = parent.GetObjectByID(e.ObjectID) as CHFBDevice_FMS_CIF50;
                 GridViewRowInfo curRow = null;
@@ -258,7 +258,7 @@ namespace Userinterface
                     }
                 }
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
                 bHandled = true;
             } //if...own properties
 
@@ -267,7 +267,7 @@ namespace Userinterface
 
         private void spinEditorTimeout_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (!cd)
+            if (!fillingControls)
             {
                 // The new value is checked by the driver before the spinner accepts it. On
                 // failure, the first reported property error is shown and the change is cancelled,
@@ -285,7 +285,7 @@ namespace Userinterface
 
         private void dropDownListCifBoard_SelectedIndexChanging(object sender, Telerik.WinControls.UI.Data.PositionChangingCancelEventArgs e)
         {
-            if (!cd)
+            if (!fillingControls)
             {
                 // Position -1 means the selection is being cleared; that is accepted without
                 // validation.
@@ -363,7 +363,7 @@ namespace Userinterface
         {
             try
             {
-                if (!cd)
+                if (!fillingControls)
                 {
                     base.radGridViewDevices_ValueChanging(sender, e);
                     string columnName = string.Empty;

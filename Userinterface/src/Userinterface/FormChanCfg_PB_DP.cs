@@ -51,10 +51,10 @@ namespace Userinterface
 			try
 			{
 				base.Initialize(channelID, objectTreeViewNode);
-				// While cd is true the Changing handlers return at once, so filling the controls
+				// While fillingControls is true the Changing handlers return at once, so filling the controls
 				// from the channel is not sent back for validation. The finally block clears it
 				// even if a step throws.
-				cd = true;
+				fillingControls = true;
 				spinEditorTimeout.Value = (channel as CHFBChannel_DP_CIFX_CIF50).TmoDPCifX;
 
 				string cif50boardName;
@@ -89,7 +89,7 @@ namespace Userinterface
             }
 			finally
 			{
-				cd = false;
+				fillingControls = false;
 			}
 		}
 
@@ -150,17 +150,17 @@ namespace Userinterface
 				return true;
 			}
 
-			// push value of cd onto stack
-			ourStack.Push(cd);
+			// push value of fillingControls onto stack
+			ourStack.Push(fillingControls);
 
-			cd = true;
+			fillingControls = true;
 			if (e.Property.Name == CHFBObjectBase.GetPropertyName(() => (this.channel as CHFBChannel_DP_CIFX_CIF50).TmoDPCifX))
 			{
 				spinEditorTimeout.Value = Convert.ToDecimal((channel as CHFBChannel_DP_CIFX_CIF50).TmoDPCifX);
 			}
 
 
-			cd = (bool)ourStack.Pop();
+			fillingControls = (bool)ourStack.Pop();
 
 			return true;
 		}
@@ -172,10 +172,10 @@ namespace Userinterface
 				return true;
 			}
 
-			// push value of cd onto stack
-			ourStack.Push(cd);
+			// push value of fillingControls onto stack
+			ourStack.Push(fillingControls);
 
-			cd = true;
+			fillingControls = true;
 			// find corresponding row in grid
 			CHFBDevice_DP_CIFX_CIF50 device = parent.GetObjectByID(e.ObjectID) as CHFBDevice_DP_CIFX_CIF50;
 			GridViewRowInfo gridViewRow = null;
@@ -197,14 +197,14 @@ namespace Userinterface
 				}
 			}
 
-			cd = (bool)ourStack.Pop();
+			fillingControls = (bool)ourStack.Pop();
 
 			return true;
 		}
 
 		private void spinEditorTimeout_ValueChanging(object sender, ValueChangingEventArgs e)
 		{
-			if (cd)
+			if (fillingControls)
 				return;
 			else
 			{
@@ -224,7 +224,7 @@ namespace Userinterface
 
 		private void dropDownListCifBoard_SelectedIndexChanging(object sender, Telerik.WinControls.UI.Data.PositionChangingCancelEventArgs e)
 		{
-			if (cd)
+			if (fillingControls)
 				return;
 			else
 			{
@@ -254,7 +254,7 @@ namespace Userinterface
 
 		private void checkBoxBusStartup_ToggleStateChanging(object sender, StateChangingEventArgs args)
 		{
-			if (cd)
+			if (fillingControls)
 				return;
 			else
 			{

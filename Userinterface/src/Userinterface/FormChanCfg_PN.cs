@@ -78,9 +78,9 @@ namespace Userinterface
 			{
 				base.Initialize( channelID, objectTreeViewNode );
 
-				// The change handlers only validate while cd is false, so values loaded from the
+				// The change handlers only validate while fillingControls is false, so values loaded from the
 				// channel here are not sent back for validation.
-				this.cd = true;
+				this.fillingControls = true;
 
 				this.spinEditorTimeout.Value = (channel as CHFBChannel_PROFINET_CIFX).TmoPNCifX;
 
@@ -117,7 +117,7 @@ namespace Userinterface
 			}
 			finally
 			{
-				this.cd = false;
+				this.fillingControls = false;
 			}
         }
 
@@ -185,14 +185,14 @@ namespace Userinterface
 				return true;
 
 			// ok, this event is addressed to us
-			this.ourStack.Push( this.cd );
-			this.cd = true;
+			this.ourStack.Push( this.fillingControls );
+			this.fillingControls = true;
 
 			if ( e.Property.Name == CHFBObjectBase.GetPropertyName<Int32>( () => ( this.channel as CHFBChannel_PROFINET_CIFX ).TmoPNCifX ) )
 			{
 				this.spinEditorTimeout.Value = Convert.ToDecimal( (this.channel as CHFBChannel_PROFINET_CIFX).TmoPNCifX );
 			}
-			this.cd = (Boolean)this.ourStack.Pop();
+			this.fillingControls = (Boolean)this.ourStack.Pop();
 			return true;
 
 		}
@@ -203,8 +203,8 @@ namespace Userinterface
 				return true;
 
 			// ok, this event is addressed to us
-			this.ourStack.Push( this.cd );
-			this.cd = true;
+			this.ourStack.Push( this.fillingControls );
+			this.fillingControls = true;
 
 			CHFBDevice_PROFINET_CIFX lDevice = this.parent.GetObjectByID( e.ObjectID ) as CHFBDevice_PROFINET_CIFX;
 			GridViewRowInfo lDeviceRow = null;
@@ -226,13 +226,13 @@ namespace Userinterface
 				}
 			}
 
-			this.cd = (Boolean)this.ourStack.Pop();
+			this.fillingControls = (Boolean)this.ourStack.Pop();
 			return true;
 		}
 
 		private void spinEditorTimeout_ValueChanging( object sender, ValueChangingEventArgs e )
         {
-			if ( cd == false)
+			if ( fillingControls == false)
 			{
 				// The designer limits the editor to 1000–60000 in steps of 500, so the decimal
 				// always fits in an Int32.
@@ -252,7 +252,7 @@ namespace Userinterface
 
 		private void dropDownListCifBoard_SelectedIndexChanging( object sender, Telerik.WinControls.UI.Data.PositionChangingCancelEventArgs e )
 		{
-			if ( cd == false )
+			if ( fillingControls == false )
 			{
 				CHFBChannel_PROFINET_CIFX.BoardPNCifX_t lBoardEnum;
 				// A negative position means the selection is being cleared. That case, and a name
@@ -274,7 +274,7 @@ namespace Userinterface
 
 		private void checkBoxBusStartup_ToggleStateChanging( object sender, StateChangingEventArgs args )
 		{
-			if ( cd == false )
+			if ( fillingControls == false )
 			{
 				// Any state other than On, including indeterminate, maps to 0.
 				Int32 lBusStartup = (args.NewValue == Telerik.WinControls.Enumerations.ToggleState.On ? 1 : 0);

@@ -13,7 +13,7 @@ namespace Userinterface
     /// Base form of the data block pages. It owns the data block the page shows, the split
     /// container with its two panels, and the lower panel's group boxes that every data block
     /// page has: polling setup, other settings, logging, and statistics. A derived page puts its
-    /// address settings into the upper panel. The field cd is true while the code itself fills
+    /// address settings into the upper panel. The field fillingControls is true while the code itself fills
     /// controls, so the change handlers skip validation during those writes.
     /// </summary>
     public partial class FormDataBlockCfg_Common : BaseCfgForm
@@ -41,7 +41,7 @@ namespace Userinterface
         #region Definements concerning Rollback
 
         /// <summary>
-        /// Saves cd around nested updates: push, set cd, and pop to restore the caller's value.
+        /// Saves fillingControls around nested updates: push, set fillingControls, and pop to restore the caller's value.
         /// </summary>
         protected Stack<object> ourStack = new Stack<object>();
 
@@ -93,7 +93,7 @@ namespace Userinterface
 
                 // Filling the controls must neither validate nor write back; the finally block
                 // always lowers the flag.
-                this.cd = true;
+                this.fillingControls = true;
 
                 GetCurrentObject();
 
@@ -116,7 +116,7 @@ namespace Userinterface
             }
             finally
             {
-                this.cd = false;
+                this.fillingControls = false;
             }
         }
 
@@ -173,8 +173,8 @@ namespace Userinterface
         /// </summary>
         private void InitializeRate(RadCheckBox enableBox, RadSpinEditor valueEditor, double? timeInSeconds)
         {
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
             if (timeInSeconds == null)
             {
@@ -188,7 +188,7 @@ namespace Userinterface
                 valueEditor.Enabled = true;
             }
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
         }
 
         /// <summary>
@@ -229,14 +229,14 @@ namespace Userinterface
         private void SwitchRate(CheckStateChangingEventArgs args, RadSpinEditor valueEditor, decimal onDefault,
                                 System.Linq.Expressions.Expression<Func<string>> timeProperty, System.Linq.Expressions.Expression<Func<string>> millisecondsProperty, string invalidText)
         {
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (dataBlock != null)
                 {
                     bool switchOn = (args.NewValue == CheckState.Checked);
-                    ourStack.Push(cd);
-                    cd = true;
+                    ourStack.Push(fillingControls);
+                    fillingControls = true;
                     if (ValidateRate(timeProperty, millisecondsProperty, switchOn ? RateText(onDefault) : CHFBDataBlock.TIME_DISABLED, invalidText))
                     {
                         if (switchOn)
@@ -250,23 +250,23 @@ namespace Userinterface
                     {
                         args.Cancel = true;
                     }
-                    cd = (bool)ourStack.Pop();
+                    fillingControls = (bool)ourStack.Pop();
                 }
             }
         }
 
         private void ChangeRate(ValueChangingEventArgs e, System.Linq.Expressions.Expression<Func<string>> timeProperty, System.Linq.Expressions.Expression<Func<string>> millisecondsProperty, string invalidText)
         {
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (dataBlock != null)
                 {
-                    ourStack.Push(cd);
-                    cd = true;
+                    ourStack.Push(fillingControls);
+                    fillingControls = true;
                     // Cancelling keeps the editor's previous value when the driver rejects the time.
                     e.Cancel = !ValidateRate(timeProperty, millisecondsProperty, RateText(Convert.ToDecimal(e.NewValue)), invalidText);
-                    cd = (bool)ourStack.Pop();
+                    fillingControls = (bool)ourStack.Pop();
                 }
             }
         }
@@ -307,9 +307,9 @@ namespace Userinterface
         /// </summary>
         private bool DataBlock_PropertyValueChanged(object sender, IxroTra.PropertyValueChangedEventArgs e)
         {
-            // A change this page is making itself (cd raised around the validation) is already on
+            // A change this page is making itself (fillingControls raised around the validation) is already on
             // display.
-            if (cd)
+            if (fillingControls)
             {
                 return true;
             }

@@ -163,11 +163,11 @@ namespace Userinterface
                     dataBlock.Device = (CHFBDevice)parent.GetObjectByID(this.dataBlockID / 10000 * 10000);
                     if (dataBlock.Device != null)
                     {
-                        // While cd is true, the ValueChanging and SelectedIndexChanging handlers
+                        // While fillingControls is true, the ValueChanging and SelectedIndexChanging handlers
                         // skip driver validation. Filling the controls from the stored block must
                         // not be validated or written back. The finally block clears the flag
                         // again, even after an error.
-                        this.cd = true;
+                        this.fillingControls = true;
                         // Each subscription is removed before it is added, so calling Initialize
                         // again on the same form never attaches a handler twice.
                         dataBlock.Device.Channel.PropertyValueChanged -= new IxroTra.PropertyValueChangedEventHandler(Channel_PropertyValueChanged);
@@ -205,7 +205,7 @@ namespace Userinterface
             }
             finally
             {
-                this.cd = false;
+                this.fillingControls = false;
             }
         }
 
@@ -286,13 +286,13 @@ namespace Userinterface
 
             CHFBDataBlockPhys.MemArea_Name2EnumDictionary.TryGetKey(tmp, out memAreaName);
 
-            // Saves the caller's cd state and restores it afterwards instead of forcing false.
-            // This call is also made from inside handlers that have already set cd, and a nested
+            // Saves the caller's fillingControls state and restores it afterwards instead of forcing false.
+            // This call is also made from inside handlers that have already set fillingControls, and a nested
             // call must not re-enable validation for them.
-            this.ourStack.Push(this.cd);
-            this.cd = true;
+            this.ourStack.Push(this.fillingControls);
+            this.fillingControls = true;
             this.dropDownListMemoryArea.SelectedValue = memAreaName;
-            this.cd = (bool)this.ourStack.Pop();
+            this.fillingControls = (bool)this.ourStack.Pop();
 
         }
 
@@ -413,16 +413,16 @@ namespace Userinterface
 
             CHFBDataBlockPhys.DataType_Name2EnumDictionary.TryGetKey(tmpAPI, out dataTypeName);
 
-            this.ourStack.Push(this.cd);
-            this.cd = true;
+            this.ourStack.Push(this.fillingControls);
+            this.fillingControls = true;
             this.dropDownListDataTypes.SelectedValue = dataTypeName;
-            this.cd = (bool)this.ourStack.Pop();
+            this.fillingControls = (bool)this.ourStack.Pop();
         }
         private bool Channel_PropertyValueChanged(object sender, IxroTra.PropertyValueChangedEventArgs e)
         {
             CHFBChannel channel = this.dataBlock.Device.Channel;
-            this.ourStack.Push(this.cd);
-            this.cd = true;
+            this.ourStack.Push(this.fillingControls);
+            this.fillingControls = true;
             try
             {
                 // A change of I/O address syntax changes which data types are valid. The data type is
@@ -444,15 +444,15 @@ namespace Userinterface
             }
             finally
             {
-                this.cd = (bool)this.ourStack.Pop();
+                this.fillingControls = (bool)this.ourStack.Pop();
             }
             return true;
         }
         private bool Device_PropertyValueChanged(object sender, IxroTra.PropertyValueChangedEventArgs e)
         {
-            this.ourStack.Push(this.cd);
-            this.cd = true;
-            this.cd = (bool)this.ourStack.Pop();
+            this.ourStack.Push(this.fillingControls);
+            this.fillingControls = true;
+            this.fillingControls = (bool)this.ourStack.Pop();
             return true;
 
         }
@@ -461,9 +461,9 @@ namespace Userinterface
             try
             {
                 CHFBDataBlockPhys dataBlock = this.dataBlock as CHFBDataBlockPhys;
-                this.ourStack.Push(this.cd);
-                this.cd = true;
-                // Mirrors changes made to the block elsewhere into the controls. cd is set so that
+                this.ourStack.Push(this.fillingControls);
+                this.fillingControls = true;
+                // Mirrors changes made to the block elsewhere into the controls. fillingControls is set so that
                 // updating a spin editor or list does not run its validation handler again.
                 if(e.Property.Name == IxroTra.CHFBObjectBase.GetPropertyName<CHFBDataBlockPhys.MemArea_t>(() => dataBlock.MemArea))
                 {
@@ -498,9 +498,9 @@ namespace Userinterface
             }
             finally
             {
-                // Restores cd even when an update throws, so the form is never left with
+                // Restores fillingControls even when an update throws, so the form is never left with
                 // validation switched off.
-                this.cd = (bool)this.ourStack.Pop();
+                this.fillingControls = (bool)this.ourStack.Pop();
             }
             return true;
         }
@@ -509,7 +509,7 @@ namespace Userinterface
             CHFBDataBlockPhys.CMap_MemArae_CommWay_PLCType memArea;
             try
             {
-                if (this.cd == false)
+                if (this.fillingControls == false)
                 {
                     CHFBDataBlockPhys dataBlock = this.dataBlock as CHFBDataBlockPhys;
                     if (CHFBDataBlockPhys.MemArea_Name2EnumDictionary.TryGetValue((sender as Telerik.WinControls.UI.RadDropDownList).Items[e.Position].Text, out memArea))
@@ -542,7 +542,7 @@ namespace Userinterface
             string addr = String.Empty;
             try
             {
-                if (this.cd == false)
+                if (this.fillingControls == false)
                 {
                     CHFBDataBlockPhys dataBlock = this.dataBlock as CHFBDataBlockPhys;
                     this.GetCurrentObject();
@@ -584,7 +584,7 @@ namespace Userinterface
             string addr = String.Empty;
             try
             {
-                if (this.cd == false)
+                if (this.fillingControls == false)
                 {
                     CHFBDataBlockPhys dataBlock = this.dataBlock as CHFBDataBlockPhys;
                     this.GetCurrentObject();
@@ -627,7 +627,7 @@ namespace Userinterface
             string addr = String.Empty;
             try
             {
-                if (this.cd == false)
+                if (this.fillingControls == false)
                 {
                     CHFBDataBlockPhys dataBlock = this.dataBlock as CHFBDataBlockPhys;
                     this.GetCurrentObject();
@@ -655,7 +655,7 @@ namespace Userinterface
             CHFBDataBlockPhys.CMap_DataType_CommWay_IOAddrSyntax dataType;
             try
             {
-                if (this.cd == false)
+                if (this.fillingControls == false)
                 {
                     CHFBDataBlockPhys dataBlock = this.dataBlock as CHFBDataBlockPhys;
                     this.GetCurrentObject();
@@ -670,7 +670,7 @@ namespace Userinterface
                         {
                             // A different data type can change both the end index and the length.
                             // Both are read back from the driver and copied into their controls
-                            // while cd is still false.
+                            // while fillingControls is still false.
                             this.dataBlock.GetPropertyValue<string>(() => dataBlock.EndAddress);
                             this.textBoxEndIdx.Text = dataBlock.EndIndex.ToString();
                             this.dataBlock.SetPropertyValue<Int32>(() => dataBlock.EndIndex, dataBlock.EndIndex);
@@ -694,7 +694,7 @@ namespace Userinterface
         private void radRadioButton_HB_LB_ToggleStateChanging(object sender, Telerik.WinControls.UI.StateChangingEventArgs args)
         {
             CHFBDataBlockPhys.ByteOrderNum_t byteOrderNum;
-            if (this.cd == false)
+            if (this.fillingControls == false)
             {
                 this.GetCurrentObject();
                 Telerik.WinControls.Enumerations.ToggleState tS = args.NewValue;

@@ -257,7 +257,7 @@ namespace Userinterface
 
         /// <summary>
         /// Checks each cell edit with the driver before the grid accepts it. Setting e.Cancel keeps
-        /// the old cell value whenever the driver rejects the new one. While cd is set,
+        /// the old cell value whenever the driver rejects the new one. While fillingControls is set,
         /// nothing is checked, so filling the grid does not send changes to the driver.
         /// </summary>
         protected virtual void radGridViewDataBlocks_ValueChanging(object sender, ValueChangingEventArgs e)
@@ -273,7 +273,7 @@ namespace Userinterface
 
                 // When the grid is filled in code, ValueChanging still fires. This check keeps
                 // those first values from being checked again or sent back to the driver.
-                if (!this.cd)
+                if (!this.fillingControls)
                 {
                     if (sender is RadTextBoxEditor)
                     {

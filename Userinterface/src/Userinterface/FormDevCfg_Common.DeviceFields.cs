@@ -221,9 +221,9 @@ namespace Userinterface
         /// <param name="e"></param>
         private void txtDeviceName_Validating(object sender, CancelEventArgs e)
         {
-            // Nothing is validated while cd is true. In that case the handler returns without
+            // Nothing is validated while fillingControls is true. In that case the handler returns without
             // touching e.Cancel, so the edit is accepted.
-            if (cd == false)
+            if (fillingControls == false)
             {
                 // has the name changed from what the view is showing?
                 GetCurrentObject();
@@ -273,7 +273,7 @@ namespace Userinterface
         /// <param name="e"></param>
         private void txtDeviceDesc_Validating(object sender, CancelEventArgs e)
         {
-            if (cd == false)
+            if (fillingControls == false)
             {
                 // has the description changed from what the view is showing?
                 GetCurrentObject();
@@ -300,7 +300,7 @@ namespace Userinterface
 
         private void txtDeviceDesc_Validated(object sender, EventArgs e)
         {
-            if (cd == false && device != null)
+            if (fillingControls == false && device != null)
             {
                 // This runs only after Validating accepted the text, so only accepted text is
                 // written to the device description.
@@ -310,7 +310,7 @@ namespace Userinterface
 
         private void checkBoxEnabled_CheckStateChanging(object sender, CheckStateChangingEventArgs args)
         {
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (device != null)
@@ -345,7 +345,7 @@ namespace Userinterface
         /// <param name="args"></param>
         private void checkBoxBackupEnabled_CheckStateChanging(object sender, CheckStateChangingEventArgs args)
         {
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (device != null)
@@ -379,7 +379,7 @@ namespace Userinterface
         private void spinEditorRetries_ValueChanging(object sender, ValueChangingEventArgs e)
         {
             // suppress if synch in process
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (device != null)
@@ -406,7 +406,7 @@ namespace Userinterface
         /// <param name="e"></param>
         private void textBoxDelay_Validating(object sender, CancelEventArgs e)
         {
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (device != null)
@@ -428,7 +428,7 @@ namespace Userinterface
 
         private void textBoxDelay_Validated(object sender, EventArgs e)
         {
-            if (cd == false && device != null)
+            if (fillingControls == false && device != null)
             {
                 // This runs only after textBoxDelay_Validating accepted the text.
                 device.PrimaryDelay = this.textBoxDelay.Text;
@@ -444,7 +444,7 @@ namespace Userinterface
         protected void Base_spinEditorBackRetries_ValueChanging(object sender, ValueChangingEventArgs e)
         {
             // suppress if synch in process
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (device != null)
@@ -473,7 +473,7 @@ namespace Userinterface
         protected void Base_textBoxBackDelay_Validating(object sender, CancelEventArgs e)
         {
             // suppress if synch in process
-            if (cd == false)
+            if (fillingControls == false)
             {
                 GetCurrentObject();
                 if (device != null)
@@ -496,7 +496,7 @@ namespace Userinterface
 
         protected void Base_textBoxBackDelay_Validated(object sender, EventArgs e)
         {
-            if (cd == false && device != null)
+            if (fillingControls == false && device != null)
             {
                 // This has the same RadTextBox sender requirement as the Validating handler. It
                 // runs only after that handler accepted the text.

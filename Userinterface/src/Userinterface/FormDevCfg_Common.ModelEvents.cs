@@ -50,15 +50,15 @@ namespace Userinterface
 		{
 			bool matched = false;
 
-            // The current value of cd is pushed and restored after the work, so a handler that
-            // runs inside another one hands back the outer value instead of leaving cd set to
+            // The current value of fillingControls is pushed and restored after the work, so a handler that
+            // runs inside another one hands back the outer value instead of leaving fillingControls set to
             // true.
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
 			this.channel = parent.GetChannel(e.ObjectName);
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
             
 			return matched;
 		}
@@ -66,8 +66,8 @@ namespace Userinterface
 		{
 			bool matched = false;
 
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
 			this.deviceName = e.ObjectName;
 			// Re-reads the device by deviceID before the property checks, so the fields below show
@@ -123,7 +123,7 @@ namespace Userinterface
 				matched = true;
 			}
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
             
 			return matched;
 		}
@@ -132,8 +132,8 @@ namespace Userinterface
 		/// </summary>
 		protected bool DataBlock_NameChanged(object sender, ObjectsNameChangedEventArgs e)
 		{
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
             GridViewRowInfo row = null;
             foreach (GridViewRowInfo r in this.ChildObjectListGridView.Rows)
@@ -147,7 +147,7 @@ namespace Userinterface
 				}
 			}
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
 
 			return true;
 		}
@@ -155,8 +155,8 @@ namespace Userinterface
 		{
 			bool matched = true;
             
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
 			CHFBDataBlock dataBlock = parent.GetObjectByID(e.ObjectID) as CHFBDataBlock;
 
@@ -230,7 +230,7 @@ namespace Userinterface
 				}
 			}
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
             return matched;
 		}
 

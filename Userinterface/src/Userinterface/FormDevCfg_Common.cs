@@ -604,7 +604,7 @@ namespace Userinterface
                 // The flag stays raised while the controls are filled, so change handlers can tell
                 // programmatic loads from user edits; the finally block always lowers it, even
                 // when an exception is caught.
-                this.cd = true;
+                this.fillingControls = true;
 
                 // Must run before any control is filled, so that the device field is set when the
                 // text, checkbox and grid values below are read from it.
@@ -656,7 +656,7 @@ namespace Userinterface
             }
             finally
             {
-                this.cd = false;
+                this.fillingControls = false;
             }
         }
 

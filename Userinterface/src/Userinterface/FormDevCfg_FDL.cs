@@ -73,10 +73,10 @@ namespace Userinterface
             {
                 base.Initialize(deviceID, objectTreeViewNode, radCollapsiblePanelBackupDevice);
 
-                // While cd is true, every ValueChanging/CheckStateChanging handler returns early.
+                // While fillingControls is true, every ValueChanging/CheckStateChanging handler returns early.
                 // Filling the controls from the model therefore skips validation and message
                 // boxes.
-                cd = true;
+                fillingControls = true;
 
                 textBoxBackDelay.Text = device.BackupDelay;
 
@@ -121,8 +121,8 @@ namespace Userinterface
 
             finally
             {
-                // Reset in finally, so cd is false after Initialize even when a conversion throws.
-                cd = false;
+                // Reset in finally, so fillingControls is false after Initialize even when a conversion throws.
+                fillingControls = false;
             }
         }        
 
@@ -137,14 +137,14 @@ namespace Userinterface
                 return true;
             }
 
-            // cd is saved and restored rather than cleared. This callback can run while cd is
+            // fillingControls is saved and restored rather than cleared. This callback can run while fillingControls is
             // already true, for example during Initialize, and clearing it would re-enable the
             // validating handlers too early.
-            ourStack.Push(cd);
+            ourStack.Push(fillingControls);
 
             try
             {
-                cd = true;
+                fillingControls = true;
             
                 // Names come from GetPropertyName over member expressions, so a renamed property still
                 // matches.
@@ -182,7 +182,7 @@ namespace Userinterface
             }
             finally
             {
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
 
             return true;
@@ -203,7 +203,7 @@ namespace Userinterface
         private void spinEditorPrimStation_ValueChanging(object sender, ValueChangingEventArgs e)
         {
             // Model-driven updates skip validation.
-            if (cd) return;
+            if (fillingControls) return;
 
             // Refreshes device before validating. When it is null, Cancel is left unset and the
             // change goes through without validation.
@@ -230,7 +230,7 @@ namespace Userinterface
 
         private void checkBoxReserve_CheckStateChanging(object sender, CheckStateChangingEventArgs args)
         {
-            if (cd) return;
+            if (fillingControls) return;
 
             GetCurrentObject();
 
@@ -254,7 +254,7 @@ namespace Userinterface
 
         private void spinEditorPrimSrcSAP_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (cd) return;
+            if (fillingControls) return;
 
             GetCurrentObject();
 
@@ -276,7 +276,7 @@ namespace Userinterface
 
         private void spinEditorPrimDestSAP_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (cd) return;
+            if (fillingControls) return;
 
             GetCurrentObject();
 
@@ -298,7 +298,7 @@ namespace Userinterface
 
         private void spinEditorBackStation_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (cd) return;
+            if (fillingControls) return;
 
             GetCurrentObject();
 

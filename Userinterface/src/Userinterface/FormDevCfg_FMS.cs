@@ -63,8 +63,8 @@ namespace Userinterface
                 // validation while the flag is set. The old value is pushed rather than reset to
                 // false, so a caller that is already initializing stays so after the pop in
                 // finally.
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
 
                 // The start index cannot be edited on this form, while the data type can. The
                 // physical form rebuilds its columns in every Initialize, so this follows it.
@@ -104,7 +104,7 @@ namespace Userinterface
             }
             finally
             {
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
         }
 
@@ -116,8 +116,8 @@ namespace Userinterface
                 return true;
 
             // Suppresses spinner validation while the model value is mirrored into the control.
-            ourStack.Push(cd);
-            cd = true;
+            ourStack.Push(fillingControls);
+            fillingControls = true;
 
             if (e.Property.Name == CHFBDevice_FMS_CIF50.GetPropertyName(() => (device as CHFBDevice_FMS_CIF50).PrimaryStation)) spinEditorPrimCommRef.Value = Convert.ToDecimal(((CHFBDevice_FMS_CIF50)device).PrimaryStation);
             else if (e.Property.Name == CHFBDevice_FMS_CIF50.GetPropertyName(() => (device as CHFBDevice_FMS_CIF50).BackupStation)) spinEditorBackCommRef.Value = Convert.ToDecimal(((CHFBDevice_FMS_CIF50)device).BackupStation);
@@ -126,7 +126,7 @@ namespace Userinterface
             else if (e.Property.Name == CHFBDevice_FMS_CIF50.GetPropertyName(() => device.BackupDelay)) textBoxBackDelay.Text = device.BackupDelay;
             else if (e.Property.Name == CHFBDevice_FMS_CIF50.GetPropertyName(() => device.BackupRetries)) spinEditorBackRetries.Value = device.BackupRetries;
 
-            cd = (bool)ourStack.Pop();
+            fillingControls = (bool)ourStack.Pop();
             return true;
         }
 
@@ -138,7 +138,7 @@ namespace Userinterface
         private void spinEditorPrimCommRef_ValueChanging(object sender, ValueChangingEventArgs e)
         {
             // Changes made while initializing skip validation.
-            if (cd == false)
+            if (fillingControls == false)
             {
                 base.GetCurrentObject();
 
@@ -161,7 +161,7 @@ namespace Userinterface
 
         private void spinEditorBackCommRef_ValueChanging(object sender, ValueChangingEventArgs e)
         {
-            if (cd == false)
+            if (fillingControls == false)
             {
                 base.GetCurrentObject();
 

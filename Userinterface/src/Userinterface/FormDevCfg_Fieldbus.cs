@@ -43,8 +43,8 @@ namespace Userinterface
                 base.Initialize(deviceID, objectTreeViewNode, null);
                 // Saves the caller's initialization flag so nested calls restore it instead of
                 // clearing it. The pop in finally restores it even when an exception is logged.
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
                 textBoxCifxChannel.Text = CifxChannel;
                 // Rate values show two decimals, for example 1.5 is shown as "1.50". The physical
                 // form rebuilds its columns in every Initialize, so this follows it.
@@ -62,7 +62,7 @@ namespace Userinterface
             finally
             {
                 // Must stay paired with the push above, or the stack and the flag drift apart.
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
         }
 
@@ -100,15 +100,15 @@ namespace Userinterface
             // return true.
             if (!base.Device_PropertyValueChanged(sender, e))
             {
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
                 // The lambda gives the property name without a string literal, so a rename stays
                 // in step. All four cifX device classes name it PrimaryStation.
                 if (e.Property.Name == CHFBObjectBase.GetPropertyName(() => (device as CHFBDevice_PROFINET_CIFX).PrimaryStation))
                 {
                     textBoxCifxChannel.Text = CifxChannel;
                 }
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
                 return true;
             }
             return true;

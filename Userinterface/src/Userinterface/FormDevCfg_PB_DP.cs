@@ -72,7 +72,7 @@ namespace Userinterface
       {
         base.Initialize(deviceID, objectTreeViewNode, this.radCollapsiblePanelBackupDevice);
 
-        cd = true;
+        fillingControls = true;
 
         this.textBoxBackDelay.Text = device.BackupDelay;
         this.spinEditorBackRetries.Value = device.BackupRetries;
@@ -94,8 +94,8 @@ namespace Userinterface
       }
       finally
       {
-        // cd ends as false even after an exception; it is not restored to its earlier value.
-        cd = false;
+        // fillingControls ends as false even after an exception; it is not restored to its earlier value.
+        fillingControls = false;
       }
     }
 
@@ -105,10 +105,10 @@ namespace Userinterface
       if (base.Device_PropertyValueChanged(sender, e))
         return true;
 
-      // The previous cd is pushed and later restored instead of reset to false, so a nested call
-      // returns cd to the outer call's state.
-      ourStack.Push(cd);
-      cd = true;
+      // The previous fillingControls is pushed and later restored instead of reset to false, so a nested call
+      // returns fillingControls to the outer call's state.
+      ourStack.Push(fillingControls);
+      fillingControls = true;
 
       if (e.Property.Name == CHFBDevice_DP_CIFX_CIF50.GetPropertyName<string>(() => device.BackupReplyTimeout))
         this.textBoxBackTimeout.Text = device.BackupReplyTimeout;
@@ -119,7 +119,7 @@ namespace Userinterface
       else if (e.Property.Name == CHFBDevice_DP_CIFX_CIF50.GetPropertyName<string>(() => (device as CHFBDevice_DP_CIFX_CIF50).PrimaryStation))
         this.textBoxCifxChannel.Text = (device as CHFBDevice_DP_CIFX_CIF50).PrimaryStation.ToString();
 
-      cd = (bool)ourStack.Pop();
+      fillingControls = (bool)ourStack.Pop();
       // Returns true even when no property here matched, so callers treat every change as handled.
       return true;
     }

@@ -14,7 +14,7 @@ namespace Userinterface
     /// <summary>
     /// Grid page for a device's physical data blocks. It adds the memory area, block number, index,
     /// length, data type and byte order columns to the common data block grid, and checks each user
-    /// edit against the block before accepting it. The field cd is true while the code itself
+    /// edit against the block before accepting it. The field fillingControls is true while the code itself
     /// writes cells, so the ValueChanging handler skips validation during those writes.
     /// </summary>
     public class FormDevCfg_Phys : FormDevCfg_Common
@@ -79,12 +79,12 @@ namespace Userinterface
             {
                 // Every cell write below is programmatic, so validation in the ValueChanging
                 // handler must stay off until the finally block.
-                cd = true;
+                fillingControls = true;
 
                 base.Initialize(deviceID, objectTreeViewNode, backupPanel);
                 // The base lowers the flag when it is done, and the cell writes below still follow,
                 // so it is raised again.
-                cd = true;
+                fillingControls = true;
 
                 int i = 0;
 
@@ -148,7 +148,7 @@ namespace Userinterface
             {
                 // Runs on every path, including the exception path, so later user edits are
                 // validated again.
-                cd = false;
+                fillingControls = false;
             }
         }
 
@@ -349,10 +349,10 @@ namespace Userinterface
         {
             try
             {
-                // The previous cd is saved and restored, not reset to false, because this runs
+                // The previous fillingControls is saved and restored, not reset to false, because this runs
                 // inside Initialize and must not turn validation back on early.
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
 
                 if (dataBlock is CHFBDataBlockPhys)
                 {
@@ -397,7 +397,7 @@ namespace Userinterface
 
                 // Each path pops exactly once, in this block or in the catch block, which keeps
                 // ourStack balanced with the push above.
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -409,7 +409,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
         }
 
@@ -422,8 +422,8 @@ namespace Userinterface
         {
             try
             {
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
 
                 string memAreaName = string.Empty;
                 CHFBChannel.CommWayFlags_t
@@ -443,7 +443,7 @@ namespace Userinterface
                     cell.Value = memAreaName;
                 }
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -455,7 +455,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
         }
 
@@ -468,8 +468,8 @@ namespace Userinterface
         {
             try
             {
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
 
                 // BLOCKS_FB unlocks the cell but gets no value written, so it keeps whatever the
                 // cell held before.
@@ -495,7 +495,7 @@ namespace Userinterface
                     cell.ReadOnly = true;
                 }
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -507,7 +507,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
         }
 
@@ -520,8 +520,8 @@ namespace Userinterface
         {
             try
             {
-                ourStack.Push(cd);
-                cd = true;
+                ourStack.Push(fillingControls);
+                fillingControls = true;
 
                 string dataType_Name = string.Empty;
 
@@ -551,7 +551,7 @@ namespace Userinterface
                     cell.ReadOnly = true;
                 }
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
             catch (Exception ex)
             {
@@ -563,7 +563,7 @@ namespace Userinterface
                     "",
                     MessageBoxButtons.OK, RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
 
-                cd = (bool)ourStack.Pop();
+                fillingControls = (bool)ourStack.Pop();
             }
         }
 
@@ -576,7 +576,7 @@ namespace Userinterface
             bool retVal = true;
 
             // The cell writes below must not trigger validation in the ValueChanging handler.
-            cd = true;
+            fillingControls = true;
             try
             {
                 CHFBDataBlockPhys dataBlock = parent.GetObjectByID(e.ObjectID) as CHFBDataBlockPhys;
@@ -638,7 +638,7 @@ namespace Userinterface
             finally
             {
                 // This is set back to false unconditionally, not restored from ourStack.
-                cd = false;
+                fillingControls = false;
             }
 
             return retVal;
@@ -991,9 +991,9 @@ namespace Userinterface
                 base.radGridViewDataBlocks_ValueChanging(sender, e);
 
                 var columnName = string.Empty;
-                // Skipped while cd is true, so programmatic fills and refreshes are not validated
+                // Skipped while fillingControls is true, so programmatic fills and refreshes are not validated
                 // or answered with message boxes.
-                if (!cd)
+                if (!fillingControls)
                 {
                     // NOTE:
                     // As the Telerik UI cell editor callbacks
