@@ -122,7 +122,7 @@ namespace Userinterface
 			// ----------------------------------
 			// Initialization
 			// ----------------------------------
-			BackgroundThreads.OnlineThreadStates it = BackgroundThreads.OnlineThreadStates.OS_WarteAufNaechstenRequest;
+			BackgroundThreads.OnlineThreadStates state = BackgroundThreads.OnlineThreadStates.OS_WarteAufNaechstenRequest;
 
 			DateTime DebugTimer1 = System.DateTime.Now;
 			TimeSpan DebugTimeSpan1;
@@ -145,13 +145,13 @@ namespace Userinterface
 			// event at the end; the thread then ends without signalling.
 			try
 			{
-				while (it != BackgroundThreads.OnlineThreadStates.OS_Ende)
+				while (state != BackgroundThreads.OnlineThreadStates.OS_Ende)
 				{
 					// Any exception in one state is logged and the loop falls back to waiting, so
 					// one bad request never ends the thread.
 					try
 					{
-						switch (it)
+						switch (state)
 						{
 							case OnlineThreadStates.OS_WarteAufNaechstenRequest:
 
@@ -164,7 +164,7 @@ namespace Userinterface
 									// requests are being drained stays set and the wait returns at
 									// once; requests are then read by Count, not by signal.
 									this.parent.StatisticsRequestQueue.EventHandle.Reset();
-									it = BackgroundThreads.OnlineThreadStates.OS_HoleRequestAusQueue;
+									state = BackgroundThreads.OnlineThreadStates.OS_HoleRequestAusQueue;
 								}
 								else
 								{
@@ -184,43 +184,43 @@ namespace Userinterface
                                             drvObject = onlineRequest.backgroundObject;
                                             objectForm = onlineRequest.objectForm;
                                             parameter = onlineRequest.parameter;
-                                            it = BackgroundThreads.OnlineThreadStates.OS_OpenConfiguration;
+                                            state = BackgroundThreads.OnlineThreadStates.OS_OpenConfiguration;
                                             break;
                                         case OnlineThreadRequestQueue.OnlineRequest.OnlineRequestType.ReadOnlineStateProperties:
                                             drvObject = onlineRequest.backgroundObject;
                                             objectForm = onlineRequest.objectForm;
-                                            it = BackgroundThreads.OnlineThreadStates.OS_HoleOnlineStateWerte;
+                                            state = BackgroundThreads.OnlineThreadStates.OS_HoleOnlineStateWerte;
                                             break;
                                         case OnlineThreadRequestQueue.OnlineRequest.OnlineRequestType.ReadStatistics:
                                             drvObject = onlineRequest.backgroundObject;
                                             objectForm = onlineRequest.objectForm;
-                                            it = BackgroundThreads.OnlineThreadStates.OS_HoleStatisticsWerte;
+                                            state = BackgroundThreads.OnlineThreadStates.OS_HoleStatisticsWerte;
                                             break;
                                         case OnlineThreadRequestQueue.OnlineRequest.OnlineRequestType.ReadAccessBitmap:
                                             drvObject = onlineRequest.backgroundObject;
                                             objectForm = onlineRequest.objectForm;
-                                            it = BackgroundThreads.OnlineThreadStates.OS_HoleAccessBitmap;
+                                            state = BackgroundThreads.OnlineThreadStates.OS_HoleAccessBitmap;
                                             break;
                                         case OnlineThreadRequestQueue.OnlineRequest.OnlineRequestType.ReadQueueLoad:
                                             drvObject = onlineRequest.backgroundObject;
                                             objectForm = onlineRequest.objectForm;
-                                            it = BackgroundThreads.OnlineThreadStates.OS_HoleCurrentQueueLoad;
+                                            state = BackgroundThreads.OnlineThreadStates.OS_HoleCurrentQueueLoad;
                                             break;
                                         // No form is taken for a reset, so objectForm keeps the
                                         // previous request's form; the reset state never goes to
                                         // OS_SendeWerteAnForm.
                                         case OnlineThreadRequestQueue.OnlineRequest.OnlineRequestType.ResetStatistics:
                                             drvObject = onlineRequest.backgroundObject;
-                                            it = BackgroundThreads.OnlineThreadStates.OS_LöscheStatisticsWerte;
+                                            state = BackgroundThreads.OnlineThreadStates.OS_LöscheStatisticsWerte;
                                             break;
                                         default:
-                                            it = OnlineThreadStates.OS_WarteAufNaechstenRequest;
+                                            state = OnlineThreadStates.OS_WarteAufNaechstenRequest;
                                             break;
                                     }
                                 }
 								else
 								{
-									it = OnlineThreadStates.OS_WarteAufNaechstenRequest;
+									state = OnlineThreadStates.OS_WarteAufNaechstenRequest;
 								}
 
 								break;
@@ -231,18 +231,18 @@ namespace Userinterface
                                     if (drvObject != null && drvObject is IxroTra.CHFBDrv)
                                     {
                                         (drvObject as IxroTra.CHFBDrv).OpenConfigurationFile(parameter);
-                                        it = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
+                                        state = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
                                     }
                                     else
                                     {
-                                        it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+                                        state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
                                     }
                                 }
                                 catch (Exception exc)
                                 {
                                     this.parent.Logger.LogException(exc);
                                     this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "Online Thread: Exception! See Log File for detailed information");
-                                    it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+                                    state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
                                 }
                                 break;
                             
@@ -256,23 +256,23 @@ namespace Userinterface
 										if (this.parent.GetObjectByID(drvObject.DrvObjectID) != null)
 										{
 											drvObject.GetPropertyValues("OnlineState");
-											it = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
+											state = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
 										}
 										else
 										{
-											it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+											state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 										}
 									}
 									else
 									{
-										it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+										state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 									}
 								}
 								catch (Exception exc)
 								{
 									this.parent.Logger.LogException(exc);
 									this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "Online Thread: Exception! See Log File for detailed information");
-									it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+									state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 								}
 								break;
 
@@ -285,18 +285,18 @@ namespace Userinterface
 										drvObject.GetPropertyValues("Statistics");
 
 
-										it = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
+										state = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
 									}
 									else
 									{
-										it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+										state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 									}
 								}
 								catch (Exception exc)
 								{
 									this.parent.Logger.LogException(exc);
 									this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "Online Thread: Exception! See Log File for detailed information");
-									it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+									state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 								}
 								break;
 							case OnlineThreadStates.OS_HoleAccessBitmap:
@@ -305,18 +305,18 @@ namespace Userinterface
 									if (drvObject != null)
 									{
                                         drvObject.GetPropertyValues("AccessBitmap");
-										it = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
+										state = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
 									}
 									else
 									{
-										it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+										state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 									}
 								}
 								catch (Exception exc)
 								{
 									this.parent.Logger.LogException(exc);
 									this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "Online Thread: Exception! See Log File for detailed information");
-									it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+									state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 								}
 								break;
 							case OnlineThreadStates.OS_HoleCurrentQueueLoad:
@@ -325,18 +325,18 @@ namespace Userinterface
 									if (drvObject != null)
 									{
 										drvObject.GetPropertyValues("QueueLoad");
-										it = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
+										state = BackgroundThreads.OnlineThreadStates.OS_SendeWerteAnForm;
 									}
 									else
 									{
-										it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+										state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 									}
 								}
 								catch (Exception exc)
 								{
 									this.parent.Logger.LogException(exc);
 									this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "Online Thread: Exception! See Log File for detailed information");
-									it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+									state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 								}
 								break;
 							// Runs on this worker thread; the form implementation has to marshal
@@ -346,7 +346,7 @@ namespace Userinterface
 							case OnlineThreadStates.OS_SendeWerteAnForm:
                                     ((IFormUpdate)objectForm).UpdateFormWithData(drvObject, onlineRequest.type, onlineRequest.option);
 
-								it = BackgroundThreads.OnlineThreadStates.OS_HoleRequestAusQueue;
+								state = BackgroundThreads.OnlineThreadStates.OS_HoleRequestAusQueue;
 								break;
 
 							case OnlineThreadStates.OS_LöscheStatisticsWerte:
@@ -356,27 +356,27 @@ namespace Userinterface
 									if (drvObject != null)
 									{
 										drvObject.ResetPropertyValues("Statistics");
-										it = BackgroundThreads.OnlineThreadStates.OS_HoleRequestAusQueue;
+										state = BackgroundThreads.OnlineThreadStates.OS_HoleRequestAusQueue;
 									}
 									else
 									{
-										it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+										state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 									}
 								}
 								catch (Exception exc)
 								{
 									this.parent.Logger.LogException(exc);
 									this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "Online Thread: Exception! See Log File for detailed information");
-									it = BackgroundThreads.OnlineThreadStates.OS_Fehler;
+									state = BackgroundThreads.OnlineThreadStates.OS_Fehler;
 								}
 								break;
 
 							// Error leaves any remaining queued requests until the queue event is
 							// signalled again.
 							case OnlineThreadStates.OS_Fehler:
-								msgText = string.Format("Online Thread: Statistics request failed! See Log File for detailed information");
+								msgText = "Online Thread: Statistics request failed! See Log File for detailed information";
 								this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, msgText);
-								it = BackgroundThreads.OnlineThreadStates.OS_WarteAufNaechstenRequest;
+								state = BackgroundThreads.OnlineThreadStates.OS_WarteAufNaechstenRequest;
 								break;
 						}
 
@@ -384,7 +384,7 @@ namespace Userinterface
 						// draining the queue.
 						if (this.stoppedOnlineThreadEvent != null)
 						{
-							it = BackgroundThreads.OnlineThreadStates.OS_Ende;
+							state = BackgroundThreads.OnlineThreadStates.OS_Ende;
 						}
 					}
 
@@ -392,7 +392,7 @@ namespace Userinterface
 					{
 						this.parent.Logger.LogException(exc);
 						this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "Online Thread: Exception! See Log File for detailed information");
-						it = BackgroundThreads.OnlineThreadStates.OS_WarteAufNaechstenRequest;
+						state = BackgroundThreads.OnlineThreadStates.OS_WarteAufNaechstenRequest;
 					}
 				}
 
@@ -430,21 +430,21 @@ namespace Userinterface
 			COLEServerMessageIndicationQueue.COLEServerMessageIndication ind;
 			string msgText;
 			int cntr = 0;
-			BackgroundThreads.OLEServerMessageThreadStates it = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
+			BackgroundThreads.OLEServerMessageThreadStates state = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
 
 			try
 			{
-				while(it != BackgroundThreads.OLEServerMessageThreadStates.OSMTS_End)
+				while(state != BackgroundThreads.OLEServerMessageThreadStates.OSMTS_End)
 				{
 					try
 					{
-						switch (it)
+						switch (state)
 						{
 							case OLEServerMessageThreadStates.OSMTS_Wait:
 								if (this.oleServerMessageIndicationQueue != null && this.oleServerMessageIndicationQueue.EventHandle.WaitOne(100))
 								{
 									this.oleServerMessageIndicationQueue.EventHandle.Reset();
-									it = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_HoleMessageAusQueue;
+									state = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_HoleMessageAusQueue;
 								}
 								else
 								{
@@ -502,10 +502,10 @@ namespace Userinterface
 
 										}
 
-										System.Diagnostics.Debug.WriteLine(string.Format( "Write2LogViewer called", it));
+										System.Diagnostics.Debug.WriteLine(string.Format( "Write2LogViewer called", state));
 
 										this.parent.Write2LogViewer(type, str);
-										System.Diagnostics.Debug.WriteLine(string.Format("Write2LogViewer returned", it));
+										System.Diagnostics.Debug.WriteLine(string.Format("Write2LogViewer returned", state));
 
 									}
 									cntr++;
@@ -519,27 +519,27 @@ namespace Userinterface
 								}
 								else
 								{
-									it = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
+									state = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
 								}
 								break;
 							case OLEServerMessageThreadStates.OSMTS_Error:
-								msgText = string.Format("OLE Server Message Thread: Failed! See Log File for detailed information");
+								msgText = "OLE Server Message Thread: Failed! See Log File for detailed information";
 								this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, msgText);
-								it = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
+								state = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
 								break;
 						}
 
 						if (this.stoppedOLEServerMessageThreadEvent != null)
 						{
 							System.Diagnostics.Debug.WriteLine("stoppedOLEServerMessageThreadEvent detected");
-							it = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_End;
+							state = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_End;
 						}
 					}
 					catch (Exception exc)
 					{
 						this.parent.Logger.LogException(exc);
 						this.parent.Write2LogViewer(RadFormMain.LOG_ENTRY_TYPES.error, "OLE Server Message Thread: Exception! See Log File for detailed information");
-						it = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
+						state = BackgroundThreads.OLEServerMessageThreadStates.OSMTS_Wait;
 					}
 				}
 

@@ -442,7 +442,7 @@ namespace Userinterface
                     }
                     else
                     {
-                        string errStr = string.Format("Runtime error in FormChanCfg_FMS::radGridViewDevices_ValueChanging! Device object is null!");
+                        string errStr = "Runtime error in FormChanCfg_FMS::radGridViewDevices_ValueChanging! Device object is null!";
                         logger.LogError(errStr);
                         DialogResult dlgResult = RadMessageBox.Show(this, errStr, "", MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error, MessageBoxDefaultButton.Button1);
                     }

@@ -131,7 +131,7 @@ namespace Userinterface
                     }
                     else
                     {
-                        string message = string.Format("Runtime error in FormDevCfg_Common::radGridViewDataBlocks_CellEndEdit! Device object is null!");
+                        string message = "Runtime error in FormDevCfg_Common::radGridViewDataBlocks_CellEndEdit! Device object is null!";
                         logger.LogError(message);
                         DialogResult result = RadMessageBox.Show(this, message, "", MessageBoxButtons.OK, RadMessageIcon.Error);
                     }
@@ -497,7 +497,7 @@ namespace Userinterface
                         }
                         else
                         {
-                            string message = string.Format("Runtime error in FormDevCfg_Common::radGridViewDataBlocks_ValueChanging! Data Block object is null!");
+                            string message = "Runtime error in FormDevCfg_Common::radGridViewDataBlocks_ValueChanging! Data Block object is null!";
                             logger.LogError(message);
                             DialogResult result = RadMessageBox.Show(this, message, "", MessageBoxButtons.OK, RadMessageIcon.Error);
                         }

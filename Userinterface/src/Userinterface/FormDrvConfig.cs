@@ -1561,7 +1561,7 @@ namespace Userinterface
         /// </summary>
         private void radGridViewChannels_SortChanged(object sender, GridViewCollectionChangedEventArgs e)
         {
-            GridViewTemplate template = e.GridViewTemplate as GridViewTemplate;
+            GridViewTemplate template = e.GridViewTemplate;
 
             if (template != null)
             {

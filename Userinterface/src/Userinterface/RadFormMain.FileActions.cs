@@ -204,7 +204,7 @@ namespace Userinterface
                         bool showButton = false;
                         // The wait dialog runs on its own thread with its own modal loop, so it
                         // stays responsive while this thread is blocked waiting for the driver.
-                        Thread threadFormWait = new Thread(delegate () { new FormWait(this, string.Format("{0}", waitMessageText), showWaitBar, showButton).ShowDialog(); });
+                        Thread threadFormWait = new Thread(delegate () { new FormWait(this, waitMessageText, showWaitBar, showButton).ShowDialog(); });
                         threadFormWait.Start();
                         // Spin until the new thread has registered the form in
                         // Application.OpenForms; callers that look it up by name right after this
@@ -230,7 +230,7 @@ namespace Userinterface
                     // State 2 always opens a new form and never touches waitMessageList, so a
                     // state 3 from the same sender will not find an entry and will not close this
                     // form.
-                    Thread threadFormWait2 = new Thread(delegate () { new FormWait(this, string.Format("{0}", waitMessageText), showWaitBar2, showButton2).ShowDialog(); });
+                    Thread threadFormWait2 = new Thread(delegate () { new FormWait(this, waitMessageText, showWaitBar2, showButton2).ShowDialog(); });
                     threadFormWait2.Start();
 
                     while (Application.OpenForms["FormWait"] == null)

@@ -307,7 +307,7 @@ namespace Userinterface
         /// <param name = "e"></param>
         private void RadFormMain_Load(object sender, EventArgs e)
         {
-            string strMsg = string.Format("The program has been closed due to a serious error!\nSee log files for detailed error information");
+            string strMsg = "The program has been closed due to a serious error!\nSee log files for detailed error information";
 
             try
             {
@@ -399,7 +399,7 @@ namespace Userinterface
         /// <param name = "e"></param>
         private void RadFormMain_Shown(object sender, EventArgs e)
         {
-            string strMsg = string.Format("The program has been closed due to a serious error!\nSee log files for detailed error information");
+            string strMsg = "The program has been closed due to a serious error!\nSee log files for detailed error information";
 
             try
             {
