@@ -43,6 +43,10 @@ namespace Tests
                 Assert.Contains(Shown(w), r => r.Item1 == (int)LOG_ENTRY_TYPES.information && r.Item3 == "Log viewer connected");
                 Assert.False(MainWindow.On(() => w.Driver.MoveChannel(424242, true, 434343)));
                 Assert.Equal((int)LOG_ENTRY_TYPES.error, Shown(w).Last().Item1);
+                // A ';' in the text of a driver line belongs to the text.
+                w.Field<CLogViewerServer>("velriRoMessageServer").SendLogMessage("1;0;Queue load 80%; limit 90%");
+                MainWindow.WaitFor(() => Shown(w).Last().Item3 == "Queue load 80%; limit 90%");
+                Assert.Equal((int)LOG_ENTRY_TYPES.warning, Shown(w).Last().Item1);
 
                 w.Call("Write2LogViewer", LOG_ENTRY_TYPES.error, "program error");
                 w.Call("Write2LogViewer", LOG_ENTRY_TYPES.debug1, "program debug");

@@ -117,9 +117,10 @@ namespace Userinterface
 		public override void SendLogMessage(string message)
 		{
 			RadFormMain.LOG_ENTRY_TYPES type = RadFormMain.LOG_ENTRY_TYPES.information;
-			// Same "level;x;text" format as the message thread, but a message with a field count
-			// other than three is shown whole as information instead of being blanked.
-			string[] strArr = message.Split(new char[] { ';' });
+			// Same "level;x;text" format as the message thread, but a message with fewer than three
+			// fields is shown whole as information instead of being blanked. A ';' in the text stays
+			// in the third field.
+			string[] strArr = message.Split(new char[] { ';' }, 3);
 
 			if (strArr.GetLength(0) == 3)
 			{
