@@ -149,17 +149,7 @@ namespace Userinterface
                         // for this entry.
                         entry.PropertyChanged += symbolEntry_PropertyChanged;
 
-                        if (entry.DeviceObject != null)
-                        {
-                            // Each device is subscribed only once, even when several entries share
-                            // it. symbolEntry_DeviceNameChanged rewrites every entry on each call,
-                            // so a second subscription would repeat the rename.
-                            if (!this.objectNameChangedEventSubsriberList.Contains(entry.DeviceObject))
-                            {
-                                entry.DeviceObject.ObjectsNameChanged += symbolEntry_DeviceNameChanged;
-                                this.objectNameChangedEventSubsriberList.Add(entry.DeviceObject);
-                            }
-                        }
+                        SubscribeToDeviceNameChanged(entry.DeviceObject);
 
                         sigCondList.Clear();
                         this.driver.GetSigCondsForDataType((uint)entry.DataTypeNum, ref sigCondList);
@@ -1588,11 +1578,7 @@ namespace Userinterface
                     String tmpPhysAdress = symbolEntry.DeviceName + ":" + symbolEntry.PhysAddress.Split(':')[1];
                     this.ParsePhysAddressString(tmpPhysAdress, symbolEntry);
 
-                    if ((symbolEntry.DeviceObject != null) && !this.objectNameChangedEventSubsriberList.Contains(symbolEntry.DeviceObject))
-                    {
-                        symbolEntry.DeviceObject.ObjectsNameChanged += symbolEntry_DeviceNameChanged;
-                        this.objectNameChangedEventSubsriberList.Add(symbolEntry.DeviceObject);
-                    }
+                    SubscribeToDeviceNameChanged(symbolEntry.DeviceObject);
                 }
 
                 if (ValidatePhysAddress(symbolEntry, out newPhysAddressString))
@@ -1663,6 +1649,20 @@ namespace Userinterface
                 this.GridViewSymbols.CancelEdit();
                 parent.Logger.LogException(ex);
                 DialogResult result = RadMessageBox.Show(this, "Runtime error in UserControlDrvSymbols::symbolEntry_PropertyChanged!", "", System.Windows.Forms.MessageBoxButtons.OK, RadMessageIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        /// <summary>
+        /// Each device is subscribed only once, even when several entries share it.
+        /// symbolEntry_DeviceNameChanged rewrites every entry on each call, so a second subscription
+        /// would repeat the rename. A null device is skipped.
+        /// </summary>
+        private void SubscribeToDeviceNameChanged(CHFBDevice device)
+        {
+            if ((device != null) && !this.objectNameChangedEventSubsriberList.Contains(device))
+            {
+                device.ObjectsNameChanged += symbolEntry_DeviceNameChanged;
+                this.objectNameChangedEventSubsriberList.Add(device);
             }
         }
 
