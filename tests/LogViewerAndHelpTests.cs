@@ -92,6 +92,18 @@ namespace Tests
                     Assert.Equal(b.Item3, FilterWord(w) & b.Item3);
                 }
 
+                // Without a message server (no driver connected) the buttons still filter the grid.
+                System.Reflection.FieldInfo server = typeof(RadFormMain).GetField("velriRoMessageServer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                object connected = server.GetValue(w.Form);
+                server.SetValue(w.Form, null);
+                RadToggleButton errors = w.Field<RadToggleButton>("logViewerButtonError");
+                w.Form.BeginInvoke(new Action(errors.PerformClick));
+                MainWindow.WaitFor(() => Application.OpenForms.OfType<Telerik.WinControls.RadMessageBoxForm>().Any(f => f.Visible) || !Shown(w).Any(r => r.Item1 == 1));
+                Assert.DoesNotContain(Shown(w), r => r.Item1 == 1);
+                MainWindow.On(() => errors.PerformClick());
+                Assert.Contains(Shown(w), r => r.Item1 == 1);
+                server.SetValue(w.Form, connected);
+
                 // With Debug off the driver sends no debug line for a new channel; with it on it does.
                 RadToggleButton debug = w.Field<RadToggleButton>("logViewerButtonDebug1");
                 MainWindow.On(() => debug.PerformClick());

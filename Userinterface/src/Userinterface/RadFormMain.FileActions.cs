@@ -78,6 +78,8 @@ namespace Userinterface
                 {
                     RadMessageBox.Show(this, string.Format("Failed to connect to VELRIRO process! Last error = {0:X}", (velriRo == null) ? 0 : velriRo.Last_COM_HResult),
                         "", MessageBoxButtons.OK, RadMessageIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    // A driver object whose Initialize failed is not kept, so the next action connects anew.
+                    velriRo = null;
                 }
             }
             catch (Exception ex)
@@ -370,6 +372,7 @@ namespace Userinterface
                 {
                     RadMessageBox.Show(this, string.Format("Failed to connect to VELRIRO process! Last error = {0:X}", (velriRo == null) ? 0 : velriRo.Last_COM_HResult),
                         "", MessageBoxButtons.OK, RadMessageIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    velriRo = null;
                 }
             }
             catch (Exception ex)
@@ -435,6 +438,7 @@ namespace Userinterface
                 {
                     RadMessageBox.Show(this, string.Format("Failed to connect to VELRIRO process! Last error = {0:X}", (velriRo == null) ? 0 : velriRo.Last_COM_HResult),
                         "", MessageBoxButtons.OK, RadMessageIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    velriRo = null;
                 }
             }
             catch (Exception ex)
@@ -555,6 +559,7 @@ namespace Userinterface
                 {
                     RadMessageBox.Show(this, string.Format("Failed to connect to VELRIRO process!", (velriRo == null) ? 0 : velriRo.Last_COM_HResult),
                         "", MessageBoxButtons.OK, RadMessageIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    velriRo = null;
                 }
             }
             catch (Exception ex)

@@ -48,19 +48,19 @@ namespace Userinterface
                          // also carries a leading count such as "12 Errors".
                          if (radToggleButton.Text.Contains(SC_ERRORS_TEXT))
                          {
-                              velriRoMessageServer.SetFilterErrors(true);
+                              velriRoMessageServer?.SetFilterErrors(true);
                          }
                          if (radToggleButton.Text.Contains(SC_WARNINGS_TEXT))
                          {
-                              velriRoMessageServer.SetFilterWarnings(true); ;
+                              velriRoMessageServer?.SetFilterWarnings(true); ;
                          }
                          if (radToggleButton.Text.Contains(SC_INFOS_TEXT))
                          {
-                              velriRoMessageServer.SetFilterInfos(true);
+                              velriRoMessageServer?.SetFilterInfos(true);
                          }
                          if (radToggleButton.Text.Contains(SC_DEBUG1_TEXT))
                          {
-                              velriRoMessageServer.SetFilterDebug1(true);
+                              velriRoMessageServer?.SetFilterDebug1(true);
                          }
                     }
                     if (args.NewValue == Telerik.WinControls.Enumerations.ToggleState.Off)
@@ -76,22 +76,22 @@ namespace Userinterface
                          if (radToggleButton.Text.Contains(SC_ERRORS_TEXT) == true)
                          {
                               descriptor.Value = 1;
-                              velriRoMessageServer.SetFilterErrors(false);
+                              velriRoMessageServer?.SetFilterErrors(false);
                          }
                          if (radToggleButton.Text.Contains(SC_WARNINGS_TEXT) == true)
                          {
                               descriptor.Value = 2;
-                              velriRoMessageServer.SetFilterWarnings(false);
+                              velriRoMessageServer?.SetFilterWarnings(false);
                          }
                          if (radToggleButton.Text.Contains(SC_INFOS_TEXT) == true)
                          {
                               descriptor.Value = 3;
-                              velriRoMessageServer.SetFilterInfos(false);
+                              velriRoMessageServer?.SetFilterInfos(false);
                          }
                          if (radToggleButton.Text.Contains(SC_DEBUG1_TEXT) == true)
                          {
                               descriptor.Value = 5;
-                              velriRoMessageServer.SetFilterDebug1(false);
+                              velriRoMessageServer?.SetFilterDebug1(false);
                          }
 
                          radGridViewMessageList.FilterDescriptors.Add(descriptor);
